@@ -1,0 +1,12 @@
+using TorvoVel.BLL.Devices.Helper;
+
+namespace TorvoVel.BLL.API.APIModels.DeviceModels
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no values.
+    /// </summary>
+    public class DeviceParameter
+    {
+       
+    }
+}

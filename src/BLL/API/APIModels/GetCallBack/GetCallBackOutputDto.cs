@@ -1,0 +1,13 @@
+using TorvoVel.BLL.API.APIModels.MonitoringModels;
+using System.Xml.Serialization;
+
+namespace TorvoVel.BLL.API.APIModels.GetCallBack
+{
+    /// <summary>
+    /// Base response fields plus data holding the callback addresses.
+    /// </summary>
+    public class GetCallBackOutputDto : UniubiBaseOutputDto
+    {
+        public GetCallBackDataOutputDto data { get; set; }
+    }
+}

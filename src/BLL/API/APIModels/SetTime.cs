@@ -1,0 +1,18 @@
+namespace TorvoVel.BLL.API.APIModels
+{
+    /// <summary>
+    /// Not derived from UniubiBaseParamDto, so it has pass but no IP.
+    /// </summary>
+    public class SetTime
+    {
+        /// <summary>
+        /// رمز عبور دستگاه
+        /// رمز پنل - اگر خالی باشد با مقدار پیش فرض حتما تست بگیرید
+        /// </summary>
+        public string pass { get; set; }
+        /// <summary>
+        /// تاریخ و زمان
+        /// </summary>
+        public string timestamp { get; set; }
+    }
+}

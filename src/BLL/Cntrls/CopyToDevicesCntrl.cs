@@ -1,0 +1,22 @@
+using TorvoVel.Common;
+using TorvoVel.DAL;
+
+using TorvoVel.BLL.PwDevices;
+
+
+namespace TorvoVel.BLL.Cntrls
+{
+    /// <summary>
+    /// Has only a parameterless constructor and no other members.
+    /// </summary>
+    public class CopyToDevicesCntrl
+    {
+        public CopyToDevicesCntrl()
+        {
+        }
+
+        #region Methods
+
+        #endregion
+    }
+}

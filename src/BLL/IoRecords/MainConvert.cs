@@ -1,0 +1,16 @@
+namespace TorvoVel.BLL.IoRecords
+{
+    /// <summary>
+    /// The factory field is readonly, so only a constructor can set it.
+    /// </summary>
+    public class MainConvert
+    {
+        private readonly RecordConvertFactory _recordConvertFactory;
+
+        public RecordConvertFactory RecordConvertFactory => this._recordConvertFactory;
+
+        public MainConvert(IoRecordConvertParameter param)
+        {
+        }
+    }
+}

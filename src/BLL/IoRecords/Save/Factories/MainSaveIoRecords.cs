@@ -1,0 +1,31 @@
+using TorvoVel.BLL.IOrecords.Save.Model;
+
+namespace TorvoVel.BLL.IOrecords.Save.Factories
+{
+    public class MainSaveIoRecords
+    {
+
+        #region "Properties"
+        private SaveIORecordsInOutputFactory _saveIoRecords;
+        private SaveIoRecords _result;
+
+        #endregion "Properties"
+
+        #region Cons
+        /// <summary>
+        /// No public method other than the result getter, so the save must be driven from this
+        /// constructor.
+        /// </summary>
+        public MainSaveIoRecords(SaveInOutputIoRecordsParam param)
+        {
+        }
+        #endregion Cons
+
+        /// <summary>
+        /// Read-only: callers can only read what was stored in the private _result, never replace
+        /// it.
+        /// </summary>
+        public SaveIoRecords SaveIoRecordsResult => _result;
+
+    }
+}

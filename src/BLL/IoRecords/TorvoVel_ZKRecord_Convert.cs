@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TorvoVel.DAL.LinQ;
+using TorvoVel.BLL.IOrecords;
+using TorvoVel.BLL.Core;
+using TorvoVel.Common;
+using TorvoVel.DAL;
+
+namespace TorvoVel.BLL.IoRecords
+{
+    /// <summary>
+    /// خروجی بر اساس سیستم حضورو غیاب
+    /// </summary>
+    public class TorvoVel_ZKRecord_Convert : RecordConvert
+    {
+        #region private properties
+        private Utilities _utilities;
+        private bool _empNoChangeToCardNumber;
+        private List<vwTorvoVelPersonnelAndZaltavelEmployeIn> _emps;
+        private PersonnelDAL pDal;
+        #endregion
+        private List<IoRecordModel> _records;
+        private List<IoRecordModel> _recsRepeated;
+        private int _countRepeatedRecodsInConvert;
+
+
+        public override List<IoRecordModel> Records
+        {
+            get
+            {
+                return _records;
+            }
+        }
+
+        public override int CountRepeatedRecodsInConvert
+        {
+            get
+            {
+                return _countRepeatedRecodsInConvert;
+            }
+        }
+
+
+        public override List<IoRecordModel> IoRecordsRepeated
+        {
+            get
+            {
+                return _recsRepeated;
+            }
+        }
+
+        public override OutputTable OutputTableAttribiutes
+        {
+            get
+            {
+                return default(OutputTable);
+            }
+            set
+            {
+                base.OutputTableAttribiutes = value;
+            }
+        }
+
+        #region private methods
+        /// <summary>
+        /// متد تبدیل شماره کارت به شماره پرسنلی
+        /// در صورئ موجود نبودن شماره پرسنلی بجای آن مقدار صفر
+        /// محتولست شماره کارت معیوب به عنوان یک نال به شمار آید
+        /// ممکن است در صورت موجود نبودن این متغیر در لیست پرسنلی 
+        /// شماره یکسانی ایجاد شود مانند صفر
+        /// </summary>
+        /// <param name="cardNoRecivedFromDevice">ورودی بصورت 8 رقمی از دستگاه</param>
+        /// <returns></returns>
+        private long GetEmpNo(double cardNoRecivedFromDevice)
+        {
+            long empNo = 0;
+            var ll = _emps.Find(delegate (vwTorvoVelPersonnelAndZaltavelEmployeIn e)
+            {
+                // True matches CardNumber and returns EmpNo. False matches UniubiCardNo and
+                // returns that same UniubiCardNo. 0 means no match, and Find takes the first
+                // match.
+                return (_empNoChangeToCardNumber ?
+                    cardNoRecivedFromDevice == (double)e.CardNumber
+                    :
+                 cardNoRecivedFromDevice == (double)e.UniubiCardNo);
+            });
+            if (ll != null)
+            {
+                empNo = (_empNoChangeToCardNumber ? ll.EmpNo : (long)ll.UniubiCardNo);
+            }
+            return empNo;
+        }
+        #endregion
+
+        #region constructor
+        /// <summary>
+        /// Each item can give up to three entries: a device entry from combinKey1, and a service
+        /// entry and a service exit from combinKey2. All of them carry the HardWareKey of
+        /// ZaltaVelDeviceDAL.
+        /// </summary>
+        private List<IoRecordModel> ConvertTorvoVel(IoRecordConvertParameter ioRecordConvertParameter)
+        {
+            List<IoRecordModel> resFinal = new List<IoRecordModel>();
+            pDal = new PersonnelDAL();
+            var rr = ioRecordConvertParameter.IoRecordsFromZKPG;
+            foreach (var item in rr)
+            {
+                // logtime, to the second, is packed with ArrayToInt and used to look up a period
+                // id. Only the device entry uses that id; the service entries take entranceKindId
+                // and leavingKind.
+                var logTime = item.logtime;
+
+                //تبدیل تاریخ زد کی
+                int logtimeNumber = ( new int[]{(int)logTime.Year,
+                (int)logTime.Month,
+                (int)logTime.Day,
+                (int)logTime.Hour, 
+                (int)logTime.Minute,
+                (int)logTime.Second}).ArrayToInt();
+
+                //بگیر payRoll رند کردن تایم
+                int? id_timpPeriod = new PersonnelDAL().GetId_TimePeriodFromLogtime(logtimeNumber);
+
+                _utilities = new Utilities("");
+
+                // The personnel list and the flag are read again for every item, before GetEmpNo
+                // uses them.
+                _emps = pDal.GetAllCurrentUsersList();
+                _empNoChangeToCardNumber = Convert.ToBoolean(ioRecordConvertParameter
+                    .ZaltaVelDeviceDAL.GetKeyValuePairInXmlSetting("_empNoChangeToCardNumber"));
+                //تا اینجا
+
+
+                IoRecordModel io;
+                io = new IoRecordModel();
+                {//تقدم در دستگاه
+                    // An empty key adds (0, logTime) to IoRecordsNotConvert and moves on to the
+                    // next block of the same item.
+                    if (item.onlyRecord.combinKey1 != "")
+                    {
+                        // A non-numeric key throws FormatException. When no employee matches,
+                        // continue leaves the whole item, so neither service block runs for it and
+                        // nothing goes to IoRecordsNotConvert.
+                        io.EmpNo = GetEmpNo(Convert.ToInt64(item.onlyRecord.combinKey1));
+                        // در صورت پیدا نشدن کارت حاضر به هیچ عنوان کارت ناشناس لاگ نمیشود
+                        if (io.EmpNo == 0)
+                            continue;
+                        io.Id_TimePeriod = id_timpPeriod;
+                        // Both entry blocks set false; only the service exit sets true.
+                        io.IO_Bit = false;
+                        io.DevicCodeHardWare = ioRecordConvertParameter.ZaltaVelDeviceDAL.HardWareKey;
+                        io.ioRecordOrderInDevice = 0;
+                        io.ioRecordTime = new DateTime(item.logtime.Year
+                            , item.logtime.Month, item.logtime.Day
+                            , item.logtime.Hour, item.logtime.Minute
+                            , item.logtime.Second);
+                        // The card number stored is the key itself, not the employee's recorded
+                        // card.
+                        io.CardNumber = Convert.ToInt64(item.onlyRecord.combinKey1);
+                        resFinal.Add(io);
+                    }
+                    else
+                    {
+                        IoRecordsNotConvert.Add( (0, logTime) );
+                    }
+                }
+
+                {//تقدم در سرویس
+                    if (item.onlyRecord.combinKey2 != "")
+                    {
+                        io = new IoRecordModel();
+                        // An unmatched card here also skips the service exit block below.
+                        io.EmpNo = GetEmpNo(Convert.ToInt64(item.onlyRecord.combinKey2));
+                        // در صورت پیدا نشدن کارت حاضر به هیچ عنوان کارت ناشناس لاگ نمیشود                       
+                        if (io.EmpNo == 0)
+                            continue;
+
+
+                        io.Id_TimePeriod = (int)item.nextEntOrExit.entranceKindId;
+                        io.IO_Bit = false;
+                        io.DevicCodeHardWare = ioRecordConvertParameter.ZaltaVelDeviceDAL.HardWareKey;
+                        io.ioRecordOrderInDevice = 0;
+                        // The service entry takes its time from nextEntOrExit.logtime, not from
+                        // the item's logtime, and keeps it as given.
+                        io.ioRecordTime = item.nextEntOrExit.logtime;
+                        io.CardNumber = Convert.ToInt64(item.onlyRecord.combinKey2);
+                        resFinal.Add(io);
+                    }
+                    else
+                    {
+                        IoRecordsNotConvert.Add( (0, logTime) );
+                    }
+                }
+
+                {//خروج در سرویس
+                    if (item.onlyRecord.combinKey2 != "")
+                    {
+                        io = new IoRecordModel();
+                        io.EmpNo = GetEmpNo(Convert.ToInt64(item.onlyRecord.combinKey2));
+                        // در صورت پیدا نشدن کارت حاضر به هیچ عنوان کارت ناشناس لاگ نمیشود                        
+                        if (io.EmpNo == 0)
+                            continue;
+
+
+                        io.Id_TimePeriod = (int)item.nextEntOrExit.leavingKind;
+                        io.IO_Bit = true;
+                        io.DevicCodeHardWare = ioRecordConvertParameter.ZaltaVelDeviceDAL.HardWareKey;
+                        io.ioRecordOrderInDevice = 0;
+                        // The service exit time is nextlogTime, so it can differ from both earlier
+                        // entries of this item.
+                        io.ioRecordTime = item.nextEntOrExit.nextlogTime;
+                        io.CardNumber = Convert.ToInt64(item.onlyRecord.combinKey2);
+                        resFinal.Add(io);
+                    }
+                    else
+                    {
+                        IoRecordsNotConvert.Add( (0, logTime) );
+                    }
+                }
+            }
+            return resFinal;
+        }
+        #endregion
+
+        public TorvoVel_ZKRecord_Convert(IoRecordConvertParameter ioRecordConvertParameter)
+        {
+            _records = ConvertTorvoVel(ioRecordConvertParameter);
+            // Lists every record that shares period, direction, time, device and card with at
+            // least one other, so a pair adds two to the count.
+            _recsRepeated = _records.FindAll(delegate (IoRecordModel r)
+            {
+                return _records.FindAll(bfv =>
+                {
+                    return bfv.Id_TimePeriod == r.Id_TimePeriod &&
+                    bfv.IO_Bit == r.IO_Bit &&
+                    bfv.ioRecordTime == r.ioRecordTime &&
+                    bfv.DevicCodeHardWare == r.DevicCodeHardWare && bfv.CardNumber == r.CardNumber;
+                }).Count() > 1;
+            });
+            _countRepeatedRecodsInConvert = _recsRepeated.Count;
+            // Unlike the count above, this test leaves out CardNumber. Entries for different cards
+            // with the same period, direction, time and device are also tested as repeats.
+            _records.RemoveAll(delegate (IoRecordModel r)
+            {
+                return _records.FindAll(bfv =>
+                {
+                    return bfv.Id_TimePeriod == r.Id_TimePeriod &&
+                    bfv.IO_Bit == r.IO_Bit &&
+                    bfv.ioRecordTime == r.ioRecordTime &&
+                    bfv.DevicCodeHardWare == r.DevicCodeHardWare;
+
+                }).Count() > 1;
+            });
+        }
+
+    }
+}

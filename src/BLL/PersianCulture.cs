@@ -1,0 +1,14 @@
+using System.Globalization;
+
+namespace TorvoVel.BLL
+{
+    public partial class PersianCulture : CultureInfo
+    {
+        /// <summary>
+        /// Getter-only initializers create separate PersianCalendar objects per instance, once, at
+        /// construction.
+        /// </summary>
+        public override Calendar Calendar { get; } = new PersianCalendar();
+        public override Calendar[] OptionalCalendars { get; } = { new PersianCalendar() };
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Runtime.CompilerServices;
+using TorvoVel.DAL.LinQ;
+using TorvoVel.Common;
+
+namespace TorvoVel.DAL
+{
+	/// <summary>
+	/// Writes Jalrovia event log rows. Each public method reports failure by returning false
+	/// instead of throwing.
+	/// </summary>
+	public class JalroviaLogDAL
+	{
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool LogJalrovia(Object obj, PwEnums.PwEventsEnum.EventType eventType, PwEnums.PwEventsEnum.EventStatus eventStatus, string message)
+		{
+			try
+			{
+
+				return true;
+
+			}
+			catch
+			{
+				return false;
+			}
+
+		}
+
+		/// <summary>
+		/// Builds the DTO with 1 as its first argument and the JSON as its last. Returns false if
+		/// any step fails.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool LogJalrovia(string json, PwEnums.PwEventsEnum.EventType eventType, PwEnums.PwEventsEnum.EventStatus eventStatus, string message)
+		{
+			try
+			{
+this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto(1, eventStatus, eventType, message, json));
+
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
+
+		}
+
+
+		/// <summary>
+		/// Copies the DTO onto the LINQ entity, narrowing status and type to short. Returns null if
+		/// the copy throws.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private JalroviaEventsLog Mapper_JalroviaEventsLogs(Model.JalroviaEventsLogDto jalroviaEventsLog)
+		{
+			try
+			{
+				return new JalroviaEventsLog
+				{
+					Id = jalroviaEventsLog.Id,
+					EventData = jalroviaEventsLog.EventData,
+					ReceiverData = jalroviaEventsLog.ReceiverData,
+					EventDate = jalroviaEventsLog.EventDate,
+					EventStatus = (short)jalroviaEventsLog.EventStatus,
+					EventType = (short)jalroviaEventsLog.EventType,
+					SendDate = jalroviaEventsLog.SendDate
+				};
+			}
+			catch
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Opens its own data context and submits at once, so each call is a separate commit.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool InsertLogLogJalrovia(Model.JalroviaEventsLogDto jalroviaEventsLog)
+		{
+			try
+			{
+				using (TorvoVelDBDataContext db = DataBase.GetTorvoVelDB())
+				{
+					db.JalroviaEventsLogs.InsertOnSubmit(this.Mapper_JalroviaEventsLogs(jalroviaEventsLog));
+					db.SubmitChanges();
+					return true;
+				}
+			}
+			catch
+			{
+				return false;
+			}
+		}
+	}
+}

@@ -1,0 +1,118 @@
+#pragma warning disable 1591
+
+namespace TorvoVel.DAL.LinQ
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	using System.Diagnostics;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.FieldCaptions")]
+	public class FieldCaption : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private string _FieldName;
+		
+		private string _CaptionName;
+		
+		private string _frmName;
+		
+		private int _ID;
+		
+		private bool _visible;
+
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		public FieldCaption() {}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FieldName", DbType="NVarChar(50)")]
+		public string FieldName {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return null;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CaptionName", DbType="NVarChar(50)")]
+		public string CaptionName {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return null;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_frmName", DbType="NVarChar(50)")]
+		public string frmName {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return null;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return 0;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_visible", DbType="Bit NOT NULL")]
+		public bool visible {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return true;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+		private PropertyChangingEventHandler propertyChangingHandler;
+		public event PropertyChangingEventHandler PropertyChanging {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			add {
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			remove {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+		private PropertyChangedEventHandler propertyChangedHandler;
+		public event PropertyChangedEventHandler PropertyChanged {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			add {
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			remove {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		protected virtual void SendPropertyChanging() {
+		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		protected virtual void SendPropertyChanged(String propertyName) {
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,155 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Diagnostics;
+namespace TorvoVel.DAL.LinQ
+{
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.UserGroups")]
+	public partial class UserGroup : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		private int _UserGroupsID;
+		private string _GroupsName;
+		private System.Nullable<bool> _IsActive;
+		private System.Nullable<int> _CreatedBy;
+		private EntitySet<UserGroupMember> _UserGroupMembers;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private PropertyChangingEventHandler propertyChangingHandler;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private PropertyChangedEventHandler propertyChangedHandler;
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
+		public UserGroup()
+		{
+
+            // The attach and detach callbacks run whenever a UserGroupMember is added to or
+            // removed from this set, letting the group react to each change.
+            this._UserGroupMembers = new EntitySet<UserGroupMember>(new Action<UserGroupMember>(this.attach_UserGroupMembers), new Action<UserGroupMember>(this.detach_UserGroupMembers));
+            
+            // Called last so the partial hook finds the member set already created.
+            OnCreated();
+		}
+		
+		/// <summary>
+		/// Identity primary key. It is left out of INSERT statements and read back after
+		/// SubmitChanges through AutoSync.OnInsert.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserGroupsID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int UserGroupsID
+		{
+			get
+			{
+				return default(int);
+			}
+			set
+			{
+			}
+		}
+		
+		/// <summary>
+		/// Required. A null name or one over 50 characters fails on save.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GroupsName", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string GroupsName
+		{
+			get
+			{
+				return default(string);
+			}
+			set
+			{
+			}
+		}
+		
+		/// <summary>
+		/// A Bit column without NOT NULL, so it holds three states: true, false or null.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsActive", DbType="Bit")]
+		public System.Nullable<bool> IsActive
+		{
+			get
+			{
+				return default(System.Nullable<bool>);
+			}
+			set
+			{
+
+			}
+		}
+		
+		/// <summary>
+		/// Nullable Int with no association to a user row in this mapping.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedBy", DbType="Int")]
+		public System.Nullable<int> CreatedBy
+		{
+			get
+			{
+				return default(System.Nullable<int>);
+			}
+			set
+			{
+
+			}
+		}
+		
+		/// <summary>
+		/// Members are matched on UserGroupMember.UserGroupsID. The key names are property names,
+		/// so renaming either property breaks this only at run time.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserGroup_UserGroupMember", Storage="_UserGroupMembers", ThisKey="UserGroupsID", OtherKey="UserGroupsID")]
+		public EntitySet<UserGroupMember> UserGroupMembers
+		{
+			get
+			{
+				return default(EntitySet<UserGroupMember>);
+			}
+			set
+			{
+			}
+		}
+
+        public event PropertyChangingEventHandler PropertyChanging
+        {
+            [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
+            add
+            {
+            }
+            [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
+            remove
+            {
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
+            add
+            {
+            }
+            [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
+            remove
+            {
+            }
+        }
+
+        protected virtual void SendPropertyChanging()
+        {
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+        }
+		
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
+		private void attach_UserGroupMembers(UserGroupMember entity)
+		{
+		}
+		
+		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
+		private void detach_UserGroupMembers(UserGroupMember entity)
+		{
+		}
+	}
+
+}

@@ -1,0 +1,131 @@
+#pragma warning disable 1591
+
+namespace TorvoVel.DAL.LinQ
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	using System.Diagnostics;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.UserGroupMembers")]
+	public class UserGroupMember : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _UserGroupMembersID;
+		
+		private int _UserGroupsID;
+		
+		private int _Users_Define_ID;
+		
+		private int _CreatedBy;
+		
+		private EntityRef<Users_Define> _Users_Define;
+		
+		private EntityRef<UserGroup> _UserGroup;
+
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		public UserGroupMember() {}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserGroupMembersID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int UserGroupMembersID {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return 0;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserGroupsID", DbType="Int NOT NULL")]
+		public int UserGroupsID {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return 0;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Users_Define_ID", DbType="Int NOT NULL")]
+		public int Users_Define_ID {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return 0;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedBy", DbType="Int NOT NULL")]
+		public int CreatedBy {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return 0;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Users_Define_UserGroupMember", Storage="_Users_Define", ThisKey="Users_Define_ID", OtherKey="Users_Define_ID", IsForeignKey=true)]
+		public Users_Define Users_Define {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return null;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserGroup_UserGroupMember", Storage="_UserGroup", ThisKey="UserGroupsID", OtherKey="UserGroupsID", IsForeignKey=true)]
+		public UserGroup UserGroup {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			get {
+				return null;
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			set {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+		private PropertyChangingEventHandler propertyChangingHandler;
+		public event PropertyChangingEventHandler PropertyChanging {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			add {
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			remove {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+		private PropertyChangedEventHandler propertyChangedHandler;
+		public event PropertyChangedEventHandler PropertyChanged {
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			add {
+			}
+			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			remove {
+			}
+		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		protected virtual void SendPropertyChanging() {
+		}
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		protected virtual void SendPropertyChanged(String propertyName) {
+		}
+	}
+}
+#pragma warning restore 1591
