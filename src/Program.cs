@@ -6,6 +6,8 @@ using System.IO;
 using TorvoVel.Common;
 using TorvoVel.BLL;
 using System.Globalization;
+using System.Linq;
+using System.Text;
 using TorvoVel.UI.Forms;
 using TorvoVel;
 using TorvoVel.UI.CommonForms;
@@ -35,7 +37,7 @@ namespace TorvoVel
             string karaConnection = string.Empty;
             string netConnection = string.Empty;
 
-            if (!File.Exists(""))
+            if (!File.Exists(ConfigPath(FileName_Config)))
             {
                 MessageBoxPwRD.Show(EnumMsg.Status.ok, "", "" + Environment.NewLine + "", EnumMsg.DilogResult.No, EnumMsg.MessageBoxPwIcon.Error);
                 // Exit returns here because no message loop is running yet, so Main carries on to
@@ -44,7 +46,7 @@ namespace TorvoVel
             }
             else
             {
-                karaConnection = Common_F.ReadFrom_ConfigFile("");
+                karaConnection = Common_F.ReadFrom_ConfigFile(ConfigPath(FileName_Config));
                 // The file holds an encoded string, and only the decoded text is used as a
                 // connection string.
                 karaConnection = ConvertBinaryToString(karaConnection);
@@ -62,14 +64,14 @@ namespace TorvoVel
 
             // The second file is checked even when the first failed, so both problems are reported
             // in one start.
-            if (!File.Exists(""))
+            if (!File.Exists(ConfigPath(FileName_Config1)))
             {
                 MessageBoxPwRD.Show(EnumMsg.Status.ok, "", "" + Environment.NewLine + "", EnumMsg.DilogResult.No, EnumMsg.MessageBoxPwIcon.Error);
                 Application.Exit();
             }
             else
             {
-                netConnection = Common_F.ReadFrom_ConfigFile("");
+                netConnection = Common_F.ReadFrom_ConfigFile(ConfigPath(FileName_Config1));
                 netConnection = ConvertBinaryToString(netConnection);
                 if (netConnection != string.Empty)
                 {
@@ -121,9 +123,24 @@ namespace TorvoVel
         /// <summary>
         /// Decodes a config file's contents. Main treats an empty result as invalid.
         /// </summary>
-        private static string ConvertBinaryToString(string Config_Str)
+        internal static string ConvertBinaryToString(string Config_Str)
         {
-            return null;
+            // The file holds the text as groups of eight '0'/'1' digits, one group per character.
+            string bits = string.Concat((Config_Str ?? string.Empty).Where(c => !char.IsWhiteSpace(c)));
+            if (bits.Length == 0 || bits.Length % 8 != 0 || bits.Any(c => c != '0' && c != '1'))
+                return string.Empty;
+            StringBuilder text = new StringBuilder();
+            for (int i = 0; i < bits.Length; i += 8)
+                text.Append((char)Convert.ToByte(bits.Substring(i, 8), 2));
+            return text.ToString();
+        }
+
+        /// <summary>
+        /// The config files sit beside the exe.
+        /// </summary>
+        private static string ConfigPath(string fileName)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
         }
 
         private static void ResetConnectionString()

@@ -11,6 +11,14 @@ namespace TorvoVel.DAL.LinQ
 	{
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
+		public CustomerDBLinqDataContext() : base(TorvoVel.DAL.DataBase.Connection(TorvoVel.Properties.Settings.Default.ConnectionStringCutomerDB), mappingSource)
+		{
+		}
+		
+		public CustomerDBLinqDataContext(string connection) : base(TorvoVel.DAL.DataBase.Connection(connection), mappingSource)
+		{
+		}
+		
 		/// <summary>
 		/// Bound to dbo.InsertToCustomerDB_P. Result is an OUTPUT parameter read back after the
 		/// call, separate from the int RETURN value. EmpNo is BigInt here, while the attendance

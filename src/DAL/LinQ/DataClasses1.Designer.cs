@@ -33,11 +33,11 @@ namespace TorvoVel.DAL.LinQ {
 		partial void OnGateNumberChanged();
 		#endregion
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangingEventHandler PropertyChanging;
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
@@ -219,11 +219,11 @@ namespace TorvoVel.DAL.LinQ {
         partial void OnCreateDateTimeChanged();
         #endregion
 
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangingEventHandler PropertyChanging;
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
@@ -422,11 +422,11 @@ namespace TorvoVel.DAL.LinQ {
 		partial void OnUserIDChanged();
 		#endregion
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangingEventHandler PropertyChanging;
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters")]
 		public event PropertyChangedEventHandler PropertyChanged;
 		

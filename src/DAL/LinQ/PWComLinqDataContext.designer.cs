@@ -11,12 +11,22 @@ namespace TorvoVel.DAL.LinQ
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="TorvoVel")]
 	public partial class PWComLinqDataContext : System.Data.Linq.DataContext
 	{
+		private static System.Data.Linq.Mapping.MappingSource mappingSource;
+		
+		public PWComLinqDataContext() : base(TorvoVel.DAL.DataBase.Connection(TorvoVel.DAL.DataBase.ConnectionStr), mappingSource)
+		{
+		}
+		
+		public PWComLinqDataContext(string connection) : base(TorvoVel.DAL.DataBase.Connection(connection), mappingSource)
+		{
+		}
+		
 		public System.Data.Linq.Table<Gate> Gates
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Gate>();
 			}
 		}
 		
@@ -25,7 +35,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<JalroviaEventsLog>();
 			}
 		}
 		
@@ -34,7 +44,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<AutoGetIOsDeviceList>();
 			}
 		}
 		
@@ -43,7 +53,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<ErrorMessages>();
 			}
 		}
 		
@@ -52,7 +62,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwLog_TransferInfoMasterDetail>();
 			}
 		}
 		
@@ -61,7 +71,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Log_TransferInfoMaster>();
 			}
 		}
 		
@@ -70,7 +80,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Log_TransferInfoDetail>();
 			}
 		}
 		
@@ -79,7 +89,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwSelectedDevice>();
 			}
 		}
 		
@@ -88,7 +98,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Title>();
 			}
 		}
 		
@@ -97,7 +107,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwFIDsEmployee>();
 			}
 		}
 		
@@ -106,7 +116,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwWOFNGEmployee>();
 			}
 		}
 		
@@ -115,7 +125,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<YHat>();
 			}
 		}
 		
@@ -124,7 +134,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<FaceTemplate>();
 			}
 		}
 		
@@ -133,7 +143,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<AllowedCard>();
 			}
 		}
 		
@@ -142,7 +152,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwSendFaceTemplate>();
 			}
 		}
 		
@@ -151,7 +161,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<IFaceGprsConfiguration>();
 			}
 		}
 		
@@ -160,7 +170,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<IFaceGprsCommand>();
 			}
 		}
 		
@@ -169,7 +179,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<vwEmpFaceTemPer>();
 			}
 		}
 		
@@ -178,7 +188,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<vwCountFingerprintTemplate>();
 			}
 		}
 		
@@ -187,7 +197,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Log_TransferInfo>();
 			}
 		}
 		
@@ -196,7 +206,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<FingerprintTemplate>();
 			}
 		}
 		
@@ -205,7 +215,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<KeyCard>();
 			}
 		}
 		
@@ -214,7 +224,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<ShortKeyStatus>();
 			}
 		}
 		
@@ -223,7 +233,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<KeyTitlePW>();
 			}
 		}
 		
@@ -232,7 +242,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Group>();
 			}
 		}
 		
@@ -241,7 +251,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<LogDetail>();
 			}
 		}
 		
@@ -250,7 +260,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<LogMaster>();
 			}
 		}
 		
@@ -259,7 +269,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Users_BaseMenu>();
 			}
 		}
 		
@@ -268,7 +278,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Users_AccessLevel>();
 			}
 		}
 		
@@ -277,7 +287,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<UserGroup>();
 			}
 		}
 		
@@ -286,7 +296,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<UserGroupMember>();
 			}
 		}
 		
@@ -295,7 +305,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Users_DeviceAccessLevel1>();
 			}
 		}
 		
@@ -304,7 +314,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<FieldCaption>();
 			}
 		}
 		
@@ -313,7 +323,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<PWDevicesLog_Detail>();
 			}
 		}
 		
@@ -322,7 +332,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<PwDevicesLog_FileName>();
 			}
 		}
 		
@@ -331,7 +341,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Personnel>();
 			}
 		}
 		
@@ -340,7 +350,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<PersonnelsDevice>();
 			}
 		}
 		
@@ -349,7 +359,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<PwPhotoLog>();
 			}
 		}
 		
@@ -358,7 +368,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<EnablingTime>();
 			}
 		}
 		
@@ -367,7 +377,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Alarm>();
 			}
 		}
 		
@@ -376,7 +386,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<StampsGPRSIFace>();
 			}
 		}
 		
@@ -385,7 +395,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwTorvoVelPersonnelAndZaltavelEmployeIn>();
 			}
 		}
 		
@@ -394,7 +404,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwDevice>();
 			}
 		}
 		
@@ -403,7 +413,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<Device>();
 			}
 		}
 		
@@ -412,7 +422,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<vwPersonnelsDevice>();
 			}
 		}
 		
@@ -421,7 +431,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<vwSendFingerprintTemplate>();
 			}
 		}
 		
@@ -430,7 +440,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<TempDataFile>();
 			}
 		}
 		
@@ -439,7 +449,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<GeneralCommParameter>();
 			}
 		}
 		
@@ -448,7 +458,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-				return null;
+				return this.GetTable<AutoGetRecsTime>();
 			}
 		}
 		
@@ -457,7 +467,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<vwUsersMenu>();
 			}
 		}
 		
@@ -466,7 +476,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<vwDeviceAccess>();
 			}
 		}
 		
@@ -475,7 +485,7 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.DebuggerStepThrough]
 			get
 			{
-                return null;
+                return this.GetTable<Users_Define>();
 			}
 		}
 		

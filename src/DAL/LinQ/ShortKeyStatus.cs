@@ -334,11 +334,11 @@ namespace TorvoVel.DAL.LinQ
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Data.Tools.Package", "15.0.0.0")]
 		public event PropertyChangingEventHandler PropertyChanging;
 		
-		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Data.Tools.Package", "15.0.0.0")]
 		public event PropertyChangedEventHandler PropertyChanged;
 		

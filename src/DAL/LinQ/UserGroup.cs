@@ -18,6 +18,7 @@ namespace TorvoVel.DAL.LinQ
         private PropertyChangingEventHandler propertyChangingHandler;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private PropertyChangedEventHandler propertyChangedHandler;
+		partial void OnCreated();
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public UserGroup()
 		{

@@ -9,6 +9,14 @@ namespace TorvoVel.DAL.LinQ
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="PwEventStore")]
 	public partial class PwEventStoreDataContext : System.Data.Linq.DataContext
 	{
+		public PwEventStoreDataContext() : base(TorvoVel.DAL.DataBase.Connection(TorvoVel.Properties.Settings.Default.ConnectionStringPwEventService), mappingSource)
+		{
+		}
+		
+		public PwEventStoreDataContext(string connection) : base(TorvoVel.DAL.DataBase.Connection(connection), mappingSource)
+		{
+		}
+		
 		/// <summary>
 		/// Static, so every context instance shares one AttributeMappingSource, which builds the
 		/// mapping from the Table, Column and Function attributes once rather than once per
@@ -20,7 +28,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<Event>();
 			}
 		}
 	}
@@ -38,11 +46,19 @@ namespace TorvoVel.DAL.LinQ
 	{
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
+		public ZaltaVelLinqDataContext() : base(TorvoVel.DAL.DataBase.Connection(TorvoVel.DAL.DataBase.ZaltaVelConnectionStr), mappingSource)
+		{
+		}
+		
+		public ZaltaVelLinqDataContext(string connection) : base(TorvoVel.DAL.DataBase.Connection(connection), mappingSource)
+		{
+		}
+		
 		public System.Data.Linq.Table<DataFile> DataFiles
 		{
 			get
 			{
-				return null;
+				return this.GetTable<DataFile>();
 			}
 		}
 		
@@ -50,7 +66,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<CHANNEL>();
 			}
 		}
 		
@@ -58,7 +74,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<ZaltaVelGates>();
 			}
 		}
 		
@@ -66,7 +82,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<KEYBOARD>();
 			}
 		}
 		
@@ -74,7 +90,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<GROUPS1>();
 			}
 		}
 		
@@ -82,7 +98,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<ACT>();
 			}
 		}
 		
@@ -90,7 +106,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<AZHIR>();
 			}
 		}
 		
@@ -98,7 +114,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<FID>();
 			}
 		}
 		
@@ -106,7 +122,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<Log_Comm>();
 			}
 		}
 		
@@ -114,7 +130,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<WOFNG>();
 			}
 		}
 		
@@ -122,7 +138,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<CARD>();
 			}
 		}
 		
@@ -130,7 +146,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<EMPLOYEE_FIDS_VI>();
 			}
 		}
 		
@@ -138,7 +154,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<PARMFILE>();
 			}
 		}
 		
@@ -146,7 +162,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<Device_User>();
 			}
 		}
 		
@@ -154,7 +170,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<vwDevicesSelected>();
 			}
 		}
 		
@@ -162,7 +178,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<POSITION>();
 			}
 		}
 		
@@ -170,7 +186,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<Monitoring>();
 			}
 		}
 		
@@ -178,7 +194,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<SECTION>();
 			}
 		}
 		
@@ -186,7 +202,7 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return null;
+				return this.GetTable<EMPLOYEE>();
 			}
 		}
 		

@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace TorvoVel.UI.Forms
+{
+    /// <summary>
+    /// The main window: its menu opens each screen.
+    /// </summary>
+    public class MainForm : Form
+    {
+        public static MainForm frm1;
+
+        private readonly MenuStrip menuStrip1 = new MenuStrip();
+
+        public MainForm()
+        {
+            frm1 = this;
+            Text = "TorvoVel";
+            WindowState = FormWindowState.Maximized;
+            IsMdiContainer = true;
+            MainMenuStrip = menuStrip1;
+            Controls.Add(menuStrip1);
+        }
+
+        private void AddScreen(string caption, Func<Form> create)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(caption);
+            item.Click += (s, e) => OpenScreen(create());
+            menuStrip1.Items.Add(item);
+        }
+
+        internal void OpenScreen(Form screen)
+        {
+            screen.MdiParent = this;
+            screen.Show();
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Diagnostics;
+using TorvoVel.Properties;
+
+namespace TorvoVel.Tests
+{
+    /// <summary>
+    /// Points the program's settings at the test databases and reloads their schema and sample data.
+    /// </summary>
+    public static class Db
+    {
+        public const string TorvoVel = "Server=127.0.0.1;Database=TorvoVelTest;User ID=torvo;Password=torvo;";
+        public const string ZaltaVel = "Server=127.0.0.1;Database=ZaltaVelTest;User ID=torvo;Password=torvo;";
+
+        private static readonly string Root = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+
+        public static void Reset()
+        {
+            Settings.Default.ConnectionStringTorvoVel = TorvoVel;
+            Settings.Default.ConnectionStringZaltaVel = ZaltaVel;
+            Load("TorvoVelTest", "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
+            Load("ZaltaVelTest", "src/DAL/Schema/ZaltaVel.sql");
+        }
+
+        private static void Load(string db, params string[] scripts)
+        {
+            string sql = "DROP DATABASE IF EXISTS " + db + "; CREATE DATABASE " + db + "; USE " + db + ";";
+            foreach (string s in scripts)
+                sql += System.IO.File.ReadAllText(System.IO.Path.Combine(Root, s));
+            ProcessStartInfo psi = new ProcessStartInfo("mysql", "-h127.0.0.1 -utorvo -ptorvo")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardError = true
+            };
+            using (Process p = Process.Start(psi))
+            {
+                p.StandardInput.Write(sql);
+                p.StandardInput.Close();
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0)
+                    throw new InvalidOperationException(err);
+            }
+        }
+    }
+}
