@@ -38,6 +38,8 @@ namespace TorvoVel.Tests
             }
             finally
             {
+                // Main's Application.Exit leaves a quit message that would end the next dialog.
+                Application.DoEvents();
                 File.Delete(Path.Combine(dir, "TorvoVel.CFG"));
             }
         }
