@@ -1,5 +1,3 @@
-using Common;
-
 namespace Logging
 {
     public class LogMsgDetails

@@ -33,6 +33,8 @@ namespace Logging
         ConvertRecord,
         BulkInsert,
         DeletePersonFacesOfUniubi,
-        DeletePersonFacesFromDB
+        DeletePersonFacesFromDB,
+        BUG,
+        OTHER
     }
 }

@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using Common;
 
 namespace log
 {
