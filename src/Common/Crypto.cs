@@ -140,6 +140,16 @@ namespace TorvoVel.Common
             return plainText;
         }
 
+        /// <summary>
+        /// Hex text of the SHA-256 or SHA-512 hash of the text's UTF-8 bytes.
+        /// </summary>
+        public string GetHash(string text, PasswordHashMethod method)
+        {
+            HashAlgorithm algorithm = method == PasswordHashMethod.SHA512 ? (HashAlgorithm)SHA512.Create() : SHA256.Create();
+            using (algorithm)
+                return BitConverter.ToString(algorithm.ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "");
+        }
+
         private static byte[] _salt;
         static Crypto()
         {
