@@ -411,7 +411,18 @@ namespace TorvoVel.Common.PwEnums
             Delete,
             Cancel,
             HaveNotRow,
-            UserNotAccess
+            UserNotAccess,
+            First,
+            Next,
+            Prwe,
+            Last,
+            AddNew,
+            Del,
+            Search,
+            Confirmation,
+            Print,
+            Exit,
+            PrintReceipt
         }
 
         /// <summary>

@@ -697,6 +697,11 @@ CREATE TABLE IF NOT EXISTS `Users_Define` (
   PRIMARY KEY (`Users_Define_ID`)
 );
 
+CREATE TABLE IF NOT EXISTS `PERSONNEL` (
+  `PERSID` INT NOT NULL,
+  PRIMARY KEY (`PERSID`)
+);
+
 CREATE OR REPLACE VIEW `vwDeviceAccess` AS SELECT `DeviceID`, CAST(NULL AS SIGNED) AS `DeviceNo`, CAST(NULL AS CHAR) AS `InstallPlace`, `IsGroup`, `User_DeviceAccessLevelID`, `UserID`, `UserName` FROM `Users_DeviceAccessLevel`;
 
 CREATE OR REPLACE VIEW `vwEmpFaceTemPers` AS SELECT CAST(NULL AS CHAR) AS `Password`, CAST(NULL AS SIGNED) AS `Privilege`, CAST(NULL AS UNSIGNED) AS `Enabled`, `EmpNo`, `FaceIndex`, `TemplateData`, `TemplateLength`, CAST(NULL AS DOUBLE) AS `PersNo`, CAST(NULL AS CHAR) AS `Name`, CAST(NULL AS CHAR) AS `Family` FROM `FaceTemplates`;
