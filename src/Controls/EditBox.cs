@@ -1,3 +1,4 @@
+using TorvoVel.Common;
 using System;
 using System.Runtime.CompilerServices;
 using System.Linq;

@@ -11,7 +11,7 @@ namespace TorvoVel.DAL.LinQ
 	using System.Diagnostics;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.FieldCaptions")]
-	public class FieldCaption : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class FieldCaption : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

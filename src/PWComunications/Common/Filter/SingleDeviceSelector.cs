@@ -65,7 +65,7 @@ namespace PWComunications.Common.Filter
         {
             // Checks for subscribers first, since raising a null event would throw.
             if (SingleDeviceSelected != null)
-                SingleDeviceSelected(this, new SingleDeviceSelectedEventArgs(selectedDevice));
+                SingleDeviceSelected(new SingleDeviceSelectedEventArgs(selectedDevice));
         }
         #endregion
 

@@ -8,9 +8,7 @@ using Janus.Windows.GridEX;
 using System.Data;
 using ExtraComponents;
 using Janus.Windows.UI.CommandBars;
-using TorvoVel.Languages;
 using TorvoVel.DAL.LinQ;
- using TorvoVel.Common.Interface;
  using TorvoVel.Common;
 using Janus.Windows.GridEX.Export;
 using TorvoVel.ErrorHandling;
@@ -213,7 +211,7 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
                 {
                     case "DescribingRecord":
 
-                        System.Windows.MessageBox.Show("Form Name:" + FrmName + "\r\nColumn Name:" + this.CurrentColumn.DataMember);
+                        System.Windows.Forms.MessageBox.Show("Form Name:" + FrmName + "\r\nColumn Name:" + this.CurrentColumn.DataMember);
                         break;
                     case "FullShowPersian":
 
@@ -975,6 +973,27 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
             {
                 get { return escaped; }
                 set { escaped = value; }
+            }
+
+            public DateTime Value
+            {
+                get { return persianCalendar1.Date; }
+                set { persianCalendar1.Date = value; }
+            }
+
+            public TextBox striptxtCalender
+            {
+                get { return persianCalendar1.CalendarTextBox; }
+            }
+
+            /// <summary>
+            /// Opens under the owner control, moved right by x and down by y.
+            /// </summary>
+            public void Show(Control owner, short x, int y)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = owner.PointToScreen(new System.Drawing.Point(x - Width, owner.Height + y));
+                Show(owner.FindForm());
             }
 
             public string Date

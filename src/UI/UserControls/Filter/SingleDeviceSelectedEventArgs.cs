@@ -2,6 +2,8 @@ using TorvoVel.DAL.LinQ;
 
 namespace TorvoVel.UI.UserControls.Filter
 {
+    public delegate void SingleDeviceSelectedEventHandler(SingleDeviceSelectedEventArgs arg);
+
     public class SingleDeviceSelectedEventArgs
     {
         int _selectedDeviceNo;
