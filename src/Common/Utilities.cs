@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using GHNet;
 using TorvoVel.BLL;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
