@@ -1,3 +1,6 @@
--- Sample data for tries and tests: a user, two devices on this machine, a few people.
-DELETE FROM Users_Define;
+-- Sample data for tries and tests: a user, devices on this machine (127.0.0.1), a few people.
 INSERT INTO Users_Define (Users_Define_ID, UserName, Password, IsActive, CreatedBy) VALUES (1, 'admin', 'admin', 1, 0);
+INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
+VALUES (1, 1001, 1, 'PW1600 entrance', '127.0.0.1', 2001, 7, 0, 0, 1, 1, 1, 0),
+       (2, 1002, 1, 'iFace202 hall', '127.0.0.1', 4370, 55, 0, 0, 1, 1, 1, 0);
+INSERT INTO Personnels (EmpNo, Password, Privilege, Enabled, StatusType) VALUES (101, '1234', 0, 1, 1), (102, '2345', 0, 1, 1), (103, '3456', 0, 1, 1);

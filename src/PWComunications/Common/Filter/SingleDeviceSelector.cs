@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -33,6 +35,18 @@ namespace PWComunications.Common.Filter
             }
         }
         public event SingleDeviceSelectedEventHandler SingleDeviceSelected;
+
+        /// <summary>
+        /// The device last picked; null until one is.
+        /// </summary>
+        public vwDevice DeviceSelected { get; set; }
+        public bool EnableDisplayTiedToSystem { get; set; }
+        public bool EnableGroup { get; set; }
+        public bool EnableUpdateDevice { get; set; }
+        public bool FilterEnable { get; set; }
+        public bool ShowIsPlanForPW { get; set; }
+        public bool IsLoadFunction { get; set; }
+        public PwEnums.EnumClass.enumSystemType SystemType { get; set; }
         /// <summary>
         /// Hides Control.Text with new. The value lives in a private field, so the shown text is
         /// unchanged. A reference typed as Control still reads Control.Text.
@@ -74,7 +88,27 @@ namespace PWComunications.Common.Filter
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPrivilage_Click(object sender, EventArgs e)
         {
-
+            List<vwDevice> devices;
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                devices = db.vwDevices.OrderBy(d => d.DeviceNo).ToList();
+            }
+            using (Form picker = new Form { Text = "...", StartPosition = FormStartPosition.CenterParent, Size = new Size(320, 360), MinimizeBox = false, MaximizeBox = false })
+            {
+                ListBox list = new ListBox { Dock = DockStyle.Fill };
+                list.Format += (s, a) => a.Value = ((vwDevice)a.ListItem).DeviceNo + " - " + ((vwDevice)a.ListItem).InstallPlace;
+                list.DataSource = devices;
+                Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
+                list.DoubleClick += (s, a) => picker.DialogResult = DialogResult.OK;
+                picker.Controls.Add(list);
+                picker.Controls.Add(ok);
+                picker.AcceptButton = ok;
+                if (picker.ShowDialog(this) != DialogResult.OK || list.SelectedItem == null)
+                    return;
+                DeviceSelected = (vwDevice)list.SelectedItem;
+            }
+            txtPrivilage.Text = DeviceSelected.DeviceNo + " - " + DeviceSelected.InstallPlace;
+            OnSingleDeviceSelected(DeviceSelected);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SingleDeviceSelector_Load(object sender, EventArgs e)
