@@ -789,3 +789,27 @@ CREATE TABLE IF NOT EXISTS `PARMFILE` (
 );
 
 CREATE OR REPLACE VIEW `vwDevicesSelected` AS SELECT CAST(NULL AS SIGNED) AS `DEVICENUM`, CAST(NULL AS CHAR) AS `USERS_ID`, `GateID`, CAST(NULL AS CHAR) AS `IPEthernet`, CAST(NULL AS SIGNED) AS `CHANNELTYPE`, CAST(NULL AS SIGNED) AS `Echo` FROM `Gates`;
+
+-- J4 Users_DefineForm
+
+
+-- J5 frmAlarm
+
+
+-- J6 frmAllowCard
+
+
+-- J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+
+
+-- J10 frmMonitoringOffLine
+
+
+-- J11 frmSendOrErasePersPhotoPw1600
+
+
+-- J12 frmTransferInformation
+
+
+-- J13 frmRecieveFngFromZKSensor
+

@@ -20,6 +20,22 @@ namespace TorvoVel.UI.Forms
             IsMdiContainer = true;
             MainMenuStrip = menuStrip1;
             Controls.Add(menuStrip1);
+
+            // J4 Users_DefineForm
+
+            // J5 frmAlarm
+
+            // J6 frmAllowCard
+
+            // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+
+            // J10 frmMonitoringOffLine
+
+            // J11 frmSendOrErasePersPhotoPw1600
+
+            // J12 frmTransferInformation
+
+            // J13 frmRecieveFngFromZKSensor
         }
 
         private void AddScreen(string caption, Func<Form> create)
