@@ -5,7 +5,7 @@ namespace TorvoVel.BLL
     /// <summary>
     /// Helpers the screens share.
     /// </summary>
-    public class Common_F
+    public partial class Common_F
     {
         public static string ReadFrom_ConfigFile(string fileName)
         {

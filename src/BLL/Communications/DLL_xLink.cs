@@ -14,7 +14,7 @@ namespace TorvoVel.BLL.Communications
     /// address), send or get, then Close. Every device call returns a short: FRAME_ACCEPT (0) or
     /// more is done, less is an error whose text RetrunErrorMessage gives.
     /// </summary>
-    public class DLL_xLink : IDisposable
+    public partial class DLL_xLink : IDisposable
     {
         public const short FRAME_ACCEPT = 0;
 
