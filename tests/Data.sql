@@ -21,6 +21,7 @@ INSERT INTO Personnels (EmpNo, Password, Privilege, Enabled, StatusType) VALUES 
 
 
 -- J11 frmSendOrErasePersPhotoPw1600
+INSERT INTO PersonnelsDevices (DeviceID, EmpNo) VALUES (1, 101), (1, 102), (1, 103);
 
 
 -- J12 frmTransferInformation

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using xLink.NetTypes;
 using TorvoVel.Common;
-using TorvoVel.Bll.StaticClass;
+using System.IO;
+using TorvoVel.DAL;
 
 namespace TorvoVel.BLL
 {
@@ -24,18 +25,58 @@ namespace TorvoVel.BLL
 
         #region ToString
 
+        /// <summary>
+        /// Reads a log file saved from a device (17 bytes a record: date 4, time 2, card 8, log
+        /// type 1, log code 2 high byte first) into lstLogDevice.
+        /// </summary>
         public void convertLogFile(string fullFileName, int deviceNr, out string msg)
         {
             msg = string.Empty;
+            try
+            {
+                byte[] file = File.ReadAllBytes(fullFileName);
+                var recs = new List<LOG_RECORD_TYPE>();
+                for (int i = 0; i + 17 <= file.Length; i += 17)
+                    recs.Add(new LOG_RECORD_TYPE
+                    {
+                        Date = file.Skip(i).Take(4).ToArray(),
+                        Time = file.Skip(i + 4).Take(2).ToArray(),
+                        CardNr = file.Skip(i + 6).Take(8).ToArray(),
+                        LogType = file[i + 14],
+                        LogCode = (ushort)(file[i + 15] * 256 + file[i + 16])
+                    });
+                _logDevice = recs.Select(toLog).ToList();
+            }
+            catch (Exception ex)
+            {
+                msg = ex.Message;
+            }
         }
 
         #endregion
 
         #region from records
+        /// <summary>
+        /// Turns the first recCount records got from a device into lstLogDevice and saves them in
+        /// the database under fileName.
+        /// </summary>
         public void convertLogFile(LOG_RECORD_TYPE[] recs, int recCount, int deviceNr,
                                       string fileName, out string msg)
         {
             msg = string.Empty;
+            _logDevice = recs.Take(recCount).Select(toLog).ToList();
+            var dal = new PwDevices_Log();
+            if (!dal.InsertFileName(fileName, deviceNr, out long id) || !dal.InsertDetail(_logDevice, id))
+                msg = "The log of device " + deviceNr + " was not saved in the database";
+        }
+
+        private log1600 toLog(LOG_RECORD_TYPE r)
+        {
+            var log = new log1600 { LogType = r.LogType.ToString(), LogCode = r.LogCode.ToString() };
+            computeDate(r.Date, out log.Date);
+            computeTime(r.Time, out log.Time);
+            copmuteCardNr(r.CardNr, out log.UserNumber);
+            return log;
         }
         #endregion
 
@@ -83,7 +124,7 @@ namespace TorvoVel.BLL
         private bool computeDate(short year, byte month, byte day, out string solarDate)
         {
             // Only the date string is kept. The weekday and year outputs are discarded.
-            LogClass.ChristToSolar(new DateTime(year, month, day), out solarDate, out string dayOfWeek, out short fYear, "/");
+            new LogClass().ChristToSolar(new DateTime(year, month, day), out solarDate, out string dayOfWeek, out short fYear, "/");
 
             return true;
 

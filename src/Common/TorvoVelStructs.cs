@@ -2,10 +2,10 @@ using System.Runtime.InteropServices;
 
 namespace TorvoVel.Common
 {
-    public class TorvoVelStructs
+    public partial class TorvoVelStructs
     {
         [StructLayout(LayoutKind.Sequential)]
-        public struct Photologs1600
+        public partial struct Photologs1600
         {
             public int ID;
             public double EmpNo;

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using TorvoVel.Common.TorvoVelStructs;
+using static TorvoVel.Common.TorvoVelStructs;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common;
 
@@ -18,7 +18,7 @@ namespace TorvoVel.DAL
 			try
 			{
 
-				using (TorvoVelDBDataContext db = new TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (PWComLinqDataContext db = new PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					db.spMO_SaveNewPhotoLog(photoDetail.DeviceNo, photoDetail.PIN, photoDetail.month, photoDetail.year, (int)photoDetail.ImageType, photoDetail.lastmodified, image,photoDetail.Time);

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using PWLIB;
 using TorvoVel.Common;
 using TorvoVel.BLL;
-using CrossCutting.Helpers.Logger;
 using System.Runtime.CompilerServices;
 
 namespace TorvoVel.DAL
@@ -19,7 +17,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					// Only the device number and the file name carry data. The other procedure
@@ -45,11 +43,10 @@ namespace TorvoVel.DAL
 			try
 			{
 
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
-					// DoorState 0 maps to false and any other value to true.
-					db.InsertLog_Devices_Details(log.PIN,(int)log.DoorAlarmV101,(log.DoorState==0)?false:true,log.AppDate, log.DataType, log.Data1, log.Data2, log.Data3, log.Data4, IDFileName, log.Time_SecondT);
+					db.InsertLog_Devices_Details(log.Date, log.Time, log.UserNumber, log.LogType, log.LogCode, log.Detail, IDFileName);
 					return true;					
 				}
 			}
@@ -68,12 +65,12 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					foreach (var item in lstLog)
 					{
-						db.InsertLog_Devices_Details(item.PIN, (int)item.DoorAlarmV101, (item.DoorState == 0) ? false : true, item.AppDate, item.DataType, item.Data1, item.Data2, item.Data3, item.Data4, IDFileName, item.Time_SecondT);
+						db.InsertLog_Devices_Details(item.Date, item.Time, item.UserNumber, item.LogType, item.LogCode, item.Detail, IDFileName);
 					}
 					
 					return true;

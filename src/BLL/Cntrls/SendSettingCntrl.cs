@@ -1,10 +1,10 @@
+using System.IO;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
 using TorvoVel.Common;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.BLL.PwDevices;
 using TorvoVel.BLL.Communications;
 
 
@@ -42,22 +42,46 @@ namespace TorvoVel.BLL.Cntrls
         #endregion
 
         #region Methods
+        /// <summary>Writes msgTemp (the settings text) to the .pwx file at path; on failure msgTemp is the error.</summary>
         private bool CreatePwxFile(string path)
         {
-            return true;
-        }
-        private string createSettingDevice(vwDevice device, string path)
-        {
-            return null;
+            try
+            {
+                File.WriteAllText(path, msgTemp);
+                return true;
+            }
+            catch (System.Exception ex)
+            {
+                msgTemp = ex.Message;
+                return false;
+            }
         }
 
         /// <summary>
-        /// Returns true with an empty msg.
+        /// The device's settings as "name=value" lines, written to a .pwx file at path; returns the
+        /// path, or null (msgTemp tells why).
+        /// </summary>
+        private string createSettingDevice(vwDevice device, string path)
+        {
+            msgTemp = string.Join("\r\n", "DeviceNo=" + device.DeviceNo, "GateID=" + device.GateID, "InstallPlace=" + device.InstallPlace,
+                "IPEthernet=" + device.IPEthernet, "PwPort=" + device.PwPort, "Password=" + device.Password, "TimeOut=" + device.TimeOut, "MaxRetry=" + device.MaxRetry);
+            return CreatePwxFile(path) ? path : null;
+        }
+
+        /// <summary>
+        /// Sends the device's settings file through the open link; msg is empty when done, else why not.
         /// </summary>
         public bool SendSetting(out string msg)
         {
-            msg="";
-            return true;
+            string path = createSettingDevice(Device, Path.Combine(Path.GetTempPath(), "Setting_" + Device.DeviceNo + ".pwx"));
+            if (path == null)
+            {
+                msg = msgTemp;
+                return false;
+            }
+            short rc = _oDLL_xLink.SendSettings(File.ReadAllBytes(path));
+            msg = rc >= DLL_xLink.FRAME_ACCEPT ? "" : _oDLL_xLink.RetrunErrorMessage(rc);
+            return rc >= DLL_xLink.FRAME_ACCEPT;
         }
         string msgTemp;
         #endregion

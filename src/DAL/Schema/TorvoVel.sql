@@ -744,6 +744,23 @@ CREATE OR REPLACE VIEW `vwPersonnelsDevices` AS SELECT CAST(NULL AS CHAR) AS `NA
 
 
 -- J11 frmSendOrErasePersPhotoPw1600
+DELIMITER //
+CREATE OR REPLACE PROCEDURE `spMO_SaveNewPhotoLog`(IN p_DeviceNo INT, IN p_PIN BIGINT, IN p_month TINYINT UNSIGNED, IN p_year SMALLINT, IN p_ImageType INT, IN p_lastmodified VARCHAR(10), IN p_Image LONGBLOB, IN p_Time VARCHAR(8))
+BEGIN
+  INSERT INTO `PwPhotoLog` (`PhotoName`, `PhotoPath`, `Image`, `EmpNO`, `Date`, `Time`)
+  VALUES (CONCAT(p_PIN, '.jpg'), CONCAT(p_DeviceNo, '/', p_year, '/', p_month), p_Image, p_PIN, p_lastmodified, p_Time);
+END //
+CREATE OR REPLACE PROCEDURE `InsertLog_Devices`(IN p_Text1 VARCHAR(50), IN p_DeviceNr INT, IN p_FileName VARCHAR(50), IN p_Text2 VARCHAR(50), IN p_Number1 INT, IN p_Text3 VARCHAR(50), IN p_Number2 INT, IN p_Number3 INT, IN p_Number4 INT, IN p_Number5 INT)
+BEGIN
+  INSERT INTO `PwDevicesLog_FileName` (`FileName`, `DeviceNr`) VALUES (p_FileName, p_DeviceNr);
+  SELECT LAST_INSERT_ID() AS `ID`;
+END //
+CREATE OR REPLACE PROCEDURE `InsertLog_Devices_Details`(IN p_Date VARCHAR(10), IN p_Time VARCHAR(8), IN p_UserNumber VARCHAR(11), IN p_LogType VARCHAR(3), IN p_LogCode VARCHAR(3), IN p_Detail VARCHAR(800), IN p_FileNameID BIGINT)
+BEGIN
+  INSERT INTO `PWDevicesLog_Detail` (`FileNameID`, `Date`, `Time`, `UserNumber`, `LogType`, `LogCode`, `Detail`)
+  VALUES (p_FileNameID, p_Date, p_Time, p_UserNumber, p_LogType, p_LogCode, p_Detail);
+END //
+DELIMITER ;
 
 
 -- J12 frmTransferInformation

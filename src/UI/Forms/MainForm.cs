@@ -32,6 +32,7 @@ namespace TorvoVel.UI.Forms
             // J10 frmMonitoringOffLine
 
             // J11 frmSendOrErasePersPhotoPw1600
+            AddScreen("PW1600 photos", () => new frmSendOrErasePersPhotoPw1600());
 
             // J12 frmTransferInformation
 
