@@ -9,17 +9,20 @@ namespace TorvoVel.Tests
     /// </summary>
     public static class Db
     {
-        public const string TorvoVel = "Server=127.0.0.1;Database=TorvoVelTest;User ID=torvo;Password=torvo;";
-        public const string ZaltaVel = "Server=127.0.0.1;Database=ZaltaVelTest;User ID=torvo;Password=torvo;";
-
         private static readonly string Root = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+
+        // Each checkout gets its own test databases, so runs in two checkouts don't meet.
+        private static readonly string Suffix = (System.Linq.Enumerable.Sum(Root, c => (int)c) % 100000).ToString();
+
+        public static readonly string TorvoVel = "Server=127.0.0.1;Database=TorvoVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
+        public static readonly string ZaltaVel = "Server=127.0.0.1;Database=ZaltaVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
 
         public static void Reset()
         {
             Settings.Default.ConnectionStringTorvoVel = TorvoVel;
             Settings.Default.ConnectionStringZaltaVel = ZaltaVel;
-            Load("TorvoVelTest", "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
-            Load("ZaltaVelTest", "src/DAL/Schema/ZaltaVel.sql");
+            Load("TorvoVelTest" + Suffix, "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
+            Load("ZaltaVelTest" + Suffix, "src/DAL/Schema/ZaltaVel.sql");
         }
 
         private static void Load(string db, params string[] scripts)
