@@ -9,6 +9,7 @@ INSERT INTO Personnels (EmpNo, Password, Privilege, Enabled, StatusType) VALUES 
 
 
 -- J5 frmAlarm
+INSERT INTO Alarm (DeviceID, DayOfWeek, ListNumber, StartTime, EndTime, Active) VALUES (1, 0, 1, '08:00', '08:05', 1), (1, 0, 2, '12:00', '12:30', 1), (1, 0, 3, '16:00', '16:05', 0), (2, 0, 1, '07:30', '07:35', 1);
 
 
 -- J6 frmAllowCard

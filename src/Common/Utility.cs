@@ -6,7 +6,7 @@ namespace TorvoVel.Common
     /// <summary>
     /// What the screens share about this run: the database and the user who logged in.
     /// </summary>
-    public static class Utility
+    public static partial class Utility
     {
         public static string ConString
         {

@@ -11,26 +11,26 @@ namespace TorvoVel.DAL
 
         public static List<Alarm> GetAlarmsTimesFromDB(vwDevice deviceSelected)
         {
-            using (TorvoVelDataContext db = new TorvoVelDataContext())
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
             {
                 // ToList runs inside the using block, so the rows are loaded before the context is
                 // disposed.
-                return db.Alarms.Where<Alarm>(x => x.DEV_DeviceID == deviceSelected.DeviceID).ToList<Alarm>();
+                return db.Alarms.Where<Alarm>(x => x.DeviceID == deviceSelected.DeviceID).ToList<Alarm>();
             }
         }
 
         public static List<Alarm> GetEnablingTimesFromDB(int deviceID)
         {
-            using (TorvoVelDataContext db = new TorvoVelDataContext())
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
             {
                 // Same Alarms query, keyed by a bare device id.
-                return db.Alarms.Where<Alarm>(x => x.DEV_DeviceID == deviceID).ToList<Alarm>();
+                return db.Alarms.Where<Alarm>(x => x.DeviceID == deviceID).ToList<Alarm>();
             }
         }
 
         public static bool InsertDefaultEnablingTimesForDevicePWXXXX(int deviceID)
         {
-            using (TorvoVelDataContext db = new TorvoVelDataContext())
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
             {
                 // deviceID is sent as a command parameter. The procedure decides which default
                 // rows are written.
@@ -41,7 +41,7 @@ namespace TorvoVel.DAL
 
         public static bool InsertDefaultAlarmTimes(int deviceID)
         {
-            using (TorvoVelDataContext db = new TorvoVelDataContext())
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
             {
                 db.ExecuteCommand("EXEC usp_InsertDefaultAlarmTimesForDevicePWXXXX {0}", new object[] { deviceID });
             }
@@ -50,14 +50,13 @@ namespace TorvoVel.DAL
 
         public static bool UpdateAlarmTimesForDeviceFromAnotherOne(vwDevice device, List<Alarm> alarmTimes)
         {
-            // Taker devices are left unchanged. For any other device, every item gets DEV_DeviceID
-            // set to this device.
+            // Taker devices are left unchanged. Any other device gets copies of the items as its
+            // slots, in place of its own.
             if (device.FkDeviceTypeID != PwEnums.EnumClass.FkDeviceType.Taker.GetHashCode())
             {
-                using (TorvoVelDataContext db = new TorvoVelDataContext())
+                using (PWComLinqDataContext db = new PWComLinqDataContext())
                 {
-                    alarmTimes.ForEach(item => item.DEV_DeviceID = device.DeviceID);
-                    db.SubmitChanges();
+                    return db.SetAlarm(device.DeviceID, alarmTimes, out string msg) == 0;
                 }
             }
             return true;
@@ -65,7 +64,7 @@ namespace TorvoVel.DAL
 
         public static bool UpdateAlarmTimesForDeviceFromAnotherOne(vwDevice device, Alarm alarmTimes)
         {
-            // Wraps the single alarm in a list. Always returns true.
+            // Wraps the single alarm in a list.
             return UpdateAlarmTimesForDeviceFromAnotherOne(device, new List<Alarm>() { alarmTimes });
         }
     }

@@ -70,6 +70,13 @@ namespace TorvoVel.Common.PwEnums
             PW1850 = 101,
             PW1850L = 102,
             PW1830 = 103,
+            KeyPw = 104,
+            PW500 = 105,
+            PW620 = 106,
+            PwMorde5 = 107,
+            PwMorde6 = 108,
+            PWMifare = 109,
+            ControlAccess = 110,
         }
 
         /// <summary>
@@ -438,6 +445,15 @@ namespace TorvoVel.Common.PwEnums
             IsNotRowCount,
             IsUserNotAccess
 
+        }
+
+        /// <summary>
+        /// نوع کاربرد دستگاه (Devices.FkDeviceTypeID)
+        /// </summary>
+        public enum FkDeviceType : byte
+        {
+            Guard = 1,
+            Taker = 2
         }
     }
 }

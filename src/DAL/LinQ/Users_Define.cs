@@ -10,7 +10,7 @@ namespace TorvoVel.DAL.LinQ
     /// without keeping a copy of each entity.
     /// </summary>
     [Table(Name="dbo.Users_Define")]
-    public class Users_Define : INotifyPropertyChanging, INotifyPropertyChanged
+    public partial class Users_Define : INotifyPropertyChanging, INotifyPropertyChanged
     {
         /// <summary>
         /// One shared instance whose empty name means the whole entity is about to change. It saves

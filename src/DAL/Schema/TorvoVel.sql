@@ -732,6 +732,27 @@ CREATE OR REPLACE VIEW `vwPersonnelsDevices` AS SELECT CAST(NULL AS CHAR) AS `NA
 
 
 -- J5 frmAlarm
+ALTER TABLE `Alarm` ADD COLUMN IF NOT EXISTS `ListNumber` INT NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS `StartTime` VARCHAR(5) NULL, ADD COLUMN IF NOT EXISTS `EndTime` VARCHAR(5) NULL, ADD COLUMN IF NOT EXISTS `Active` BOOLEAN NOT NULL DEFAULT 0;
+ALTER TABLE `Devices` ADD COLUMN IF NOT EXISTS `Mode` INT NULL, ADD COLUMN IF NOT EXISTS `DeviceName` VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS `FkDeviceTypeID` INT NULL;
+CREATE OR REPLACE VIEW `vwDevices` AS SELECT `GateID`, CAST(NULL AS SIGNED) AS `GateNo`, `DeviceID`, `DeviceNo`, `InstallPlace`, `IPEthernet`, `ChannelType`, `Baudrate`, `SavePath`, `BlockLength`, `MaxRetry`, `TimeOut`, `DeviceType`, `ComPort`, `SystemType`, `IsSaveImgInDB`, `IsViaMaster`, `ModemType`, `PhoneNumber`, `ClearDataInGetIOs`, `PortNumber`, `HasCamera`, `CameraType`, `IPCamera`, `UserNameCamera`, `ServerModelType`, `PasswordCamera`, `ExistTextFile`, `FormatTextFile`, `BaudAdjust`, `FngTaker`, `FaceTaker`, `ViewInAutomatic`, `IsPush`, `IsMonitoring`, `Password`, `SerialNumber`, CAST(NULL AS CHAR) AS `GateName`, `PwPort`, `OldDeviceKeyID`, `OldDeviceKeyCreation`, `OldDeviceKey`, CAST(NULL AS CHAR) AS `DeviceKey`, CAST(NULL AS CHAR) AS `DeviceKeyCreationDate`, CAST(NULL AS UNSIGNED) AS `DeviceKeyID`, `Mode`, `DeviceName`, `FkDeviceTypeID` FROM `Devices`;
+ALTER TABLE `Users_Define` ADD COLUMN IF NOT EXISTS `UserRoleID` INT NULL;
+CREATE TABLE IF NOT EXISTS `UserRoleCommands` (
+  `UserRoleID` INT NOT NULL,
+  `Command` VARCHAR(100) NOT NULL,
+  PRIMARY KEY (`UserRoleID`, `Command`)
+);
+CREATE TABLE IF NOT EXISTS `GridSettings` (
+  `UserID` INT NOT NULL,
+  `FormName` VARCHAR(50) NOT NULL,
+  `Layout` TEXT NULL,
+  PRIMARY KEY (`UserID`, `FormName`)
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE `rpt_GetGridSetting`(IN pUserID INT, IN pFormName VARCHAR(50))
+BEGIN
+  SELECT `Layout` FROM `GridSettings` WHERE `UserID` = pUserID AND `FormName` = pFormName;
+END //
+DELIMITER ;
 
 
 -- J6 frmAllowCard

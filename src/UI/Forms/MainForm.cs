@@ -24,6 +24,7 @@ namespace TorvoVel.UI.Forms
             // J4 Users_DefineForm
 
             // J5 frmAlarm
+            AddScreen("Alarm times", () => new frmAlarm());
 
             // J6 frmAllowCard
 

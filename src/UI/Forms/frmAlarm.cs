@@ -5,17 +5,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using PWComunications.Common.EnumClass;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.IO;
 using TorvoVel.Common;
 using TorvoVel.UI.UserControls.CustomGridEX;
 using Janus.Windows.Common;
-using TorvoVel.UI.Forms.PW;
 using TorvoVel.UI.UserControls.Filter;
 using TorvoVel.UI.CommonForms;
-using PWComunications.PW;
 using PWComunications;
 using System.Threading;
 
@@ -50,6 +46,10 @@ namespace TorvoVel.UI.Forms
         /// pick their branch.
         /// </summary>
         Status status;
+        /// <summary>
+        /// What the last device job said; endWork shows it.
+        /// </summary>
+        string workMsg;
 
         internal Utilities Ut
         {
@@ -94,10 +94,10 @@ namespace TorvoVel.UI.Forms
         /// </summary>
         void singleDeviceSelector1_SingleDeviceSelected(TorvoVel.UI.UserControls.Filter.SingleDeviceSelectedEventArgs arg)
         {
-            using (NdbDataContext db = new NdbDataContext(TorvoVel.Common.Utility.ConString))
+            using (PWComLinqDataContext db = new PWComLinqDataContext(TorvoVel.Common.Utility.ConString))
             {
 
-                deviceSelected = db.vwDevice.Where(x => x.DeviceID == arg.Device.DeviceId).FirstOrDefault();
+                deviceSelected = db.vwDevices.Where(x => x.DeviceID == arg.DeviceSelected.DeviceID).FirstOrDefault();
                 if (deviceSelected != null)
                 {
                     DeviceType = (PwEnums.EnumClass.enumSystemType)deviceSelected.SystemType;
@@ -130,8 +130,8 @@ namespace TorvoVel.UI.Forms
                     }
                     // ToList runs the query while the context is still open. The grid then binds
                     // to an in-memory list that outlives the using block.
-                    lstAlarmTime = (from n in db.Alarm
-                                    where n.DeviceId == deviceSelected.DeviceID
+                    lstAlarmTime = (from n in db.Alarms
+                                    where n.DeviceID == deviceSelected.DeviceID
                                     select n).ToList();
                     lstAlarmTimeBackup = lstAlarmTime;
                     bs.DataSource = lstAlarmTime;
@@ -191,15 +191,19 @@ namespace TorvoVel.UI.Forms
             switch (status)
             {
                 case Status.setToZK:
-                    MiniHelperPW cls = new MiniHelperPW();
-                    cls.SendAlarm(deviceSelected, out msg);
+                    TorvoVel.BLL.Cntrls.AlarmCntrl.SendAlarmTimesForPWXXXX(deviceSelected, out msg);
+                    workMsg = msg;
+                    break;
+                case Status.clearFromPWXXX:
+                    TorvoVel.BLL.Cntrls.AlarmCntrl.ClearAlarmTimesForPWXXXX(deviceSelected, out msg);
+                    workMsg = msg;
                     break;
             }
 
         }
         catch (Exception ex)
         {
-
+            workMsg = ex.Message;
         }
 
 
@@ -221,6 +225,7 @@ namespace TorvoVel.UI.Forms
             {
                 
                 case Status.setToZK:
+                case Status.clearFromPWXXX:
                     endWork();
                     break;
                 case Status.setToPwXXXX:
@@ -248,13 +253,13 @@ namespace TorvoVel.UI.Forms
             // The send below runs synchronously on the UI thread. This queued message is processed
             // only after the handler returns, unless messages are pumped during the call.
             OnUpdateRichEdit("در حال ارسال...");
-            miniHelperLink.SetDisabling(true, deviceSelected, out result);
+            result = TorvoVel.BLL.Cntrls.SendDisablingTimesCntrl.SendDisablingTime(deviceSelected, txtStartTime.Text, txtEndTime.Text, true, ref bw, out string msg) == ClsEnum.Result.Done ? "success" : msg;
             // A null result throws in ToLower and is reported through the catch as code 502. Any
             // text other than "success", in any letter case, counts as failure.
             if (result.ToLower() == "success")
                 OnUpdateRichEdit("ارسال با موفقیت انجام شد");
             else
-                OnUpdateRichEdit("خطا در انجام عملیات");
+                OnUpdateRichEdit("خطا در انجام عملیات" + Environment.NewLine + result);
         }
         catch
         {
@@ -275,23 +280,28 @@ namespace TorvoVel.UI.Forms
             OnUpdateRichEdit("در حال ارسال...");
             string result;
            
-            miniHelperLink.GetDisabling(deviceSelected, out result);
+            result = TorvoVel.BLL.Cntrls.SendDisablingTimesCntrl.GetDisablingTime(deviceSelected, out startTime, out endTime, out active, ref bw, out string msg) == ClsEnum.Result.Done ? "success" : msg;
             // A null result throws in ToLower and is reported through the catch as code 581.
             if (result.ToLower() == "success")
             {
-                using (NdbDataContext db = new NdbDataContext(TorvoVel.Common.Utility.ConString))
+                using (PWComLinqDataContext db = new PWComLinqDataContext(TorvoVel.Common.Utility.ConString))
                 {
                     // This local shadows the deviceSelected field. The query uses the selector's
                     // current device, and the field is left unchanged.
                     vwDevice deviceSelected = this.singleDeviceSelector1.DeviceSelected;
-                    lstAlarmTime = (from n in db.Alarm
-                                    where n.DeviceId == deviceSelected.DeviceID
+                    lstAlarmTime = (from n in db.Alarms
+                                    where n.DeviceID == deviceSelected.DeviceID
                                     select n).ToList();
                 }
                 // From here on, the grid is bound to the list itself rather than through bs.
                 cGrdAlarmTimes.CustomBindingSource = null;
                 cGrdAlarmTimes.DataSource = lstAlarmTime;
                 cGrdAlarmTimes.Refresh();
+                // The device's disabling time shows in the time boxes.
+                txtStartTime.Text = startTime;
+                txtEndTime.Text = endTime;
+                chkActive.Checked = active;
+                chkNoneActive.Checked = !active;
                 OnUpdateRichEdit("عملیات با موفقیت انجام شد");
             }
             else
@@ -381,6 +391,7 @@ namespace TorvoVel.UI.Forms
     }
     private void endWork()
     {
+        AppendTolabelMessageControl(workMsg);
     }
 
 
@@ -391,7 +402,7 @@ namespace TorvoVel.UI.Forms
         /// </summary>
         private void cGrdEnablingTimes_SetGridExStyle(object sender, EventArgs e)
         {
-            using (NdbDataContext db = new NdbDataContext(Utility.ConString))
+            using (PWComLinqDataContext db = new PWComLinqDataContext(Utility.ConString))
             {
                 cGrdAlarmTimes.CustomBindingSource = bs;
                 cGrdAlarmTimes.GridEXStyles = db.rpt_GetGridSetting(Utility.CurrentUser.UserID, "SetAlarmTime");
@@ -456,7 +467,7 @@ namespace TorvoVel.UI.Forms
             {
                 // This local shadows the lstAlarmTime field, so save never changes the field.
                 List<TorvoVel.DAL.LinQ.Alarm> lstAlarmTime = null;
-                using (NdbDataContext db = new NdbDataContext(Utility.ConString))
+                using (PWComLinqDataContext db = new PWComLinqDataContext(Utility.ConString))
                 {
                     string strMember = "";
                     vwDevice deviceSelected = this.singleDeviceSelector1.DeviceSelected;
@@ -466,8 +477,8 @@ namespace TorvoVel.UI.Forms
                         {
                             if (db.SetAlarm(deviceSelected.DeviceID, lstAlarmTime, out strMember) == 0)
                             {
-                                lstAlarmTime = (from n in db.Alarm
-                                                where n.DeviceId == deviceSelected.DeviceID
+                                lstAlarmTime = (from n in db.Alarms
+                                                where n.DeviceID == deviceSelected.DeviceID
                                                 select n).ToList();
                                 bs.DataSource = lstAlarmTime;
                                 cGrdAlarmTimes.CustomBindingSource = bs;
@@ -563,6 +574,22 @@ namespace TorvoVel.UI.Forms
         private void changeRowColor(int itemindex, string cellName)
         {
             cGrdAlarmTimes.MoveTo(itemindex, cellName);
+        }
+
+        /// <summary>
+        /// The position in the grid's list of the slot numbered listNumber (-1 when none is).
+        /// </summary>
+        private int GetIndexList(int listNumber, CustomGridEX grid)
+        {
+            return bs.List.OfType<Alarm>().ToList().FindIndex(a => a.ListNumber == listNumber);
+        }
+
+        /// <summary>
+        /// Tells that the times of slot listNumber are not accepted.
+        /// </summary>
+        private void ZKTime(int listNumber)
+        {
+            MessageBox.Show("زمان مورد نظر به درستی وارد نشده است!" + " " + listNumber);
         }
 
         private bool GetDeviceSelectedlstAlarmTimeFromTxt(ref List<TorvoVel.DAL.LinQ.Alarm> lstAlarmTime)
@@ -985,10 +1012,19 @@ namespace TorvoVel.UI.Forms
         {
             this.Close();
         }
+        /// <summary>
+        /// Removes the alarm slots from the selected device on the worker; the database keeps them.
+        /// </summary>
         private void btnClearAlarmTimesFromDevice_Click(object sender, EventArgs e)
         {
-
-
+            if (checkDeviceIsSelected() == false)
+            {
+                MessageBox.Show("لطفا در بخش فیلتر سمت راست دستگاه مورد نظر را انتخاب کنید");
+                return;
+            }
+            deviceSelected = singleDeviceSelector1.DeviceSelected;
+            status = Status.clearFromPWXXX;
+            startWork();
         }
 
         /// <summary>
@@ -1028,12 +1064,53 @@ namespace TorvoVel.UI.Forms
         private void cGrdEnablingTimes_CurrentCellChanged(object sender, EventArgs e)
         {
         }
+        /// <summary>
+        /// Deletes the selected device's slots from the database and shows the empty list.
+        /// </summary>
         private void btnClearFromDB_Click(object sender, EventArgs e)
         {
-       }
+            if (checkDeviceIsSelected() == false)
+            {
+                MessageBox.Show("لطفا در بخش فیلتر سمت راست دستگاه مورد نظر را انتخاب کنید");
+                return;
+            }
+            using (PWComLinqDataContext db = new PWComLinqDataContext(Utility.ConString))
+            {
+                if (db.SetAlarm(singleDeviceSelector1.DeviceSelected.DeviceID, new List<Alarm>(), out string msg) != 0)
+                {
+                    OnUpdateRichEdit("خطا در انجام عملیات" + Environment.NewLine + msg);
+                    return;
+                }
+            }
+            lstAlarmTime = new List<Alarm>();
+            bs.DataSource = lstAlarmTime;
+            cGrdAlarmTimes.CustomBindingSource = bs;
+            cGrdAlarmTimes.DataSource = bs;
+            cGrdAlarmTimes.Refresh();
+            OnUpdateRichEdit("عملیات با موفقیت انجام شد");
+        }
 
+        /// <summary>
+        /// Copies the selected device's slots, as the database holds them, to every other device.
+        /// </summary>
         private void btnCopyForAllZKDevice_Click(object sender, EventArgs e)
         {
+            if (checkDeviceIsSelected() == false)
+            {
+                MessageBox.Show("لطفا در بخش فیلتر سمت راست دستگاه مورد نظر را انتخاب کنید");
+                return;
+            }
+            vwDevice source = singleDeviceSelector1.DeviceSelected;
+            List<Alarm> slots = TorvoVel.BLL.Cntrls.AlarmCntrl.GetAlarmTimesFromDB(source);
+            List<vwDevice> others;
+            using (PWComLinqDataContext db = new PWComLinqDataContext(Utility.ConString))
+            {
+                others = db.vwDevices.Where(x => x.DeviceID != source.DeviceID).ToList();
+            }
+            bool done = true;
+            foreach (vwDevice device in others)
+                done &= TorvoVel.DAL.AlarmDAL.UpdateAlarmTimesForDeviceFromAnotherOne(device, slots);
+            OnUpdateRichEdit(done ? "عملیات با موفقیت انجام شد" : "خطا در انجام عملیات");
         }
         #endregion
         /// <summary>
@@ -1095,7 +1172,7 @@ namespace TorvoVel.UI.Forms
 
         private void UserAccessButtons()
         {
-            NdbDataContext db = new NdbDataContext(Utility.ConString);
+            PWComLinqDataContext db = new PWComLinqDataContext(Utility.ConString);
             int resAdmin = Utility.GetCurrentUserRolAccessCommand(Utility.CurrentUser.UserRoleID, "رلامک اضافه کردن", db);
             if (resAdmin == 1)
             {
@@ -1106,7 +1183,7 @@ namespace TorvoVel.UI.Forms
                         lblnames.Text = "نام کاربر: " + Utility.CurrentUser.UserName;
                     }
                 }
-                if(MainForm.frm1== this)
+                if((Form)MainForm.frm1== this)
                 {
                     foreach (ToolStripLblname item in statusStrip1.Items)
                     {
@@ -1170,6 +1247,7 @@ namespace TorvoVel.UI.Forms
         private System.Windows.Forms.Button btnClearAlarmTimesFromDevice;
         private System.Windows.Forms.Button btnClearFromDB;
         private System.Windows.Forms.Button btnCopyForAllZKDevice;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
 
         /// <summary>
         /// KeyPreview sends keys to Window_KeyDown first. Minimum and maximum size are both 323 by
@@ -1204,6 +1282,7 @@ namespace TorvoVel.UI.Forms
             this.btnSendDisabling = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lblText = new System.Windows.Forms.Label();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.panel3.SuspendLayout();
             this.pnlBtnPwXX.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cGrdAlarmTimes)).BeginInit();
@@ -1347,7 +1426,7 @@ namespace TorvoVel.UI.Forms
             this.singleDeviceSelector1.Name = "singleDeviceSelector1";
             this.singleDeviceSelector1.ShowIsPlanForPW = false;
             this.singleDeviceSelector1.Size = new System.Drawing.Size(313, 50);
-            this.singleDeviceSelector1.SystemType = PWComunications.Common.EnumClass.enumSystemType.PWMifare;
+            this.singleDeviceSelector1.SystemType = TorvoVel.Common.PwEnums.EnumClass.enumSystemType.PWMifare;
             this.singleDeviceSelector1.TabIndex = 272;
             this.singleDeviceSelector1.SingleDeviceSelected += new TorvoVel.UI.UserControls.Filter.SingleDeviceSelectedEventHandler(this.singleDeviceSelector1_SingleDeviceSelected);
             // 
@@ -1501,6 +1580,7 @@ namespace TorvoVel.UI.Forms
             // 
             // statusStrip1
             // 
+            this.statusStrip1.Items.Add(this.toolStripProgressBar1);
             this.statusStrip1.Location = new System.Drawing.Point(0, 364);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(326, 22);
