@@ -1440,7 +1440,7 @@ namespace TorvoVel.UI.Forms
             this.cGrdAlarmTimes.GridTableName = "";
             this.cGrdAlarmTimes.InvisibleColumns = null;
             cGrdAlarmTimes_DesignTimeLayout.LayoutString = "<GridEXLayoutData>\r\n  <RootTable>\r\n    <Columns Collection=\"true\">\r\n      <Column0>\r\n        " +
-    "<Caption>شماره لیست</Caption>\r\n        <DataMember>Number</DataMember>\r\n        <Key>Number</" +
+    "<Caption>شماره لیست</Caption>\r\n        <DataMember>ListNumber</DataMember>\r\n        <Key>Number</" +
     "Key>\r\n        <TextAlignment>Center</TextAlignment>\r\n        <HeaderAlignment>Center</Header" +
     "Alignment>\r\n        <HasValueList>True</HasValueList>\r\n      </Column0>\r\n      <Column1>\r\n" +
     "        <DataMember>StartTime</DataMember>\r\n        <Key>StartTime</Key>\r\n        <Caption" +
