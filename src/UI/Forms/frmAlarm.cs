@@ -180,7 +180,7 @@ namespace TorvoVel.UI.Forms
     #region Background Worker
     /// <summary>
     /// Runs on the worker thread and reads status and deviceSelected, which were set earlier on the
-    /// UI thread. The message from SendAlarm is discarded. Exceptions are caught here, so
+    /// UI thread. The device's answer (or the exception's text) is kept in workMsg for endWork. Exceptions are caught here, so
     /// RunWorkerCompleted sees e.Error as null for any failure inside this try.
     /// </summary>
     private void bw_DoWork(object sender, DoWorkEventArgs e)
