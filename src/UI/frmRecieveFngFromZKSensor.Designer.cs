@@ -85,6 +85,7 @@ namespace TorvoVel.UI
             this.btnReadFromDB.Location = new System.Drawing.Point(11, 199);
             this.btnReadFromDB.Size = new System.Drawing.Size(304, 126);
             this.btnReadFromDB.Click += new System.EventHandler(this.btnReadFromDB_Click);
+            this.btnSendToDestination.Click += new System.EventHandler(this.btnSendToDestination_Click);
             // 
             // groupBox3
             // 

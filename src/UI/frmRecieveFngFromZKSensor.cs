@@ -83,7 +83,7 @@ namespace TorvoVel.UI
 
             fPID = ZKFPEngX1.CancelEnroll();//取消上次登记
 
-            ZKFPEngX1.FPId = "1";
+            ZKFPEngX1.FPId = PersonelID.ToString();
             // Start in identification mode, so the first capture is matched.
             lEmpNo = 0;
 
@@ -165,8 +165,32 @@ namespace TorvoVel.UI
         }
         #endregion
 
+        /// <summary>
+        /// Puts every template the database holds into the sensor's cache, each under its EmpNo,
+        /// so captures are identified against them. When the person has templates there, they can
+        /// be sent.
+        /// </summary>
         private void btnReadFromDB_Click(object sender, EventArgs e)
         {
+            if (fpcHandle == 0)
+                fpcHandle = ZKFPEngX1.CreateFPCacheDB();
+            int count = 0, own = 0;
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                foreach (FingerprintTemplate t in db.FingerprintTemplates.ToList())
+                {
+                    if (ZKFPEngX1.AddRegTemplateStrToFPCacheDB(fpcHandle, (int)t.EmpNo, Encoding.ASCII.GetString(t.TemplateData.ToArray())) == 1)
+                        count++;
+                    if (t.EmpNo == PersonelID)
+                        own++;
+                }
+            }
+            ShowHintInfo(count + " اثر انگشت از پایگاه داده خوانده شد");
+            if (own > 0)
+            {
+                btnSendToDestination.Visible = true;
+                btnSendToDestination.Enabled = true;
+            }
         }
         private void btnGetInstance_Click_1(object sender, EventArgs e)
         {
@@ -175,16 +199,34 @@ namespace TorvoVel.UI
 
         private void ZKFPEngX1_OnFeatureInfo_1(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnFeatureInfoEvent e)
         {
-          
+            txtMessageBox.Text = "کیفیت اثر انگشت: " + e.aQuality;
         }
 
         private void ZKFPEngX1_OnImageReceived_1(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEvent e)
         {
+            ShowHintImage(e.aImageValid ? 0 : 2);
         }
 
+        /// <summary>
+        /// The enrolled template is saved for the person as their next finger (FingerIndex = how
+        /// many they have), with the engine version as FingerprintType.
+        /// </summary>
         private void ZKFPEngX1_OnEnroll_1(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnEnrollEvent e)
         {
-           
+            if (!e.actionResult || PersonelID == 0)
+            {
+                ShowHintInfo(e.actionResult ? "شخصی انتخاب نشده است" : "ثبت اثر انگشت انجام نشد");
+                return;
+            }
+            byte[] data = Encoding.ASCII.GetBytes(ZKFPEngX1.GetTemplateAsString());
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                int index = db.FingerprintTemplates.Count(t => t.EmpNo == PersonelID);
+                db.ExecuteCommand("INSERT INTO dbo.FingerprintTemplates (EmpNo, FingerIndex, TemplateData, Flag, FingerprintType, Size) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
+                    PersonelID, index, data, 1, Convert.ToByte(ZKFPEngX1.FPEngineVersion), data.Length);
+            }
+            ShowHintImage(0);
+            txtMessageBox.Text = "اثر انگشت ثبت شد";
         }
 
         private void btnSaveAndSend_Click_1(object sender, EventArgs e)
@@ -210,13 +252,14 @@ namespace TorvoVel.UI
             {
                 if (FMatchType == 0)
                 {
-                    // A result above 0 counts as a match. lEmpNo is then read from FPId, set to
-                    // "1" in connectToFngSensor, not from the returned id.
+                    // A result above 0 counts as a match: the id (EmpNo) of the matching template.
                     int fID = ZKFPEngX1.Identification(e.aTemplate, 10);
                     if (fID > 0)
                     {
-                        lEmpNo = Convert.ToInt64(ZKFPEngX1.FPId);
+                        lEmpNo = fID;
                         FAutoIdentify = false;
+                        ShowHintImage(0);
+                        txtMessageBox.Text = "شناسایی شد: " + lEmpNo;
 
                         FCounter += 1;
                     }
@@ -351,6 +394,16 @@ namespace TorvoVel.UI
             {
                 return;
             }           
+        }
+
+        /// <summary>
+        /// Enrolment registers the next finger under the picked person.
+        /// </summary>
+        protected override void OnPersonelSelected()
+        {
+            lEmpNo = 0;
+            fPID = ZKFPEngX1.CancelEnroll();
+            ZKFPEngX1.FPId = PersonelID.ToString();
         }
 
         /// <summary>

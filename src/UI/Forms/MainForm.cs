@@ -36,6 +36,7 @@ namespace TorvoVel.UI.Forms
             // J12 frmTransferInformation
 
             // J13 frmRecieveFngFromZKSensor
+            AddScreen("Fingerprint from the ZK sensor", () => new TorvoVel.UI.frmRecieveFngFromZKSensor());
         }
 
         private void AddScreen(string caption, Func<Form> create)
