@@ -15,6 +15,9 @@ INSERT INTO Personnels (EmpNo, Password, Privilege, Enabled, StatusType) VALUES 
 
 
 -- J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+INSERT INTO `Groups` (ID, DeviceID, Name1, Grp1, Name2, Grp2, Name3, Grp3, Name4, Grp4, Name5, Grp5, sendToDevice) VALUES (1, 1, 'Staff', 1, 'Guests', 2, 'Service', 3, NULL, 4, NULL, 5, 0);
+INSERT INTO KeyCards (DeviceID, KeyNo, CardNo, KeyAct, KeyPsw, CardPsw, GateID, Name) VALUES (1, 1, 5001, 1, 0, 0, 1, 'Entry'), (1, 2, 5002, 1, 0, 0, 1, 'Exit'), (1, 3, 5003, 0, 0, 1, 1, 'Mission');
+INSERT INTO KeyTitlePW (ID, BaseName, Name, MiddleName, Active, Code) VALUES (1, 'Title', 'Entry', NULL, 1, 1), (2, 'Title', 'Exit', NULL, 1, 2), (3, 'Title', 'Mission', NULL, 0, 3);
 
 
 -- J10 frmMonitoringOffLine

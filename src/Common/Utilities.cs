@@ -917,6 +917,8 @@ namespace TorvoVel.Common.PwEnums
             ERR_FILE_EXISTS = 2055,
             ERR_INVALID_PERS_In_RAM = 2056,
             ERR_ONLY_PW16xx = 2057,
+            SaveChangesFailed = 16,
+            Connection = 17,
         }
 
         /// <summary>

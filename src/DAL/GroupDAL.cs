@@ -1,5 +1,6 @@
 using TorvoVel.DAL.LinQ;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TorvoVel.DAL
@@ -12,16 +13,31 @@ namespace TorvoVel.DAL
 
         public static List<Group> GetGropsFromDB()
         {
-            return null;
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                // The rows outlive the context, so their Device is not loaded later.
+                db.DeferredLoadingEnabled = false;
+                return db.Groups.ToList();
+            }
         }
 
         public static void DeleteGroups()
         {
         }
 
+        /// <summary>
+        /// Gives each device that has no groups row one, with group codes 1 to 5 and no names.
+        /// </summary>
         public static bool InsertDefaultGroup(List<vwDevice> lstvwDevice)
         {
-            return true;
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                foreach (vwDevice device in lstvwDevice)
+                    if (!db.Groups.Any(g => g.DeviceID == device.DeviceID))
+                        db.Groups.InsertOnSubmit(new Group { DeviceID = device.DeviceID, Grp1 = 1, Grp2 = 2, Grp3 = 3, Grp4 = 4, Grp5 = 5 });
+                db.SubmitChanges();
+                return true;
+            }
         }
 
         /// <summary>

@@ -5,7 +5,8 @@ using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.BLL.PwDevices;
+using TorvoVel.BLL.Communications;
+using xLink.NetTypes;
 
 
 namespace TorvoVel.BLL.Cntrls
@@ -19,7 +20,7 @@ namespace TorvoVel.BLL.Cntrls
         #region Methods
         public static List<Group> GetGroupsFromDB()
         {
-            return null;
+            return GroupDAL.GetGropsFromDB();
         }
 
         /// <summary>
@@ -29,7 +30,7 @@ namespace TorvoVel.BLL.Cntrls
         public static bool UpdateGroupCode(List<Group> lstGroup, out string msg)
         {
             msg = "";
-            Pw_NetEntities db = new Pw_NetEntities();
+            PWComLinqDataContext db = new PWComLinqDataContext();
             db.Connection.Open();
             Group objectGroup;
             try
@@ -40,8 +41,16 @@ namespace TorvoVel.BLL.Cntrls
                     // Single throws if no row, or more than one row, has this ID. The catch then
                     // returns false.
                     objectGroup = db.Groups.Single(o => o.ID == item.ID);
-                    objectGroup.GroupCode = item.GroupCode;
-                    objectGroup.Title = item.Title;
+                    objectGroup.Grp1 = item.Grp1;
+                    objectGroup.Name1 = item.Name1;
+                    objectGroup.Grp2 = item.Grp2;
+                    objectGroup.Name2 = item.Name2;
+                    objectGroup.Grp3 = item.Grp3;
+                    objectGroup.Name3 = item.Name3;
+                    objectGroup.Grp4 = item.Grp4;
+                    objectGroup.Name4 = item.Name4;
+                    objectGroup.Grp5 = item.Grp5;
+                    objectGroup.Name5 = item.Name5;
                     // SaveChanges runs once per item, so items saved before a failure stay
                     // committed.
                     lnNumberOfRecordUpdated = db.SaveChanges();
@@ -58,18 +67,42 @@ namespace TorvoVel.BLL.Cntrls
         }
 
         /// <summary>
-        /// Returns SaveChangesFailed with an empty msg for every device.
+        /// Sends the device's groups, as saved in the database, to the PW device. Done, or
+        /// ErrorInConnectToPWDevice / Failed with the device's error text in msg.
         /// </summary>
         public static ClsEnum.Result SendGroupToPWXXXX(vwDevice device, out string msg)
         {
-            msg = "";
-            return ClsEnum.Result.SaveChangesFailed;
+            return SendOrClearGroupToPWxxxx(device, out msg);
         }
 
         private static ClsEnum.Result SendOrClearGroupToPWxxxx(vwDevice deviceSelected, out string msg)
         {
             msg = "";
-            return ClsEnum.Result.SaveChangesFailed;
+            List<GROUP_RECORD_TYPE> records = new List<GROUP_RECORD_TYPE>();
+            foreach (Group g in GetGroupsFromDB().Where(o => o.DeviceID == deviceSelected.DeviceID))
+            {
+                short?[] codes = { g.Grp1, g.Grp2, g.Grp3, g.Grp4, g.Grp5 };
+                string[] names = { g.Name1, g.Name2, g.Name3, g.Name4, g.Name5 };
+                for (int i = 0; i < codes.Length; i++)
+                    if (codes[i] != null)
+                        records.Add(new GROUP_RECORD_TYPE { GroupNo = codes[i].Value, Name = names[i] ?? "" });
+            }
+            using (DLL_xLink link = new DLL_xLink())
+            {
+                short rc = link.Open(deviceSelected);
+                if (rc < DLL_xLink.FRAME_ACCEPT)
+                {
+                    msg = link.RetrunErrorMessage(rc);
+                    return ClsEnum.Result.ErrorInConnectToPWDevice;
+                }
+                rc = link.SendGroups(records.ToArray());
+                if (rc < DLL_xLink.FRAME_ACCEPT)
+                {
+                    msg = link.RetrunErrorMessage(rc);
+                    return ClsEnum.Result.Failed;
+                }
+            }
+            return ClsEnum.Result.Done;
         }
 
         /// <summary>

@@ -7,7 +7,8 @@ using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.BLL.PwDevices;
+using TorvoVel.BLL.Communications;
+using xLink.NetTypes;
 
 
 namespace TorvoVel.BLL.Cntrls
@@ -28,20 +29,23 @@ namespace TorvoVel.BLL.Cntrls
             return ClsEnum.Result.SaveChangesFailed;
         }
         /// <summary>
-        /// Returns null, not an empty list.
+        /// All title keys, by ID.
         /// </summary>
         public static List<KeyTitlePW> GetTitleKeyFromDB()
         {
-            return null;
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                return db.KeyTitlePWs.OrderBy(o => o.ID).ToList();
+            }
         }
         /// <summary>
-        /// Writes Key and Title for each entry, matched by ID. An empty list returns true with no
+        /// Writes Code, Name and Active for each entry, matched by ID. An empty list returns true with no
         /// writes.
         /// </summary>
         public static bool UpdateKeyTitle(List<KeyTitlePW> lstKeyTitle, out string msg)
         {
             msg = "";
-            Pw_NetEntities db = new Pw_NetEntities();
+            PWComLinqDataContext db = new PWComLinqDataContext();
             KeyTitlePW objectKeyTitlePW;
             try
             {
@@ -51,8 +55,9 @@ namespace TorvoVel.BLL.Cntrls
                     // Single throws if no row, or more than one row, has this ID. The catch then
                     // returns false.
                     objectKeyTitlePW = db.KeyTitlePWs.Single(o => o.ID == item.ID);
-                    objectKeyTitlePW.Key = item.Key;
-                    objectKeyTitlePW.Title = item.Title;
+                    objectKeyTitlePW.Code = item.Code;
+                    objectKeyTitlePW.Name = item.Name;
+                    objectKeyTitlePW.Active = item.Active;
                     // Saved per item, so entries before a failure stay committed.
                     lnNumberOfRecordUpdated = db.SaveChanges();
                 }
@@ -66,20 +71,38 @@ namespace TorvoVel.BLL.Cntrls
         }
 
         /// <summary>
-        /// Returns SaveChangesFailed with an empty msg.
+        /// Sends the title keys saved in the database to the PW device.
         /// </summary>
         public static ClsEnum.Result SendTitleToPWXXXX(vwDevice deviceSelected, out string msg)
         {
             msg = "";
-            return ClsEnum.Result.SaveChangesFailed;
+            return SendOrClearTitleToPWxxxx(deviceSelected, false, ref msg);
         }
 
         /// <summary>
-        /// msg is passed by ref and left unchanged.
+        /// Sends the saved title keys (or, with clearAlarmTimes, none, which clears them). On an
+        /// error msg holds the device's error text.
         /// </summary>
         private static ClsEnum.Result SendOrClearTitleToPWxxxx(vwDevice deviceSelected,bool clearAlarmTimes,ref string msg)
         {
-            return ClsEnum.Result.SaveChangesFailed;
+            TITLE_RECORD_TYPE[] titles = clearAlarmTimes ? new TITLE_RECORD_TYPE[0] :
+                GetTitleKeyFromDB().Select(o => new TITLE_RECORD_TYPE { KeyNo = (byte)(o.Code ?? 0), Text = o.Name ?? "", Active = o.Active ?? false }).ToArray();
+            using (DLL_xLink link = new DLL_xLink())
+            {
+                short rc = link.Open(deviceSelected);
+                if (rc < DLL_xLink.FRAME_ACCEPT)
+                {
+                    msg = link.RetrunErrorMessage(rc);
+                    return ClsEnum.Result.ErrorInConnectToPWDevice;
+                }
+                rc = link.SendTitles(titles);
+                if (rc < DLL_xLink.FRAME_ACCEPT)
+                {
+                    msg = link.RetrunErrorMessage(rc);
+                    return ClsEnum.Result.Failed;
+                }
+            }
+            return ClsEnum.Result.Done;
         }
         #endregion
 

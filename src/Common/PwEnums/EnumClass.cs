@@ -70,6 +70,8 @@ namespace TorvoVel.Common.PwEnums
             PW1850 = 101,
             PW1850L = 102,
             PW1830 = 103,
+            ControlAccess = 104,
+            PWMifare = 105,
         }
 
         /// <summary>

@@ -64,6 +64,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
 			}
 		}
 
@@ -83,6 +89,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._DeviceID != value))
+				{
+					this.SendPropertyChanging();
+					this._DeviceID = value;
+					this.SendPropertyChanged("DeviceID");
+				}
 			}
 		}
 
@@ -100,6 +112,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._KeyNo != value))
+				{
+					this.SendPropertyChanging();
+					this._KeyNo = value;
+					this.SendPropertyChanged("KeyNo");
+				}
 			}
 		}
 		
@@ -118,6 +136,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._CardNo != value))
+				{
+					this.SendPropertyChanging();
+					this._CardNo = value;
+					this.SendPropertyChanged("CardNo");
+				}
 			}
 		}
 		
@@ -132,6 +156,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._KeyAct != value))
+				{
+					this.SendPropertyChanging();
+					this._KeyAct = value;
+					this.SendPropertyChanged("KeyAct");
+				}
 			}
 		}
 		
@@ -146,6 +176,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._KeyPsw != value))
+				{
+					this.SendPropertyChanging();
+					this._KeyPsw = value;
+					this.SendPropertyChanged("KeyPsw");
+				}
 			}
 		}
 		
@@ -160,6 +196,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._CardPsw != value))
+				{
+					this.SendPropertyChanging();
+					this._CardPsw = value;
+					this.SendPropertyChanged("CardPsw");
+				}
 			}
 		}
 		
@@ -174,6 +216,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._GateID != value))
+				{
+					this.SendPropertyChanging();
+					this._GateID = value;
+					this.SendPropertyChanged("GateID");
+				}
 			}
 		}
 		
@@ -191,6 +239,12 @@ namespace TorvoVel.DAL.LinQ
 			}
 			set
 			{
+				if ((this._Name != value))
+				{
+					this.SendPropertyChanging();
+					this._Name = value;
+					this.SendPropertyChanged("Name");
+				}
 			}
 		}
 		
@@ -223,7 +277,11 @@ namespace TorvoVel.DAL.LinQ
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Data.Tools.Package", "15.0.0.0")]
-		protected virtual void SendPropertyChanging() { }
+		protected virtual void SendPropertyChanging()
+		{
+			if (this.PropertyChanging != null)
+				this.PropertyChanging(this, emptyChangingEventArgs);
+		}
 
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Data.Tools.Package", "15.0.0.0")]

@@ -28,6 +28,9 @@ namespace TorvoVel.UI.Forms
             // J6 frmAllowCard
 
             // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+            AddScreen("Groups", () => new frmGroups());
+            AddScreen("Key cards", () => new frmKeyCardsPW());
+            AddScreen("Title keys", () => new frmTitle());
 
             // J10 frmMonitoringOffLine
 

@@ -2,25 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.Common;
 using Janus.Windows.GridEX;
 using Microsoft.SqlServer.Server;
 using TorvoVel.BLL;
-using TorvoVel.BLL.TOOLS;
+using TorvoVel.BLL.Cntrls;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.UI.CommonForms;
-using TorvoVel.UI.HelpForm;
 using TorvoVel.UI.UserControls.CustomGridEX;
 using TorvoVel.UI.UserControls.Filter;
 using TorvoVel.BLL.Communications;
-using TorvoVel.BLL.Tools_F;
-using TorvoVel.BLL.Clocks_F;
 using PWComunications.Common.Filter;
-using TorvoVel.UI.UserControls.keypad;
-using TorvoVel.DAL.LinQ.EFramework.DomainModel;
 
 namespace TorvoVel.UI.Forms
 {
@@ -102,15 +98,34 @@ namespace TorvoVel.UI.Forms
         }
 
 
+        /// <summary>
+        /// Loads the title keys (a second copy is kept to tell whether the grid was changed) and
+        /// shows the send button.
+        /// </summary>
         private void singleDeviceSelector1_SingleDeviceSelected(SingleDeviceSelectedEventArgs arg)
         {
-
+            deviceSelected = arg.DeviceSelected;
+            if (deviceSelected == null)
+                return;
+            DeviceType = (EnumClass.enumSystemType)(deviceSelected.SystemType ?? 0);
+            lstKeyTitlePW = TitleCntrl.GetTitleKeyFromDB();
+            lstKeyTitlePWBackup = TitleCntrl.GetTitleKeyFromDB();
+            RefreshGrid();
+            this.btnSendAlarmTime.Visible = true;
         }
 
+        /// <summary>
+        /// Sends the saved title keys to the selected device on the background worker.
+        /// </summary>
         private void btnSendKeyTitlePw_Click(object sender, EventArgs e)
         {
-    
-
+            if (checkDeviceIsSelected() == false)
+            {
+                MessageBox.Show("لطفا در بخش فیلتر سمت راست دستگاه مورد نظر را انتخاب کنید");
+                return;
+            }
+            status = Status.setToPwXXXX;
+            startWork();
         }
         private void sss()
         {
@@ -119,15 +134,28 @@ namespace TorvoVel.UI.Forms
         }
 
 
+        /// <summary>
+        /// Runs on the worker thread; e.Result is the text to show when done.
+        /// </summary>
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-
+            string msg;
+            switch (status)
+            {
+                case Status.setToPwXXXX:
+                    if (TitleCntrl.SendTitleToPWXXXX(deviceSelected, out msg) == ClsEnum.Result.Done)
+                        e.Result = "ارسال با موفقیت انجام شد";
+                    else
+                        e.Result = "خطا در ارسال: " + msg;
+                    break;
+            }
         }
 
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            endWork();
+            AppendTolabelMessageControl(e.Error != null ? e.Error.Message : "" + e.Result);
         }
 
 
@@ -148,6 +176,8 @@ namespace TorvoVel.UI.Forms
 
         public void AppendTolabelMessageControl(string msg)
         {
+            if (!lblText.IsDisposed)
+                lblText.Text = msg;
         }
 
 
@@ -191,6 +221,16 @@ namespace TorvoVel.UI.Forms
             changeChecking();
 
             Operating.StartLogo4("لطفا کمی صبر کنید");
+
+            if (bw == null)
+            {
+                bw = new BackgroundWorker { WorkerReportsProgress = true };
+                bw.DoWork += new DoWorkEventHandler(bw_DoWork);
+                bw.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
+                bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+            }
+            AppendTolabelMessageControl("در حال ارسال...");
+            bw.RunWorkerAsync();
         }
 
 
@@ -212,7 +252,9 @@ namespace TorvoVel.UI.Forms
 
         public void RefreshGrid()
         {
-
+            bs.DataSource = lstKeyTitlePW;
+            cGrdTitlePw.DataSource = bs;
+            cGrdTitlePw.Refresh();
         }
 
         private void cGrdKeyTitlePw_Click(object sender, EventArgs e)
@@ -223,28 +265,61 @@ namespace TorvoVel.UI.Forms
 
         private void cGrdKeyTitlePw_CellEdited(object sender, ColumnActionEventArgs e)
         {
-
+            changeChecking();
         }
 
 
+        /// <summary>
+        /// Needs a device and a change in the grid; then saves and reports the result.
+        /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (checkDeviceIsSelected() == false)
+            {
+                MessageBox.Show("لطفا در بخش فیلتر سمت راست دستگاه مورد نظر را انتخاب کنید");
+                return;
+            }
+            changeChecking();
+            if (AreEqual(lstKeyTitlePWBackup, lstKeyTitlePW))
+            {
+                MessageBox.Show("تغییری برای ذخیره وجود ندارد");
+                return;
+            }
             string msg;
-            save(out msg);
+            if (save(out msg))
+                EndingResponse("عملیات با موفقیت انجام شد", SystemMessageBoxKind.Information);
+            else
+                EndingResponse(msg, SystemMessageBoxKind.Warning);
         }
 
 
+        /// <summary>
+        /// Writes the grid's title keys and reloads them from the database.
+        /// </summary>
         private bool save(out string msg)
         {
             msg = string.Empty;
-
+            List<KeyTitlePW> lstKeyTitle;
+            if (!GetTitlesFromGrid(out lstKeyTitle) || !TitleCntrl.UpdateKeyTitle(lstKeyTitle, out msg))
+                return false;
+            lstKeyTitlePW = TitleCntrl.GetTitleKeyFromDB();
+            lstKeyTitlePWBackup = TitleCntrl.GetTitleKeyFromDB();
+            RefreshGrid();
             return true;
         }
 
 
+        /// <summary>
+        /// Waits for the grid's edit to end, then takes the rows from bs.
+        /// </summary>
         private bool GetTitlesFromGrid(out List<KeyTitlePW> lstKeyTitle)
         {
-            lstKeyTitle = new List<KeyTitlePW>();
+            while (cGrdTitlePw.IsEditing)
+            {
+                this.Refresh();
+                System.Threading.Thread.Sleep(10);
+            }
+            lstKeyTitle = new List<KeyTitlePW>(bs.List.OfType<KeyTitlePW>());
 
             return true;
         }
@@ -271,13 +346,19 @@ namespace TorvoVel.UI.Forms
 
         private void changeChecking()
         {
-   
+            GetTitlesFromGrid(out lstKeyTitlePW);
         }
 
 
+        /// <summary>
+        /// Equal when both hold the same keys with the same code, name and active flag, in order.
+        /// </summary>
         private bool AreEqual(List<KeyTitlePW> x, List<KeyTitlePW> y)
         {
-            return true;
+            if (x == null || y == null)
+                return x == y;
+            Func<KeyTitlePW, string> key = o => o.ID + "|" + o.Code + "|" + o.Name + "|" + o.Active;
+            return x.Select(key).SequenceEqual(y.Select(key));
         }
 
 
@@ -302,7 +383,7 @@ namespace TorvoVel.UI.Forms
 
         private bool checkDeviceIsSelected()
         {
-            return true;
+            return singleDeviceSelector1.DeviceSelected != null;
         }
 
 
