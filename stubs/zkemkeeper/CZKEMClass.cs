@@ -20,6 +20,7 @@ namespace zkemkeeper
         {
             public int Password;
             public bool Enabled = true;
+            public readonly SortedDictionary<int, string> WorkCodes = new SortedDictionary<int, string>();
             public readonly List<CZKEMClass> Listeners = new List<CZKEMClass>();
         }
 
@@ -130,6 +131,15 @@ namespace zkemkeeper
                     time.Year, time.Month, time.Day, time.Hour, time.Minute, time.Second, workCode);
             }
             return targets.Count;
+        }
+
+        /// <summary>Keeps Name as the device's work code AWorkCode (replacing the one with that code).</summary>
+        public bool SSR_SetWorkCode(int AWorkCode, string Name)
+        {
+            var d = Current();
+            if (d == null) return false;
+            lock (sync) d.WorkCodes[AWorkCode] = Name ?? "";
+            return true;
         }
 
         private Device Current()

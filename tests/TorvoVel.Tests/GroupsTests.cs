@@ -127,6 +127,15 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void SendToAZKDeviceGivesItTheGroupsAsWorkCodes()
+        {
+            var form = new frmGroups();
+            Pick(form, 2);
+            Click(form, "btnSendKeyTitlePw_Click");
+            Assert.Equal("ارسال با موفقیت انجام شد", WaitForSend(form));
+        }
+
+        [Fact]
         public void SendToADeviceNotOnThisMachineShowsTheError()
         {
             using (PWComLinqDataContext db = new PWComLinqDataContext())

@@ -7,6 +7,7 @@ using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.BLL.Communications;
 using xLink.NetTypes;
+using zkemkeeper;
 
 
 namespace TorvoVel.BLL.Cntrls
@@ -78,15 +79,7 @@ namespace TorvoVel.BLL.Cntrls
         private static ClsEnum.Result SendOrClearGroupToPWxxxx(vwDevice deviceSelected, out string msg)
         {
             msg = "";
-            List<GROUP_RECORD_TYPE> records = new List<GROUP_RECORD_TYPE>();
-            foreach (Group g in GetGroupsFromDB().Where(o => o.DeviceID == deviceSelected.DeviceID))
-            {
-                short?[] codes = { g.Grp1, g.Grp2, g.Grp3, g.Grp4, g.Grp5 };
-                string[] names = { g.Name1, g.Name2, g.Name3, g.Name4, g.Name5 };
-                for (int i = 0; i < codes.Length; i++)
-                    if (codes[i] != null)
-                        records.Add(new GROUP_RECORD_TYPE { GroupNo = codes[i].Value, Name = names[i] ?? "" });
-            }
+            List<GROUP_RECORD_TYPE> records = GroupRecords(deviceSelected);
             using (DLL_xLink link = new DLL_xLink())
             {
                 short rc = link.Open(deviceSelected);
@@ -106,12 +99,49 @@ namespace TorvoVel.BLL.Cntrls
         }
 
         /// <summary>
-        /// Returns SaveChangesFailed with an empty msg for every device.
+        /// The device's saved groups (code and name of each of its five, where a code is set).
+        /// </summary>
+        private static List<GROUP_RECORD_TYPE> GroupRecords(vwDevice deviceSelected)
+        {
+            List<GROUP_RECORD_TYPE> records = new List<GROUP_RECORD_TYPE>();
+            foreach (Group g in GetGroupsFromDB().Where(o => o.DeviceID == deviceSelected.DeviceID))
+            {
+                short?[] codes = { g.Grp1, g.Grp2, g.Grp3, g.Grp4, g.Grp5 };
+                string[] names = { g.Name1, g.Name2, g.Name3, g.Name4, g.Name5 };
+                for (int i = 0; i < codes.Length; i++)
+                    if (codes[i] != null)
+                        records.Add(new GROUP_RECORD_TYPE { GroupNo = codes[i].Value, Name = names[i] ?? "" });
+            }
+            return records;
+        }
+
+        /// <summary>
+        /// Sends the device's saved groups to a ZK device as work codes (group code and name), over
+        /// IPEthernet and its port (4370 when none is set).
         /// </summary>
         public static ClsEnum.Result SendWorkCodeToZK_x990(vwDevice deviceSelected, out string msg)
         {
             msg = "";
-            return ClsEnum.Result.SaveChangesFailed;
+            CZKEMClass zk = new CZKEMClass();
+            if (!zk.Connect_Net(deviceSelected.IPEthernet, deviceSelected.PwPort > 0 ? deviceSelected.PwPort.Value : 4370))
+            {
+                msg = "Device does not answer at " + deviceSelected.IPEthernet;
+                return ClsEnum.Result.ErrorInConnectToIFaceDevice;
+            }
+            try
+            {
+                foreach (GROUP_RECORD_TYPE item in GroupRecords(deviceSelected))
+                    if (!zk.SSR_SetWorkCode(item.GroupNo, item.Name))
+                    {
+                        msg = "Work code " + item.GroupNo + " was not taken";
+                        return ClsEnum.Result.Failed;
+                    }
+            }
+            finally
+            {
+                zk.Disconnect();
+            }
+            return ClsEnum.Result.Done;
         }
         #endregion
 
