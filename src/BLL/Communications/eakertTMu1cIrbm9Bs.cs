@@ -5,7 +5,7 @@ namespace TorvoVel.BLL.Communications
     /// copy never reach the original. A default instance has zero numbers, false flags and null
     /// strings, so code reading it must allow for null strings.
     /// </summary>
-    public struct Devices_Fetch
+    public partial struct Devices_Fetch
     {
         public int DeviceID;
         public int DeviceNumber;

@@ -20,7 +20,7 @@ namespace TorvoVel.DAL.LinQ
 	/// a change conflict.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.EMPLOYEE")]
-	public class EMPLOYEE : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class EMPLOYEE : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
 		/// One shared instance serves every raise from every EMPLOYEE. The empty name is enough

@@ -735,6 +735,33 @@ CREATE OR REPLACE VIEW `vwPersonnelsDevices` AS SELECT CAST(NULL AS CHAR) AS `NA
 
 
 -- J6 frmAllowCard
+-- Allowed cards of the first device set with their device number and gate (the people's names are in ZaltaVel's EMPLOYEE).
+CREATE OR REPLACE VIEW `vwFIDsEmployee` AS SELECT CAST(a.`EmpNo` AS DOUBLE) AS `CARDNO`, CAST(NULL AS DOUBLE) AS `PERS_NO`, CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, d.`DeviceNo` AS `DEVICENO`, d.`GateID` AS `GateID`, CAST(NULL AS DOUBLE) AS `SEC_NO`, CAST(NULL AS UNSIGNED) AS `IsCut`, CAST(NULL AS SIGNED) AS `ALMOSANNA` FROM `AllowedCards` a JOIN `Devices` d ON d.`DeviceID` = a.`DeviceID`;
+
+-- A person's access rules by day, week, month and year.
+CREATE TABLE IF NOT EXISTS `XtraPolicyDayItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyWeekItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyMonthItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyYearItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+
+-- Allows every person not cut (ZaltaVel's EMPLOYEE, the database beside this one) on device 3000 gate 1:
+-- in AllowedCards for the first device set (IsFirstDevice = 1), in ZaltaVel's FIDS for the second.
+DROP PROCEDURE IF EXISTS `SP_USERINOUT_GateID_Update`;
+DELIMITER //
+CREATE PROCEDURE `SP_USERINOUT_GateID_Update`(IN `IsFirstDevice` INT, IN `Reserved` INT)
+BEGIN
+  SET @zv = REPLACE(DATABASE(), 'TorvoVel', 'ZaltaVel');
+  IF `IsFirstDevice` = 1 THEN
+    SET @q = CONCAT('INSERT INTO AllowedCards (DeviceID, EmpNo) SELECT d.DeviceID, e.EMP_NO FROM Devices d JOIN `', @zv, '`.EMPLOYEE e ON e.IsCut = 0 WHERE d.DeviceNo = 3000 AND d.GateID = 1 AND NOT EXISTS (SELECT 1 FROM AllowedCards a WHERE a.DeviceID = d.DeviceID AND a.EmpNo = e.EMP_NO)');
+  ELSE
+    SET @q = CONCAT('INSERT INTO `', @zv, '`.FIDS (DEVICENO, CARDNO, Emp_No, Almosanna, sec_no, GateID) SELECT 3000, e.EMP_NO, e.EMP_NO, 0, IFNULL(e.SEC_NO, 0), 1 FROM `', @zv, '`.EMPLOYEE e WHERE e.IsCut = 0 AND NOT EXISTS (SELECT 1 FROM `', @zv, '`.FIDS f WHERE f.DEVICENO = 3000 AND f.GateID = 1 AND f.CARDNO = e.EMP_NO)');
+  END IF;
+  PREPARE st FROM @q;
+  EXECUTE st;
+  SELECT ROW_COUNT() AS `Result`;
+  DEALLOCATE PREPARE st;
+END //
+DELIMITER ;
 
 
 -- J7-J9 frmGroups, frmKeyCardsPW, frmTitle

@@ -797,6 +797,17 @@ CREATE OR REPLACE VIEW `vwDevicesSelected` AS SELECT CAST(NULL AS SIGNED) AS `DE
 
 
 -- J6 frmAllowCard
+-- Allowed cards of the second device set with their people.
+CREATE OR REPLACE VIEW `vwFIDsEmployee` AS SELECT f.`CARDNO`, e.`PERS_NO`, e.`NAME`, e.`FAMILY`, f.`DEVICENO`, f.`GateID`, e.`SEC_NO`, e.`IsCut`, f.`Almosanna` AS `ALMOSANNA` FROM `FIDS` f LEFT JOIN `EMPLOYEE` e ON e.`EMP_NO` = f.`Emp_No`;
+
+-- Sample sections and people (the people of TorvoVel's sample Personnels, and one whose card is cut).
+INSERT IGNORE INTO `SECTIONS` (`TITLE`, `SEC_NO`, `NEW_SEC`, `TFather`, `TMFather`, `EmpManager`) VALUES ('Office', 1, 1, 0, 0, 0), ('Workshop', 2, 2, 0, 0, 0);
+SET @j6_mode = @@SESSION.sql_mode;
+SET SESSION sql_mode = '';
+INSERT IGNORE INTO `EMPLOYEE` (`EMP_NO`, `PERS_NO`, `NAME`, `FAMILY`, `SEC_NO`, `IsCut`, `END_DATE`, `SavabegheKhedmat`, `ContractFromDate`, `ContractToDate`) VALUES
+  (101, 1, 'Ali', 'Ahmadi', 1, 0, '2030-01-01', '2020-01-01', '2020-01-01', '2030-01-01'), (102, 2, 'Sara', 'Karimi', 1, 0, '2030-01-01', '2020-01-01', '2020-01-01', '2030-01-01'),
+  (103, 3, 'Reza', 'Moradi', 2, 0, '2030-01-01', '2020-01-01', '2020-01-01', '2030-01-01'), (104, 4, 'Mina', 'Rahimi', 2, 1, '2024-01-01', '2020-01-01', '2020-01-01', '2024-01-01');
+SET SESSION sql_mode = @j6_mode;
 
 
 -- J7-J9 frmGroups, frmKeyCardsPW, frmTitle

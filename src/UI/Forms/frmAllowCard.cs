@@ -7,17 +7,12 @@ using Janus.Windows.GridEX;
 using Microsoft.SqlServer.Server;
 using TorvoVel.BLL;
 using TorvoVel.BLL.Communications;
-using TorvoVel.BLL.FilterModel;
-using TorvoVel.BLL.FilterModel.PersonnelFilterTableModel;
-using TorvoVel.BLL.TOOLS;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.DAL.LinQ.EFramework.BaseDao;
 using TorvoVel.UI.CommonForms;
 using TorvoVel.UI.UserControls.CustomGridEX;
 using TorvoVel.UI.UserControls.Filter;
-using TorvoVel.BLL.Tools_F;
 
 
 namespace TorvoVel.UI.Forms
@@ -46,7 +41,7 @@ namespace TorvoVel.UI.Forms
         private System.Collections.Generic.List<Device> listDevices;
         private System.Collections.Generic.List<EMPLOYEE> listPersonnels;
         private System.Collections.Generic.List<vwFIDsEmployee> listAllowedCards;
-        private Devices_Fetch specificationDevices;
+        private Devices_Fetch? specificationDevices;
         private Personnels_Fetch specificationPersonnels;
         private FIDs_Fetch specificationAllowedCards;
         private Utilities utilities = new Utilities();
@@ -134,6 +129,7 @@ namespace TorvoVel.UI.Forms
                 this.listDevices = DevicesSpec.GetFilterDevices(specificationDevices, 0);
                 if (this.listDevices != null)
                 {
+                    deviceBindingSource.DataSource = this.listDevices;
                     if (this.listDevices.Count > 0)
                     {
                         this.lblDevicesCount.Text = this.listDevices.Count.ToString();
@@ -190,6 +186,7 @@ namespace TorvoVel.UI.Forms
                         lblAllowedCards.Text = lblAllowedCards.Text.Remove(10);
                     }
                     lblAllowedCards.Text += " (" + PortNumber + ")";
+                    lblDevices.Text = "دستگاه ها";
                     lblDevices.Text += " - " + deviceBindingSource.Position + " (" + objCommon_F.GetFIDsEmployeesTableRowCount() + ")";
                     // Each Initialization call sets the spec that the following Refresh call
                     // checks first, so the pairs must keep this order.
@@ -451,8 +448,12 @@ namespace TorvoVel.UI.Forms
         {
             try
             {
-                if (specificationPersonnels != null && this.listPersonnels != null)
+                if (specificationPersonnels != null)
                 {
+                    specificationPersonnels.DeviceNumber = deviceNumber;
+                    specificationPersonnels.GateID = gateID;
+                    specificationPersonnels.SecNo = SectionNo;
+                    specificationPersonnels.IsCut = cbViewIsCut.Checked;
                     BindingSource bs = new BindingSource();
                     bs.SuspendBinding();
                     this.listPersonnels = objCommon_F.Get_EMPLOYEEofDevice(this.BaseClient.IsFirstDevice, specificationPersonnels);
@@ -741,6 +742,9 @@ namespace TorvoVel.UI.Forms
         {
             if (specificationAllowedCards != null && this.listAllowedCards != null)
             {
+                specificationAllowedCards.DeviceNumber = deviceNumber;
+                specificationAllowedCards.GateID = gateID;
+                specificationAllowedCards.IsCut = cbViewIsCut.Checked;
                 BindingSource bs = new BindingSource();
                 bs.SuspendBinding();
                 this.listAllowedCards = objCommon_F.Get_AllowedCard(this.BaseClient.IsFirstDevice, specificationAllowedCards);
@@ -1020,12 +1024,33 @@ namespace TorvoVel.UI.Forms
             btnNoneSelectAllowedCards.Enabled = flagEnabled;
         }
 
+        /// <summary>
+        /// The filter dialog picks the devices; the current device's allowed cards are then copied
+        /// to each of them.
+        /// </summary>
         private void CopyToDevices()
         {
             try
             {
+                if (DeviceNumberDevices == 0 || GateIDDevices == 0)
+                {
+                    PwWarningMessageBox("دستگاه را تعیین نمایید", "خطا");
+                    return;
+                }
+                int fromDevice = DeviceNumberDevices, fromGate = GateIDDevices;
+                List<vwFIDsEmployee> cards = objCommon_F.Get_AllowedCard(this.BaseClient.IsFirstDevice, new FIDs_Fetch { DeviceNumber = fromDevice, GateID = fromGate, IsCut = true });
                 FilterOption filterOption = new FilterOption(deviceBindingSource, devicesGridEX, "EntityList");
-                filterOption.ShowDialog();
+                if (filterOption.ShowDialog() != DialogResult.OK)
+                    return;
+                foreach (GridEXRow row in devicesGridEX.GetRows())
+                {
+                    int deviceNumber = Convert.ToInt32(row.Cells["DeviceNumber"].Value), gateID = Convert.ToInt32(row.Cells["GateId"].Value);
+                    if (deviceNumber == fromDevice && gateID == fromGate)
+                        continue;
+                    foreach (vwFIDsEmployee card in cards)
+                        InsertToAllowedCardsTable(deviceNumber, gateID, (long)card.CARDNO);
+                    UpdateToDevicesTable(deviceNumber, 0);
+                }
             }
             catch (Exception ex)
             {
@@ -1034,6 +1059,7 @@ namespace TorvoVel.UI.Forms
 
         private void UpdateToDevicesTable(int deviceID, byte isAllowed)
         {
+            objCommon_F.UpdateToDevicesTable(deviceID, isAllowed);
         }
 
         #region frmAllowCard_Load
