@@ -23,8 +23,7 @@ namespace TorvoVel.BLL
             {
                 foreach (int id in DeviceIDs(db, deviceNumber, gateID, method))
                     if (!db.AllowedCards.Any(a => a.DeviceID == id && a.EmpNo == empNo))
-                        db.AllowedCards.InsertOnSubmit(new AllowedCard { DeviceID = id, EmpNo = empNo });
-                db.SubmitChanges();
+                        db.ExecuteCommand("INSERT INTO AllowedCards (DeviceID, EmpNo) VALUES ({0}, {1})", id, empNo);
             }
         }
 

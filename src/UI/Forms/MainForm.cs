@@ -26,6 +26,7 @@ namespace TorvoVel.UI.Forms
             // J5 frmAlarm
 
             // J6 frmAllowCard
+            AddScreen("Allowed cards", () => new frmAllowCard());
 
             // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
 
