@@ -65,6 +65,18 @@ namespace TorvoVel.Tests
         private int Rows(string grid) => Get<CustomGridEX>(grid).RowCount;
 
         [Fact]
+        public void TheMainWindowOpensTheScreenWithItsDevicesAndPeople()
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Allowed cards").PerformClick();
+            frmAllowCard screen = main.MdiChildren.OfType<frmAllowCard>().Single();
+            Application.DoEvents();
+            Assert.Equal("2", screen.Controls.Find("lblDevicesCount", true).Single().Text);
+            main.Close();
+        }
+
+        [Fact]
         public void AllowingAPersonsCardWritesItAndTheCardGridShowsIt()
         {
             Pick("devicesGridEX", "DeviceNumber", 1001);
@@ -98,10 +110,12 @@ namespace TorvoVel.Tests
             Call("personnelGridEX_MouseClick");
             Assert.Equal(new long[] { 101 }, Cards(1002));
             Assert.True((bool)Get<CustomGridEX>("personnelGridEX").GetRow().Cells["IsAllowed"].Value);
+            Assert.Equal(1, Rows("allowedCardGridEX"));
             Get<RadioButton>("rbNoneAllowed").Checked = true;
             Pick("personnelGridEX", "EmpNo", 101);
             Call("personnelGridEX_MouseClick");
             Assert.Empty(Cards(1002));
+            Assert.Equal(0, Rows("allowedCardGridEX"));
         }
 
         [Fact]

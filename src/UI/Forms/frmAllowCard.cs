@@ -441,8 +441,8 @@ namespace TorvoVel.UI.Forms
 
         /// <summary>
         /// Employees are fetched for the first or second device set according to
-        /// BaseClient.IsFirstDevice, under the spec from Initialization_personnelGridEX. Nothing
-        /// happens until both the spec and the list exist.
+        /// BaseClient.IsFirstDevice, under the spec from Initialization_personnelGridEX, given the
+        /// device, the section and the cut-cards choice. Nothing happens until the spec exists.
         /// </summary>
         private void RefreshPersonnelsGrid(int deviceNumber, int gateID, bool IsCut, int SectionNo)
         {
@@ -524,7 +524,7 @@ namespace TorvoVel.UI.Forms
                     this.personnelGridEX.SetValue("IsAllowed", false);
                     this.personnelGridEX.GetRow().Selected = true;
                 }
-                objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                UpdateToDevicesTable(DeviceNumberDevices, 0);
             }
             catch (Exception ex)
             {
@@ -572,7 +572,7 @@ namespace TorvoVel.UI.Forms
                     this.personnelGridEX.SetValue("IsAllowed", false);
                     this.personnelGridEX.GetRow().Selected = true;
                 }
-                objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                UpdateToDevicesTable(DeviceNumberDevices, 0);
             }
             catch (Exception ex)
             {
@@ -614,7 +614,7 @@ namespace TorvoVel.UI.Forms
                             this.personnelGridEX.GetRow().Selected = true;
                         }
                     }
-                    objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                    UpdateToDevicesTable(DeviceNumberDevices, 0);
                 }
             }
             catch (Exception ex)
@@ -665,7 +665,7 @@ namespace TorvoVel.UI.Forms
                             this.personnelGridEX.GetRow().Selected = true;
                         }
                     }
-                    objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                    UpdateToDevicesTable(DeviceNumberDevices, 0);
                 }
             }
             catch (Exception ex)
@@ -810,7 +810,7 @@ namespace TorvoVel.UI.Forms
                         this.personnelGridEX.SetValue("IsAllowed", true);
                         this.personnelGridEX.GetRow().Selected = true;
 
-                        objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                        UpdateToDevicesTable(DeviceNumberDevices, 0);
                     }
                 }
             }
@@ -844,7 +844,7 @@ namespace TorvoVel.UI.Forms
                         this.personnelGridEX.SetValue("IsAllowed", false);
                         this.personnelGridEX.GetRow().Selected = true;
 
-                        objCommon_F.UpdateToDevicesTable(DeviceNumberDevices, 0);
+                        UpdateToDevicesTable(DeviceNumberDevices, 0);
                     }
                 }
             }
@@ -1057,9 +1057,14 @@ namespace TorvoVel.UI.Forms
             }
         }
 
+        /// <summary>
+        /// Marks the device's allowed list as changed and reloads the allowed-cards grid, so it
+        /// follows every change.
+        /// </summary>
         private void UpdateToDevicesTable(int deviceID, byte isAllowed)
         {
             objCommon_F.UpdateToDevicesTable(deviceID, isAllowed);
+            RefreshAllowedCardsGrid(DeviceNumberDevices, GateIDDevices);
         }
 
         #region frmAllowCard_Load
