@@ -27,6 +27,7 @@ namespace TorvoVel.UI.Forms
             AddScreen("Alarm times", () => new frmAlarm());
 
             // J6 frmAllowCard
+            AddScreen("Allowed cards", () => new frmAllowCard());
 
             // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
             AddScreen("Groups", () => new frmGroups());
