@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace TorvoVel.UI.CommonForms
+namespace TorvoVel.Common
 {
     /// <summary>
     /// Wait notices shown while a screen works.
