@@ -591,7 +591,7 @@ namespace TorvoVel.Common
 
 namespace TorvoVel.Common.PwEnums
 {
-    public class ClsEnum
+    public partial class ClsEnum
     {
         /// <summary>
         /// Only ZK is numbered explicitly, so SupremaI is 26 and SupremaV is 27. Inserting a member

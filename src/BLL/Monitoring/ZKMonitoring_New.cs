@@ -1,6 +1,5 @@
 using System;
 using TorvoVel.BLL.Monitoring;
-using TorvoVel.Common.Enums;
 using TorvoVel.Common;
 using TorvoVel.DAL.LinQ;
 using zkemkeeper;
@@ -103,6 +102,16 @@ namespace TorvoVel.BLL.Monitoring
                 this.device.DeviceID,
                 TorvoVel.Common.PwEnums.ClsEnum.DataStatus.UnDownload.ToString()
                 );
+        }
+
+        /// <summary>Stops receiving the device's records.</summary>
+        public void Disconnect()
+        {
+            if (this.axCZKEM1 == null) return;
+            this.axCZKEM1.OnAttTransactionEx -= new _IZKEMEvents_OnAttTransactionExEventHandler(this.axCZKEM1_OnAttTransactionEx);
+            this.axCZKEM1.RegEvent(Convert.ToInt32(device.DeviceID), 0);
+            this.axCZKEM1.Disconnect();
+            this.axCZKEM1 = null;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace TorvoVel.DAL.LinQ;
 /// this type as read-only and SubmitChanges refuses inserts, updates and deletes on it.
 /// </summary>
 [global::System.Data.Linq.Mapping.TableAttribute(Name ="dbo.vwDevices")]
-public class vwDevice
+public partial class vwDevice
 {
 	/// <summary>
 	/// LINQ to SQL reads and writes these fields by the names given in each Storage setting, not

@@ -741,6 +741,23 @@ CREATE OR REPLACE VIEW `vwPersonnelsDevices` AS SELECT CAST(NULL AS CHAR) AS `NA
 
 
 -- J10 frmMonitoringOffLine
+CREATE TABLE IF NOT EXISTS `tblEventLog` (
+  `LogServerRecord_ID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `DeviceID` INT NOT NULL, `PIN` INT NOT NULL, `AttState` INT NOT NULL DEFAULT 0, `VerifyType` INT NOT NULL DEFAULT 0,
+  `WorkCode` INT NOT NULL DEFAULT 0, `GardCode` INT NOT NULL DEFAULT 0, `IOTYpe` INT NOT NULL DEFAULT 0, `IsRead` INT NOT NULL DEFAULT 0,
+  `FingerIndex` INT NOT NULL DEFAULT 0, `EventTime` DATETIME NULL, `InsertDate` DATETIME NULL, `Longitude` VARCHAR(50) NULL, `Latitude` VARCHAR(50) NULL,
+  `Status` VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS `AppRegistry` (`Name` VARCHAR(100) NOT NULL PRIMARY KEY, `Value` VARCHAR(400) NULL);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE `spGetRecsInMonitoring`(IN `date` DATETIME)
+BEGIN
+  SELECT e.`LogServerRecord_ID`, e.`DeviceID`, d.`DeviceNo`, d.`InstallPlace` AS `DeviceName`, e.`PIN`, e.`AttState`, e.`VerifyType`, e.`WorkCode`, e.`IOTYpe`, e.`EventTime`, e.`InsertDate`, e.`Status`
+  FROM `tblEventLog` e LEFT JOIN `Devices` d ON d.`DeviceID` = e.`DeviceID`
+  WHERE `date` IS NULL OR DATE(e.`EventTime`) = DATE(`date`)
+  ORDER BY e.`EventTime`, e.`LogServerRecord_ID`;
+END //
+DELIMITER ;
 
 
 -- J11 frmSendOrErasePersPhotoPw1600

@@ -3,7 +3,7 @@ namespace TorvoVel.BLL.API.APIModels
     /// <summary>
     /// Sent with each request; derived request types inherit both fields.
     /// </summary>
-    public class UniubiBaseParamDto
+    public partial class UniubiBaseParamDto
     {
         /// <summary>
         /// آی پی دستگاه
