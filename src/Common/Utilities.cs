@@ -13,7 +13,7 @@ namespace TorvoVel.Common
     /// With no access modifier this class is internal to its assembly, so the public nested
     /// BinaryCodec is reachable only from inside the assembly too.
     /// </summary>
-    class Utilities
+    partial class Utilities
     {
         /// <summary>
         /// NoInlining keeps the JIT from folding this method into its callers, so it shows up as
@@ -917,6 +917,15 @@ namespace TorvoVel.Common.PwEnums
             ERR_FILE_EXISTS = 2055,
             ERR_INVALID_PERS_In_RAM = 2056,
             ERR_ONLY_PW16xx = 2057,
+
+            // J10 frmMonitoringOffLine: results the monitoring classes return.
+            success = 3001,
+            warning = 3002,
+            error = 3003,
+            unSuccess = 3004,
+            SUCCESS = 3005,
+            SUCCESSFULLY_READ_FROM_DEVICE = 3006,
+            FAILED_OPERATION = 3007,
         }
 
         /// <summary>

@@ -2,12 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using TorvoVel.BLL.API;
 using TorvoVel.BLL.API.APIModels;
 using TorvoVel.BLL.Communications;
 using TorvoVel.BLL.Monitoring;
 using TorvoVel.DAL;
+using TorvoVel.Common;
 using TorvoVel.DAL.LinQ;
+using TorvoVel.UI.Forms;
 using Xunit;
 
 namespace TorvoVel.Tests
@@ -17,6 +22,14 @@ namespace TorvoVel.Tests
         public frmMonitoringOffLineTests()
         {
             Db.Reset();
+            using (var link = new DLL_xLink())
+            {
+                link.Open(Device(1001));
+                link.ClearRecords();
+                link.deviceCommand.EnableDevice();
+            }
+            foreach (var zk in TorvoVel.BLL.Monitoring_NewMethod.Monitoring.OnlineZk.Values) zk.Disconnect();
+            TorvoVel.BLL.Monitoring_NewMethod.Monitoring.OnlineZk.Clear();
         }
 
         private static vwDevice Device(int no)
@@ -116,6 +129,130 @@ namespace TorvoVel.Tests
             var r = new ApiConnect().ConnectToUnubiZkDevice(new UniubiBaseParamDto(2, "1003", "") { BaseApiUrl = "http://127.0.0.1:8099/" }).Result;
             Assert.True(r.ErrorCode > 0);
             Assert.False(string.IsNullOrEmpty(r.ErrorMessage));
+        }
+    
+        // ---- the screen, as opened from the main window ----
+
+        private static frmMonitoringOffLine Open()
+        {
+            using (var db = new PWComLinqDataContext())
+                Utility.CurrentUser = db.Users_Defines.First(u => u.UserName == "admin");
+            var main = new MainForm();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Monitoring").PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<frmMonitoringOffLine>().Single();
+        }
+
+        private static T Get<T>(frmMonitoringOffLine form, string name)
+        {
+            return (T)typeof(frmMonitoringOffLine).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static object Call(frmMonitoringOffLine form, string name, params object[] args)
+        {
+            return typeof(frmMonitoringOffLine).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>Runs an async handler of the form off the UI thread (as its button does) and pumps messages until it ends.</summary>
+        private static void Run(frmMonitoringOffLine form, string name)
+        {
+            Task t = Task.Run(() => (Task)Call(form, name));
+            while (!t.IsCompleted) Application.DoEvents();
+            t.Wait();
+        }
+
+        private static void Select(frmMonitoringOffLine form, params int[] deviceNos)
+        {
+            var grid = Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGridDevices");
+            foreach (vwDevice d in (List<vwDevice>)grid.DataSource)
+                d.Selected = deviceNos.Contains(d.DeviceNo);
+        }
+
+        private static List<int> ShownPins(frmMonitoringOffLine form)
+        {
+            Call(form, "button2_Click", form, EventArgs.Empty);
+            var grid = Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult");
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(((System.Data.DataRowView)r.DataBoundItem)["PIN"])).ToList();
+        }
+
+        [Fact]
+        public void TheScreenListsTheDevicesTheUserMayMonitor()
+        {
+            var form = Open();
+            var grid = Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGridDevices");
+            Assert.Equal("", Get<TextBox>(form, "txtMessage").Text);
+            Assert.Equal(new[] { 1001, 1002, 1003, 1004 }, ((List<vwDevice>)grid.DataSource).Select(d => d.DeviceNo).OrderBy(n => n));
+            Assert.Equal(4, grid.RowCount);
+            form.MdiParent.Close();
+        }
+
+        [Fact]
+        public void PwRecordsReportedWhileOnlineAreShownAndAnUnreachableDeviceIsReported()
+        {
+            var form = Open();
+            xLink.xLinkClass.AddPunch("127.0.0.1:2001", 101, DateTime.Now, 1);
+            Select(form, 1001);
+            Run(form, "GoOnline");
+            Assert.Equal(1, Mode(Device(1001)));
+            Assert.Contains("1004", Get<TextBox>(form, "txtMessage").Text);
+
+            Assert.Equal(new[] { 101 }, ShownPins(form));
+            Run(form, "GoOffline");
+            Assert.Equal(0, Mode(Device(1001)));
+            form.MdiParent.Close();
+        }
+
+        [Fact]
+        public void ZkPunchesWhileOnlineAreShownAndStopAfterOffline()
+        {
+            var form = Open();
+            Select(form, 1002);
+            Run(form, "GoOnline");
+            Assert.Equal(1, zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "102", DateTime.Now, port: 4370));
+            Assert.Equal(new[] { 102 }, ShownPins(form));
+
+            Run(form, "GoOffline");
+            Assert.Equal(0, zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "103", DateTime.Now, port: 4370));
+            Assert.Equal(new[] { 102 }, ShownPins(form));
+
+            Call(form, "btnClear_Click", form, EventArgs.Empty);
+            Assert.Empty(Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult").Rows);
+            Assert.Empty(Log());
+            form.MdiParent.Close();
+        }
+
+        [Fact]
+        public void UniubiDeviceGoesOnlineAndOfflineFromTheScreen()
+        {
+            Assert.True(Uniubi.DeviceListener.Start(8093));
+            var form = Open();
+            Select(form, 1003);
+            Run(form, "GoOnline");
+            string Callback() => new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString("http://127.0.0.1:8093/api/v1.1/Monitoring/identify/callback");
+            Assert.Contains(":9710/Identify", Callback());
+            Run(form, "GoOffline");
+            Assert.DoesNotContain("9710", Callback());
+            form.MdiParent.Close();
+        }
+
+        [Fact]
+        public void LocalIPIsSavedOnlyWhenValidAndShownAgain()
+        {
+            var form = Open();
+            var box = Get<MaskedTextBox>(form, "mtxtIlocalIP");
+            box.Text = "300.1.1.1";
+            var shown = Dialogs.Run(() => Call(form, "btnSaveLocalIP_Click", form, EventArgs.Empty));
+            Assert.Single(shown);
+            Assert.False(UtilityDAL.GetRegistry().ContainsKey("localIP"));
+
+            box.Text = "192.168.001.020";
+            Call(form, "btnSaveLocalIP_Click", form, EventArgs.Empty);
+            Assert.Equal("192.168.001.020", UtilityDAL.GetRegistry()["localIP"]);
+            box.Text = "";
+            Call(form, "btnGetLocalIP_Click", form, EventArgs.Empty);
+            Assert.Equal("192.168.001.020", box.Text);
+            form.MdiParent.Close();
         }
     }
 }

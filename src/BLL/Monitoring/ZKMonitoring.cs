@@ -9,7 +9,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Data;
 using zkemkeeper;
-using TorvoVel.BLL.Controls;
 using System.Threading;
 using System.Data.SqlClient;
 using Result = TorvoVel.Common.PwEnums.ClsEnum.Result;

@@ -7,6 +7,11 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
         public Socket ServerSocket;
 
         public bool ListeningStatus;
+
+        public bool UseDataGridView { get; set; }
+        public System.Net.Sockets.UdpClient UDP_Client { get; set; }
+        public int Port { get; set; }
+        public System.Windows.Forms.DataGridView DataGridView { get; set; }
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using TorvoVel.BLL.Communications;
-using TorvoVel.BLL.DeviceCommand.ClassZKTeco;
 using TorvoVel.BLL.IoRecords;
 using TorvoVel.BLL.IOrecords;
 using TorvoVel.BLL.IOrecords.Convert.Model;
@@ -23,7 +22,7 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
     /// Listens for live device events over UDP, pulls stored logs from devices and switches devices
     /// online or offline. Output goes to txtMessage, or to the grid when UseDataGridView is set.
     /// </summary>
-    public class Monitoring
+    public partial class Monitoring
     {
         private List<vwDevice> lstDevices;
         private MonitoringGlobalProp _monitoringGlobalProp { get; set; }

@@ -38,3 +38,28 @@ public partial class vwDevice
 	/// <summary>True while the device is online (its records are being received).</summary>
 	public bool? IsDownLoad { get; set; }
 }
+
+/// <summary>The names the PW monitoring code (BLL/Monitoring_NewMethod) reads a device row by.</summary>
+public partial class vwDevice
+{
+	public class ConnectionKind
+	{
+		public string DeviceType { get; set; }
+	}
+
+	public int deviceNo { get { return DeviceNo; } }
+	public string deviceName { get { return InstallPlace; } }
+	public int deviceModel { get { return SystemType ?? 0; } }
+
+	/// <summary>The address the device is reached at over the LAN or a VPN: ip[:port].</summary>
+	public string deviceIP { get { return (IPEthernet ?? "").Trim() + (PwPort > 0 ? ":" + PwPort : ""); } }
+	public string LocalIP { get { return deviceIP; } }
+
+	/// <summary>0 = LAN (ConnectionType).</summary>
+	public string VPN { get { return "0"; } }
+	public string COM { get { return ComPort?.ToString(); } }
+	public ConnectionKind deviceConnectionType { get { return new ConnectionKind { DeviceType = "TCPIP" }; } }
+
+	/// <summary>True while the device is online.</summary>
+	public bool deviceState { get { return IsDownLoad == true; } set { IsDownLoad = value; } }
+}

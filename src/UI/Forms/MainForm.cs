@@ -30,6 +30,7 @@ namespace TorvoVel.UI.Forms
             // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
 
             // J10 frmMonitoringOffLine
+            AddScreen("Monitoring", () => new frmMonitoringOffLine());
 
             // J11 frmSendOrErasePersPhotoPw1600
 

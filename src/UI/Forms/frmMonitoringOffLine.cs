@@ -7,12 +7,9 @@ using TorvoVel.BLL.Common;
 using TorvoVel.BLL.Monitoring;
 using TorvoVel.BLL.Monitoring.SemiOnline;
 using TorvoVel.BLL.Monitoring_NewMethod;
-using TorvoVel.BLL.MQ;
-using TorvoVel.BLL.WebApi.QToSend;
 using TorvoVel.Common;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.UI.CommonForms;
-using TorvoVelDB;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -129,7 +126,9 @@ namespace TorvoVel.UI.Forms
                 PwInitial();
 
                 lstDevice = AllDevicesThatUserHasAllowedForMonitoring();
-
+                cGridDevices.DataSource = lstDevice;
+                cGrdResult.DataSource = spGetRecsInMonitoringBindingSource;
+                this.spGetRecsInMonitoringTableAdapter.Fill(this.torvoVelDataSet.spGetRecsInMonitoring, UtilityDAL.GetServerDateTime());
             }
             catch (Exception ex)
             {
@@ -144,7 +143,7 @@ namespace TorvoVel.UI.Forms
         /// </summary>
         private List<vwDevice> AllDevicesThatUserHasAllowedForMonitoring()
         {
-            var devices = xModel.vwDevices.OrderBy(d => d.ExportServiceTypeCaption).ToList();
+            var devices = xModel.vwDevices.AsEnumerable().OrderBy(d => d.ExportServiceTypeCaption).ToList();
             var isAdmin = UtilityDAL.IsAdmin(LoginUserID);
             if (isAdmin) return devices;
             //---
@@ -246,10 +245,35 @@ namespace TorvoVel.UI.Forms
             //---
             foreach (var d in lstZkDevices)
             {
-                var zkM = new ZKMonitoringNew(out var ex, oGeneralCommParameter);
+                unSuccessed.AddRange(TorvoVel.BLL.Monitoring_NewMethod.Monitoring.GoZkOnline(new List<vwDevice> { d }));
             }
             return unSuccessed;
         }
+        /// <summary>
+        /// Puts the chosen devices online, each kind through its own path, and reports the ones
+        /// that could not be reached.
+        /// </summary>
+        private async Task GoOnline()
+        {
+            try
+            {
+                var selected = cGridDevices.EnumerateItems().Cast<GridEXRow>().Select(row => (vwDevice)row.DataRow).Where(d => d.Selected == true).ToList();
+                var unSuccessed = new List<ResultDto<vwDevice>>();
+                unSuccessed.AddRange(await PutInOnlinePwDevices());
+                unSuccessed.AddRange(await PutInOnlineUniubiDevice(selected.Where(d => d.OnlineMethodType == 3).ToList()));
+                unSuccessed.AddRange(GoOnlineZKDevice(selected, lstPers, oGeneralCommParameter));
+                if (unSuccessed.Count > 0)
+                    showMessage(string.Join(Environment.NewLine, unSuccessed.Select(r => r.Entity.DeviceNo + " " + r.MessageShow)));
+                else
+                    showMessage("online");
+                cGridDevices.Invoke(new MethodInvoker(() => cGridDevices.Refresh()));
+            }
+            catch (Exception ex)
+            {
+                WriteToErrorLog(ex.Message, ex.StackTrace, ex.Source);
+            }
+        }
+
         private void frmMonitoringOffLine_Shown(object sender, EventArgs e)
         {
         }
@@ -429,7 +453,7 @@ namespace TorvoVel.UI.Forms
         {
             
             // The tick does nothing until a binding exists and the monitoring list has entries.
-            if (bsMonitoring == null || (Monitoring.Monitoring.lstMonitoring == null || Monitoring.Monitoring.lstMonitoring.Count == 0)) return;
+            if (bsMonitoring == null || (TorvoVel.BLL.Monitoring_NewMethod.Monitoring.lstMonitoring == null || TorvoVel.BLL.Monitoring_NewMethod.Monitoring.lstMonitoring.Count == 0)) return;
             timer_Monitoring.Stop();
             timer_Monitoring.Start();
         }    

@@ -14,12 +14,9 @@ using TorvoVel.Common;
 
 using System.Windows.Forms;
 
-using TorvoVel.BLL.LogBLL;
 using TorvoVel.BLL.Communications;
 
-using TorvoVel.Common.StringOutputTypes;
 
-using TorvoVel.BLL.Monitoring.Offline;
 
 
 namespace TorvoVel.BLL.Monitoring.SemiOnline

@@ -1,0 +1,18 @@
+namespace TorvoVel
+{
+    /// <summary>Screen captions per language (none are kept: the screens show their own texts).</summary>
+    internal partial class Language_enGB
+    {
+        internal static string frmMonitoring { get { return ""; } }
+    }
+
+    internal partial class Language_faIR
+    {
+        internal static string frmMonitoring { get { return ""; } }
+    }
+
+    internal partial class Language_frFR
+    {
+        internal static string frmMonitoring { get { return ""; } }
+    }
+}
