@@ -144,6 +144,14 @@ namespace TorvoVel.Tests
             return main.MdiChildren.OfType<frmMonitoringOffLine>().Single();
         }
 
+        /// <summary>Closes the main window; the screen sets the culture to fa-IR as it closes, which is put back.</summary>
+        private static void Close(frmMonitoringOffLine form)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            form.MdiParent.Close();
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+
         private static T Get<T>(frmMonitoringOffLine form, string name)
         {
             return (T)typeof(frmMonitoringOffLine).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -184,7 +192,7 @@ namespace TorvoVel.Tests
             Assert.Equal("", Get<TextBox>(form, "txtMessage").Text);
             Assert.Equal(new[] { 1001, 1002, 1003, 1004 }, ((List<vwDevice>)grid.DataSource).Select(d => d.DeviceNo).OrderBy(n => n));
             Assert.Equal(4, grid.RowCount);
-            form.MdiParent.Close();
+            Close(form);
         }
 
         [Fact]
@@ -200,7 +208,7 @@ namespace TorvoVel.Tests
             Assert.Equal(new[] { 101 }, ShownPins(form));
             Run(form, "GoOffline");
             Assert.Equal(0, Mode(Device(1001)));
-            form.MdiParent.Close();
+            Close(form);
         }
 
         [Fact]
@@ -219,7 +227,7 @@ namespace TorvoVel.Tests
             Call(form, "btnClear_Click", form, EventArgs.Empty);
             Assert.Empty(Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult").Rows);
             Assert.Empty(Log());
-            form.MdiParent.Close();
+            Close(form);
         }
 
         [Fact]
@@ -233,7 +241,7 @@ namespace TorvoVel.Tests
             Assert.Contains(":9710/Identify", Callback());
             Run(form, "GoOffline");
             Assert.DoesNotContain("9710", Callback());
-            form.MdiParent.Close();
+            Close(form);
         }
 
         [Fact]
@@ -252,7 +260,7 @@ namespace TorvoVel.Tests
             box.Text = "";
             Call(form, "btnGetLocalIP_Click", form, EventArgs.Empty);
             Assert.Equal("192.168.001.020", box.Text);
-            form.MdiParent.Close();
+            Close(form);
         }
     }
 }
