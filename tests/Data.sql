@@ -18,9 +18,6 @@ INSERT INTO Personnels (EmpNo, Password, Privilege, Enabled, StatusType) VALUES 
 
 
 -- J10 frmMonitoringOffLine
-INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
-VALUES (3, 1003, 1, 'PW1880 lobby', '127.0.0.1', 8093, 100, 0, 0, 1, 1, 1, 0),
-       (4, 1004, 1, 'PW1600 away', '192.0.2.1', 2001, 7, 0, 0, 1, 1, 1, 0);
 
 
 -- J11 frmSendOrErasePersPhotoPw1600

@@ -22,6 +22,10 @@ namespace TorvoVel.Tests
         public frmMonitoringOffLineTests()
         {
             Db.Reset();
+            // A Uniubi terminal on this machine and a PW device that is not on it.
+            using (var db = new PWComLinqDataContext())
+                db.ExecuteCommand(@"INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
+                    VALUES (3, 1003, 1, 'PW1880 lobby', '127.0.0.1', 8093, 100, 0, 0, 1, 1, 1, 0), (4, 1004, 1, 'PW1600 away', '192.0.2.1', 2001, 7, 0, 0, 1, 1, 1, 0)");
             using (var link = new DLL_xLink())
             {
                 link.Open(Device(1001));
