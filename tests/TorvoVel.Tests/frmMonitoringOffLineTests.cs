@@ -210,6 +210,8 @@ namespace TorvoVel.Tests
             Assert.Contains("1004", Get<TextBox>(form, "txtMessage").Text);
 
             Assert.Equal(new[] { 101 }, ShownPins(form));
+            xLink.xLinkClass.AddPunch("127.0.0.1:2001", 102, DateTime.Now.AddSeconds(1), 1);
+            Assert.Equal(new[] { 101, 102 }, ShownPins(form));
             Run(form, "GoOffline");
             Assert.Equal(0, Mode(Device(1001)));
             Close(form);

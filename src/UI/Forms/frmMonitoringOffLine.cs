@@ -500,6 +500,8 @@ namespace TorvoVel.UI.Forms
 
         private void button2_Click(object sender, EventArgs e)
         {
+            // PW devices hold what they report online until it is read: read it into the log first.
+            AF220OnlineAndOffline<vwDevice>.FetchRecords(lstDevice.Where(d => d.OnlineMethodType == 0));
             this.spGetRecsInMonitoringTableAdapter.Fill(this.torvoVelDataSet.spGetRecsInMonitoring, UtilityDAL.GetServerDateTime());
 
         }
