@@ -591,7 +591,7 @@ namespace TorvoVel.Common
 
 namespace TorvoVel.Common.PwEnums
 {
-    public class ClsEnum
+    public partial class ClsEnum
     {
         /// <summary>
         /// Only ZK is numbered explicitly, so SupremaI is 26 and SupremaV is 27. Inserting a member
@@ -922,6 +922,15 @@ namespace TorvoVel.Common.PwEnums
             OK = 19,
             Error = 20,
             SaveChangesFailed = 2058,
+
+            // J10 frmMonitoringOffLine: results the monitoring classes return.
+            success = 3001,
+            warning = 3002,
+            error = 3003,
+            unSuccess = 3004,
+            SUCCESS = 3005,
+            SUCCESSFULLY_READ_FROM_DEVICE = 3006,
+            FAILED_OPERATION = 3007,
         }
 
         /// <summary>

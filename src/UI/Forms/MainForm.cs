@@ -35,6 +35,7 @@ namespace TorvoVel.UI.Forms
             AddScreen("Title keys", () => new frmTitle());
 
             // J10 frmMonitoringOffLine
+            AddScreen("Monitoring", () => new frmMonitoringOffLine());
 
             // J11 frmSendOrErasePersPhotoPw1600
             AddScreen("PW1600 photos", () => new frmSendOrErasePersPhotoPw1600());
