@@ -12,13 +12,16 @@ namespace TorvoVel.Tests
         private static readonly string Root = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
 
         // Each checkout gets its own test databases, so runs in two checkouts don't meet.
-        private static readonly string Suffix = (System.Linq.Enumerable.Sum(Root, c => (int)c) % 100000).ToString();
+        private static readonly string Suffix = (System.Linq.Enumerable.Sum(System.Linq.Enumerable.Select(Root, (c, i) => c * (i + 1))) % 1000000).ToString();
 
         public static readonly string TorvoVel = "Server=127.0.0.1;Database=TorvoVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
         public static readonly string ZaltaVel = "Server=127.0.0.1;Database=ZaltaVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
 
         public static void Reset()
         {
+            // The screens' workers share the pool with the device stand-ins' listeners that earlier
+            // tests leave running.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             Settings.Default.ConnectionStringTorvoVel = TorvoVel;
             Settings.Default.ConnectionStringZaltaVel = ZaltaVel;
             Load("TorvoVelTest" + Suffix, "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
