@@ -13,7 +13,7 @@ namespace TorvoVel.Common
     /// With no access modifier this class is internal to its assembly, so the public nested
     /// BinaryCodec is reachable only from inside the assembly too.
     /// </summary>
-    class Utilities
+    partial class Utilities
     {
         /// <summary>
         /// NoInlining keeps the JIT from folding this method into its callers, so it shows up as

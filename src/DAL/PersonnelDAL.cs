@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 
 namespace TorvoVel.DAL
 {
-    public class PersonnelDAL
+    public partial class PersonnelDAL
     {
 
         static LogBLL _logBll = null;

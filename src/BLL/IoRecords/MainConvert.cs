@@ -11,6 +11,8 @@ namespace TorvoVel.BLL.IoRecords
 
         public MainConvert(IoRecordConvertParameter param)
         {
+            // Device records (Gregorian dates) become solar-date rows for every output.
+            _recordConvertFactory = new Sql_ConvertFactory(param);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace TorvoVel.BLL.IOrecords
     /// Every member is an unchecked string property, so null or empty values are kept exactly as
     /// set.
     /// </summary>
-    public class OutputTable
+    public partial class OutputTable
     {
         public string FieldNameDate { get; set; }
 

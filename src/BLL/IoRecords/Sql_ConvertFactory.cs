@@ -18,7 +18,7 @@ namespace TorvoVel.BLL.IoRecords
         /// </summary>
         public override RecordConvert ConvertFactory()
         {
-            return new TorvoVel_RecordConvert(_IoRecordConvertParameter);
+            return new Sql_RecordConvert(_IoRecordConvertParameter);
         }
     }
 }

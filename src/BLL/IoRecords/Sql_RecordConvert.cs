@@ -15,12 +15,6 @@ namespace TorvoVel.BLL.IoRecords
     using IOrecords;
     using IOrecords.Convert.Model;
 
-    using Localretention;
-
-    using Logic.Info;
-
-    using Macs.Com;
-
     using TorvoVel.Common;
 
     using static TorvoVel.Common.PwEnums.EnumClass;
@@ -80,10 +74,10 @@ namespace TorvoVel.BLL.IoRecords
                 // resolve to the second row dated the 5th.
                 var maxDate = summary.Max(r => r.CreateDate);
                 var summaryFind = summary.Where(r => r.CreateDate == maxDate).ToList();
-                return summaryFind.Any() ? summaryFind.LastOrDefault().EmpNo : summary.FirstOrDefault().EmpNo;
+                return (long)(summaryFind.Any() ? summaryFind.LastOrDefault().EmpNo : summary.FirstOrDefault().EmpNo);
             }
 
-            return summary.Any() ? summary.FirstOrDefault().EmpNo : 0;
+            return summary.Any() ? (long)summary.FirstOrDefault().EmpNo : 0;
         }
 
         /// <summary>
@@ -132,11 +126,12 @@ namespace TorvoVel.BLL.IoRecords
                     records.Add(fRecord);
                 }
 
-                _records = HelperMethodsDateTime.FilterDateRecords(_records, ref _recordSometimes, timeRange);
+                _records = HelperMethodsDateTime.FilterDateRecords(records, ref _recordSometimes, timeRange);
 
-                _countRepeatedRecodsInConvert = _records.Count - records.Count;
+                _countRepeatedRecodsInConvert = records.Count - _records.Count;
 
                 _recsRepeated = _recordSometimes;      // تعدادی رکورد تکرار شده
+                records = _records;
             }
             catch (Exception ex)
             {
@@ -148,9 +143,8 @@ namespace TorvoVel.BLL.IoRecords
 
         public Sql_RecordConvert(IoRecordConvertParameter ioRecordConvertParameter)
         {
-            // The app setting must exist and read "true" or "false". Otherwise bool.Parse throws
-            // and the converter is never built.
-            this._empNoChangeToCardNumber = bool.Parse(ConfigurationManager.AppSettings["_empNoChangeToCardNumber"]);
+            // A missing setting reads as false (the employee is looked up by card).
+            this._empNoChangeToCardNumber = Convert.ToBoolean(ConfigurationManager.AppSettings["_empNoChangeToCardNumber"]);
             _ioRecordConvertParameter = ioRecordConvertParameter;
             pDal = new PersonnelDAL();
             _utilities = new Utilities();

@@ -70,6 +70,18 @@ namespace TorvoVel.Common.PwEnums
             PW1850 = 101,
             PW1850L = 102,
             PW1830 = 103,
+            // J12 frmTransferInformation: the models the record converters name
+            ps200 = 110,
+            RFIDSerial = 111,
+            RFIDSplited = 112,
+            WindowsCardReader = 113,
+            WindowsFingerPrintReader = 114,
+            ZKTime = 115,
+            mandly = 116,
+            speedFace = 117,
+            Zaltavel = 118,
+            Supreme = 119,
+            ZKTime_WinSock = 120,
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace TorvoVel.DAL.LinQ
 	using System;
 
 	[Table(Name="dbo.vwTorvoVelPersonnelAndZaltavelEmployeIn")]
-	public class vwTorvoVelPersonnelAndZaltavelEmployeIn
+	public partial class vwTorvoVelPersonnelAndZaltavelEmployeIn
 	{
 		private string _NAME;
 

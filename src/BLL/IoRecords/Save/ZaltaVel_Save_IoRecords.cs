@@ -1,5 +1,6 @@
 using TorvoVel.DAL.LinQ;
 using System.Collections.Generic;
+using System.Linq;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.BLL.IoRecords;
@@ -41,18 +42,52 @@ namespace TorvoVel.BLL.IOrecords.Save
         #region Cons
         public ZaltaVel_Save_IoRecords(List<IoRecordModel> records)
         {
+            CountRecived = records.Count;
+            CountDateError = records.Count(r => r.dDate <= 0);
+            var valid = records.Where(r => r.dDate > 0).ToList();
+            var newRecords = Delete_Repeated_RecordaFromPwKar_DataFile(valid);
+            CountRepeated = valid.Count - newRecords.Count;
+            SaveStatus = BulkInsert(newRecords);
+            CountSaved = SaveStatus ? newRecords.Count : 0;
         }
         #endregion Cons
 
         #region Functions
+        /// <summary>The records that DataFile does not hold yet (same date, time and employee) nor repeats in the list.</summary>
         private List<IoRecordModel> Delete_Repeated_RecordaFromPwKar_DataFile(List<IoRecordModel> records)
         {
-            return default(List<IoRecordModel>);
+            using (var db = new ZaltaVelLinqDataContext())
+            {
+                var res = new List<IoRecordModel>();
+                foreach (var r in records)
+                {
+                    short time = (short)(r.HH * 60 + r.MM);
+                    if (res.Any(x => x.dDate == r.dDate && x.HH * 60 + x.MM == time && x.EmpNumber == r.EmpNumber)) continue;
+                    if (!db.DataFiles.Any(d => d.DATE_ == r.dDate && d.TIME_ == time && d.EMP_NO == r.EmpNumber)) res.Add(r);
+                }
+                return res;
+            }
         }
 
         private bool BulkInsert(List<IoRecordModel> records)
         {
-            return default(bool);
+            try
+            {
+                using (var db = new ZaltaVelLinqDataContext())
+                {
+                    db.DataFiles.InsertAllOnSubmit(records.Select(r => new DataFile
+                    {
+                        STATUS = r.IoType, DATE_ = r.dDate, TIME_ = (short)(r.HH * 60 + r.MM), EMP_NO = r.EmpNumber,
+                        MODIFY = false, Clock_No = r.DeviceNumber, SR_Type = (byte)r.WorkCode, Direction = (byte)r.IoType, GateID = r.GateID
+                    }));
+                    db.SubmitChanges();
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>

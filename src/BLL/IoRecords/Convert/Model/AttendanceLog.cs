@@ -5,7 +5,7 @@ namespace TorvoVel.BLL.IOrecords.Convert.Model
     /// <summary>
     /// One device log entry held in fixed-width public fields.
     /// </summary>
-    public class AttendanceLog
+    public partial class AttendanceLog
     {
         /// <summary>
         /// uint holds card numbers from 0 to 4294967295.

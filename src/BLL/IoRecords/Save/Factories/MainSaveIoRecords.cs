@@ -18,6 +18,16 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// </summary>
         public MainSaveIoRecords(SaveInOutputIoRecordsParam param)
         {
+            switch (param.OutputType)
+            {
+                case Common.PwEnums.OutputType.TorvoVel:
+                    _saveIoRecords = new TorvoVel_SaveFactory(param.Records);
+                    break;
+                default:
+                    _saveIoRecords = new ZaltaVelSaveFactory(param.Records);
+                    break;
+            }
+            _result = _saveIoRecords.SaveIoRecordsInOutputFactory();
         }
         #endregion Cons
 

@@ -17,6 +17,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// </summary>
         public TorvoVel_SaveFactory(List<IoRecordModel> ioRecordModels)
         {
+            _ioRecordModels = ioRecordModels;
 
         }
 
@@ -29,7 +30,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// <returns></returns>
         public override SaveIoRecords SaveIoRecordsInOutputFactory()
         {
-            return default(SaveIoRecords);
+            return new TorvoVel_Save_IoRecords(_ioRecordModels);
         }
 
 

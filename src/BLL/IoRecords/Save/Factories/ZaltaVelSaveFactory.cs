@@ -18,6 +18,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// </summary>
         public ZaltaVelSaveFactory(List<IoRecordModel> ioRecordModels)
         {
+            _ioRecordModels = ioRecordModels;
 
         }
 
@@ -30,7 +31,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// <returns></returns>
         public override SaveIoRecords SaveIoRecordsInOutputFactory()
         {
-            return default(SaveIoRecords);
+            return new ZaltaVel_Save_IoRecords(_ioRecordModels);
         }
 
 
