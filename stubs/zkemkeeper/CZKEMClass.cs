@@ -13,7 +13,7 @@ namespace zkemkeeper
         int Year, int Month, int Day, int Hour, int Minute, int Second, int WorkCode);
     public delegate void _IZKEMEvents_OnVerifyEventHandler(int UserID);
 
-    public class CZKEMClass
+    public partial class CZKEMClass
     {
         /// <summary>What a device at one address keeps.</summary>
         private class Device

@@ -34,6 +34,7 @@ namespace TorvoVel.UI.Forms
             // J11 frmSendOrErasePersPhotoPw1600
 
             // J12 frmTransferInformation
+            AddScreen("Transfer information", () => new frmTransferInformation());
 
             // J13 frmRecieveFngFromZKSensor
         }

@@ -4,15 +4,8 @@ using DevComponents.DotNetBar;
 using TorvoVel.UI.CommonForms;
 using System.IO.Ports;
 using System.Globalization;
-using TorvoVel.Enums;
-using Stimulsoft.Report;
-using TorvoVel.Config;
-using TorvoVel.UI.Controls;
 using System.Threading;
-using TorvoVel.Communications;
 using TorvoVel.BLL;
-using TorvoVel.BLL.API;
-using TorvoVel.BLL.API.APIModels;
 using System.Collections.Generic;
 using TorvoVel.BLL.Communications;
 using TorvoVel.BLL.IoRecords;
@@ -21,13 +14,10 @@ using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.BLL.IOrecords;
-using TorvoVel.BLL.Queue;
 using TorvoVel.BLL.IOrecords.Convert.Model;
-using TorvoVel.BLL.API.APIModels.GetRecordModels;
 using AutoMapper;
 using xLink;
 using System.Net.Sockets;
-using TorvoVel.BLL.Queue.Consumer;
 
 namespace TorvoVel.UI.Forms
 {

@@ -1,11 +1,11 @@
 namespace TorvoVel.BLL.IOrecords.TextFile
 {
     using TorvoVel.BLL.IoRecords;
-    using TorvoVel.BLL.IOrecords.convert.Helper;
     using TorvoVel.Common.PwEnums;
     using TorvoVel.DAL.LinQ;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
 
     public class CreateTextFile
     {
@@ -31,35 +31,62 @@ namespace TorvoVel.BLL.IOrecords.TextFile
         /// </summary>
         public CreateTextFile()
         {
+            using (var db = new PWComLinqDataContext())
+                oGeneralCommParameter = db.GeneralCommParameters.FirstOrDefault() ?? new GeneralCommParameter();
+            pathTextFileOutput = oGeneralCommParameter.PathTextFileOutput;
+            TextFileName = oGeneralCommParameter.TextFileName;
         }
 
         /// <summary>
         /// The public entry returns a bool, while the private file helpers report through
         /// EnumClass.fileOperations values.
         /// </summary>
+        /// <summary>Appends one line a record to the output text file; FormatTextFile picks the line layout (8- or 12-digit employee number, else a plain one).</summary>
         public bool DoCreateTextFile(List<IoRecordModel> records, int gateID, int deviceNo, EnumClass.deviceFactoryType deviceType)
         {
+            if (string.IsNullOrEmpty(pathTextFileOutput) || CreateDirectory(pathTextFileOutput) == EnumClass.fileOperations.DirectionCanNotCreate)
+                return false;
+            foreach (var r in records)
+            {
+                string line = oGeneralCommParameter.FormatTextFile == (byte)EnumClass.enumFormatTextFile._8Digital ? create8Digit(r, deviceNo)
+                    : oGeneralCommParameter.FormatTextFile == (byte)EnumClass.enumFormatTextFile._12Digital ? create12Digit(r, deviceNo) : createDefaultTextFormat(r, deviceNo);
+                if (WriterToTextFileOutput(line, gateID, deviceNo) == EnumClass.fileOperations.fileCanNotCreate)
+                    return false;
+            }
             return true;
         }
 
+        /// <summary>yyyyMMdd HHmm, the employee number in 12 digits, direction and device.</summary>
         private string create12Digit(IoRecordModel ioRecord, int deviceNr)
         {
-            return null;
+            return $"{ioRecord.Year:0000}{ioRecord.Months:00}{ioRecord.Day:00}{ioRecord.HH:00}{ioRecord.MM:00}{ioRecord.EmpNumber:000000000000}{ioRecord.IoType:00}{deviceNr:000}";
         }
 
+        /// <summary>yyyyMMdd HHmm, the employee number in 8 digits, direction and device.</summary>
         private string create8Digit(IoRecordModel recordModel, int deviceNr)
         {
-            return null;
+            return $"{recordModel.Year:0000}{recordModel.Months:00}{recordModel.Day:00}{recordModel.HH:00}{recordModel.MM:00}{recordModel.EmpNumber:00000000}{recordModel.IoType:00}{deviceNr:000}";
         }
 
         private string createDefaultTextFormat(IoRecordModel rec, int deviceNr)
         {
-            return null;
+            return $"{rec.fDate} {rec.HH:00}:{rec.MM:00}:{rec.SS:00} {rec.EmpNumber} {rec.IoType} {deviceNr}";
         }
 
         private EnumClass.fileOperations WriterToTextFileOutput(string logMessage, int GateID, int deviceNr)
         {
-            return default(EnumClass.fileOperations);
+            string name = string.IsNullOrEmpty(TextFileName) ? "IoRecords.txt" : TextFileName;
+            var created = Create_File(pathTextFileOutput, name);
+            if (created == EnumClass.fileOperations.fileCanNotCreate) return created;
+            try
+            {
+                File.AppendAllText(Path.Combine(pathTextFileOutput, name), logMessage + System.Environment.NewLine);
+                return created;
+            }
+            catch (IOException)
+            {
+                return EnumClass.fileOperations.fileCanNotCreate;
+            }
         }
 
         /// <summary>
@@ -68,12 +95,22 @@ namespace TorvoVel.BLL.IOrecords.TextFile
         /// </summary>
         private EnumClass.fileOperations Create_File(string FilePath, string FileName)
         {
-            return default(EnumClass.fileOperations);
+            return Do_Create_File(FilePath, FileName, false);
         }
 
         private EnumClass.fileOperations Do_Create_File(string FilePath, string FileName, bool FileDelete)
         {
-            return default(EnumClass.fileOperations);
+            string file = Path.Combine(FilePath, FileName);
+            try
+            {
+                if (File.Exists(file) && !FileDelete) return EnumClass.fileOperations.fileIsExists;
+                File.WriteAllText(file, "");
+                return EnumClass.fileOperations.fileCreated;
+            }
+            catch (IOException)
+            {
+                return EnumClass.fileOperations.fileCanNotCreate;
+            }
         }
 
         private EnumClass.fileOperations CreateFileForTextFileOutput(string FilePath, string FileName, bool FileDelete)
@@ -83,7 +120,16 @@ namespace TorvoVel.BLL.IOrecords.TextFile
 
         private EnumClass.fileOperations CreateDirectory(string IosPath)
         {
-            return default(EnumClass.fileOperations);
+            try
+            {
+                if (Directory.Exists(IosPath)) return EnumClass.fileOperations.DirectionIsExist;
+                Directory.CreateDirectory(IosPath);
+                return EnumClass.fileOperations.DirectionCreated;
+            }
+            catch (IOException)
+            {
+                return EnumClass.fileOperations.DirectionCanNotCreate;
+            }
         }
     }
 }
