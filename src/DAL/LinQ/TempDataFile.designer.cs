@@ -54,10 +54,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._ID;
 			}
 			set
 			{
+				this._ID = value;
 			}
 		}
 		
@@ -66,10 +67,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(double);
+				return this._DATE_;
 			}
 			set
 			{
+				this._DATE_ = value;
 			}
 		}
 		
@@ -78,10 +80,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(short);
+				return this._STATUS;
 			}
 			set
 			{
+				this._STATUS = value;
 			}
 		}
 		
@@ -90,10 +93,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(short);
+				return this._TIME_;
 			}
 			set
 			{
+				this._TIME_ = value;
 			}
 		}
 		
@@ -102,10 +106,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(double);
+				return this._EMP_NO;
 			}
 			set
 			{
+				this._EMP_NO = value;
 			}
 		}
 		
@@ -126,10 +131,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._Clock_No;
 			}
 			set
 			{
+				this._Clock_No = value;
 			}
 		}
 		
@@ -138,10 +144,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<byte>);
+				return this._SR_Type;
 			}
 			set
 			{
+				this._SR_Type = value;
 			}
 		}
 		
@@ -150,10 +157,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<byte>);
+				return this._Direction;
 			}
 			set
 			{
+				this._Direction = value;
 			}
 		}
 		
@@ -162,10 +170,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<int>);
+				return this._Passenger;
 			}
 			set
 			{
+				this._Passenger = value;
 			}
 		}
 		
@@ -174,10 +183,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<int>);
+				return this._Station;
 			}
 			set
 			{
+				this._Station = value;
 			}
 		}
 		
@@ -186,10 +196,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<int>);
+				return this._GateID;
 			}
 			set
 			{
+				this._GateID = value;
 			}
 		}
 		
@@ -198,10 +209,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(string);
+				return this._solarDate;
 			}
 			set
 			{
+				this._solarDate = value;
 			}
 		}
 		
@@ -210,10 +222,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<System.DateTime>);
+				return this._grigorianDate;
 			}
 			set
 			{
+				this._grigorianDate = value;
 			}
 		}
 		
@@ -222,10 +235,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<short>);
+				return this._Second;
 			}
 			set
 			{
+				this._Second = value;
 			}
 		}
 		

@@ -747,8 +747,8 @@ CREATE OR REPLACE VIEW `vwPersonnelsDevices` AS SELECT CAST(NULL AS CHAR) AS `NA
 
 
 -- J12 frmTransferInformation
--- The card a person's devices send is his EmpNo (no card column in Personnels).
-CREATE OR REPLACE VIEW `vwTorvoVelPersonnelAndZaltavelEmployeIn` AS SELECT CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, `EmpNo`, CAST(NULL AS DOUBLE) AS `PersNo`, `Password`, `Privilege`, `StatusType`, `Enabled`, CAST(NULL AS DOUBLE) AS `SecNo`, CAST(NULL AS CHAR) AS `SectionTitle`, `Acs0`, `Acs01`, `Acs02`, `Acs03`, `Acs04`, `Acs05`, `Acs06`, `Acs07`, `AccessLevel`, `Acs08`, `Acs09`, `Acs10`, `Acs11`, CAST(NULL AS DATETIME) AS `END_DATE`, CAST(`EmpNo` AS DOUBLE) AS `Window_Card_Number`, CAST(NULL AS DATETIME) AS `CreateDate` FROM `Personnels`;
+-- The card a person's devices send is his EmpNo (no card column in Personnels); END_DATE (not null in the entity) is open.
+CREATE OR REPLACE VIEW `vwTorvoVelPersonnelAndZaltavelEmployeIn` AS SELECT CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, `EmpNo`, CAST(NULL AS DOUBLE) AS `PersNo`, `Password`, `Privilege`, `StatusType`, `Enabled`, CAST(NULL AS DOUBLE) AS `SecNo`, CAST(NULL AS CHAR) AS `SectionTitle`, `Acs0`, `Acs01`, `Acs02`, `Acs03`, `Acs04`, `Acs05`, `Acs06`, `Acs07`, `AccessLevel`, `Acs08`, `Acs09`, `Acs10`, `Acs11`, CAST('9999-12-31' AS DATETIME) AS `END_DATE`, CAST(`EmpNo` AS DOUBLE) AS `Window_Card_Number`, CAST(NULL AS DATETIME) AS `CreateDate` FROM `Personnels`;
 
 
 -- J13 frmRecieveFngFromZKSensor

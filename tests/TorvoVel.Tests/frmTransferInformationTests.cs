@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using TorvoVel.BLL;
+using TorvoVel.BLL.Communications;
+using TorvoVel.BLL.IoRecords;
+using TorvoVel.BLL.IOrecords.Convert.Model;
+using TorvoVel.BLL.IOrecords.Save;
+using TorvoVel.Common.PwEnums;
+using TorvoVel.DAL.LinQ;
+using TorvoVel.UI.Forms;
+using xLink;
+using xLink.NetTypes;
+using Xunit;
+
+namespace TorvoVel.Tests
+{
+    public class frmTransferInformationTests
+    {
+        private const string Pw = "127.0.0.1:2001";
+        private static readonly DateTime Day = DateTime.Today.AddHours(8);
+
+        public frmTransferInformationTests()
+        {
+            Db.Reset();
+            var link = new DLL_xLink();
+            link.Open(Pw);
+            link.ClearRecords();
+            link.Close();
+            var zk = new zkemkeeper.CZKEMClass();
+            zk.Connect_Net("127.0.0.1", 4370);
+            zk.ClearGLog(1);
+            zk.Disconnect();
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)typeof(frmTransferInformation).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+
+        /// <summary>Runs the operations on the devices (by DeviceID) as the screen's worker does; gives the results text.</summary>
+        private static string Run(int[] deviceIds, params ClsEnum.Comannds[] ops)
+        {
+            var form = new frmTransferInformation();
+            List<vwDevice> devices;
+            using (var db = new PWComLinqDataContext())
+                devices = db.vwDevices.ToList().Where(d => deviceIds.Contains(d.DeviceID)).OrderBy(d => Array.IndexOf(deviceIds, d.DeviceID)).ToList();
+            var operations = ops.Select(o => new DeviceOperation { Name = o.ToString(), CMD_Code = o }).ToList();
+            var run = typeof(frmTransferInformation).GetMethod("DoExecuteAsync", BindingFlags.NonPublic | BindingFlags.Instance);
+            ((Task)run.Invoke(form, new object[] { devices, operations })).GetAwaiter().GetResult();
+            return Field<TextBox>(form, "tbResults").Text;
+        }
+
+        private static List<Log_TransferInfoDetail> Details()
+        {
+            using (var db = new PWComLinqDataContext()) return db.Log_TransferInfoDetails.OrderBy(d => d.ID).ToList();
+        }
+
+        private static List<DataFile> DataFile()
+        {
+            using (var db = new ZaltaVelLinqDataContext()) return db.DataFiles.OrderBy(d => d.TIME_).ToList();
+        }
+
+        private static void Exec(string sql)
+        {
+            using (var db = new PWComLinqDataContext()) db.ExecuteCommand(sql);
+        }
+
+        [Fact]
+        public void ExecuteButtonSendsDateTimeToTheChosenDeviceAndLogsIt()
+        {
+            var link = new DLL_xLink();
+            link.Open(Pw);
+            link.SendDateTime(new DateTime(2020, 1, 1));
+            var form = new frmTransferInformation();
+            form.Show();
+            var grid = Field<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "grdDevices");
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Field<System.ComponentModel.BindingList<frmTransferInformation.OperationItem>>(form, "operationItems").First(o => o.CMD_Code == ClsEnum.Comannds.SendDateTime).Selected = true;
+            var button = Field<Button>(form, "btnExecuteInstruction");
+            button.PerformClick();
+            for (int i = 0; i < 200 && !button.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+
+            link.GetDateTime(out DateTime clock);
+            link.Close();
+            form.Close();
+            Assert.True(Math.Abs((clock - DateTime.Now).TotalMinutes) < 1);
+            Assert.Contains("Device 1001", Field<TextBox>(form, "tbResults").Text);
+            var d = Assert.Single(Details());
+            Assert.Equal((byte)ClsEnum.Comannds.SendDateTime, d.CommandNumber);
+            Assert.Equal((byte)1, d.OperationStatus);
+            using (var db = new ZaltaVelLinqDataContext()) Assert.Equal("SendDateTime", db.Log_Comms.Single().AccessType);
+        }
+
+        [Fact]
+        public void TestLinkRunsOnAPwAndAZkDeviceAndEachIsLogged()
+        {
+            string text = Run(new[] { 1, 2 }, ClsEnum.Comannds.TestLink);
+            Assert.Contains("Serial XL", text);
+            Assert.Contains("Link is up", text);
+            using (var db = new PWComLinqDataContext())
+                Assert.Equal(new int?[] { 1001, 1002 }, db.Log_TransferInfoMasters.OrderBy(m => m.ID1).Select(m => m.DeviceNumber).ToArray());
+            Assert.All(Details(), d => Assert.Equal((byte)1, d.OperationStatus));
+        }
+
+        [Fact]
+        public void AnUnreachableDeviceIsLoggedAsFailedAndTheNextGoesOn()
+        {
+            Exec("INSERT INTO Devices (DeviceID, DeviceNo, GateID, IPEthernet, PwPort, SystemType, DeviceType, ChannelType) VALUES (3, 1003, 1, '203.0.113.5', 2001, 7, 0, 0)");
+            string text = Run(new[] { 3, 1 }, ClsEnum.Comannds.TestLink);
+            Assert.Contains("Device 1003", text);
+            Assert.Equal(new byte?[] { 0, 1 }, Details().Select(d => d.OperationStatus).ToArray());
+        }
+
+        [Fact]
+        public void RecordsOnAPwDeviceArriveConvertedInZaltaVelDataFileWithoutRepeats()
+        {
+            xLinkClass.AddPunch(Pw, 101, Day, 1);
+            xLinkClass.AddPunch(Pw, 101, Day.AddMinutes(1), 1);   // a repeat within the window
+            xLinkClass.AddPunch(Pw, 102, Day.AddMinutes(30), 2);
+            xLinkClass.AddPunch(Pw, 103, Day.AddDays(-3), 1);     // before the chosen dates
+
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+
+            var rows = DataFile();
+            Assert.Equal(new[] { 101.0, 102.0 }, rows.Select(r => r.EMP_NO).ToArray());
+            Assert.Equal(Day.Date.ToOADate(), rows[0].DATE_);
+            Assert.Equal((short)(8 * 60), rows[0].TIME_);
+            Assert.Equal(new short[] { 1, 2 }, rows.Select(r => r.STATUS).ToArray());
+            Assert.All(rows, r => Assert.Equal(1001, r.Clock_No));
+            Assert.Contains("3 records received, 1 repeated", text);
+        }
+
+        [Fact]
+        public void RecordsAlreadyInDataFileAreNotSavedAgain()
+        {
+            xLinkClass.AddPunch(Pw, 101, Day, 1);
+            Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+            Assert.Single(DataFile());
+            Assert.Contains("1 already saved, 0 saved", text);
+        }
+
+        [Fact]
+        public void RecordsGoToTorvoVelWithSolarDatesAndATextFileWhenTheSettingsSaySo()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "j12_" + Guid.NewGuid().ToString("N"));
+            Exec("INSERT INTO GeneralCommParameters (OutputType, ExistTextFile, PathTextFileOutput, FormatTextFile, AppendIOxFile, checkPersonControlsOnMonitoring, TextFileHasPWFormat) VALUES (7, 1, '" + dir + "', 0, 0, 0, 0)");
+            xLinkClass.AddPunch(Pw, 102, Day, 1);
+
+            Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+
+            var pc = new System.Globalization.PersianCalendar();
+            string solar = $"{pc.GetYear(Day):0000}/{pc.GetMonth(Day):00}/{pc.GetDayOfMonth(Day):00}";
+            using (var db = new PWComLinqDataContext())
+            {
+                var row = db.TempDataFiles.Single();
+                Assert.Equal(solar, row.solarDate);
+                Assert.Equal(102.0, row.EMP_NO);
+            }
+            Assert.Empty(DataFile());
+            Assert.Equal(solar.Replace("/", "") + "0800" + "00000102" + "01" + "1001", File.ReadAllLines(Path.Combine(dir, "IoRecords.txt")).Single());
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void RecordsOnAZkDeviceArriveInDataFile()
+        {
+            zkemkeeper.CZKEMClass.AddGeneralLog("127.0.0.1", 4370, "103", Day.AddHours(1));
+            Run(new[] { 2 }, ClsEnum.Comannds.GetRecords);
+            var row = Assert.Single(DataFile());
+            Assert.Equal(103.0, row.EMP_NO);
+            Assert.Equal(1002, row.Clock_No);
+        }
+
+        [Fact]
+        public void AlarmsAreSentFromTheAlarmTableAndCleared()
+        {
+            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, AzhTm1, AzhL1, AzhTm2, AzhL2) VALUES (1, 2, '08:00', '10', '12:30', '5')");
+            Run(new[] { 1 }, ClsEnum.Comannds.SendAlarms);
+            var link = new DLL_xLink();
+            link.Open(Pw);
+            link.GetAlarms(out var alarms);
+            Assert.Equal(new ushort[] { 480, 750 }, alarms.Select(a => a.Start).ToArray());
+            Assert.Equal(new ushort[] { 10, 5 }, alarms.Select(a => a.Length).ToArray());
+
+            Run(new[] { 1 }, ClsEnum.Comannds.ClearAlarms);
+            link.GetAlarms(out alarms);
+            link.Close();
+            Assert.Empty(alarms);
+        }
+
+        [Fact]
+        public void AnOperationTheDeviceKindDoesNotHaveIsLoggedAsFailed()
+        {
+            string text = Run(new[] { 2 }, ClsEnum.Comannds.SendAlarms);
+            Assert.Contains("Not done on this device kind", text);
+            Assert.Equal((byte)0, Details().Single().OperationStatus);
+        }
+
+        [Fact]
+        public void ConversionGivesSolarDatePartsAndDropsRepeatsWithinTwoMinutes()
+        {
+            DateTime t = new DateTime(2023, 3, 21, 9, 15, 30);   // 1402/01/01
+            AttendanceLog Log(uint card, DateTime x) => new AttendanceLog { cardNo = card, ioType = 1, y = (short)x.Year, m = (byte)x.Month, d = (byte)x.Day, hh = (byte)x.Hour, mn = (byte)x.Minute, ss = (byte)x.Second };
+            var convert = new MainConvert(new IoRecordConvertParameter
+            {
+                Recs = new[] { Log(101, t), Log(101, t.AddSeconds(90)), Log(101, t.AddMinutes(2)), Log(999, t) },
+                DeviceNumber = 5, DeviceModelType = EnumClass.enumSystemType.PW1600
+            }).RecordConvertFactory.ConvertFactory();
+
+            var r = convert.Records;
+            Assert.Equal(3, r.Count);
+            Assert.Equal(1, convert.CountRepeatedRecodsInConvert);
+            Assert.Equal("1402/01/01", r[0].fDate);
+            Assert.Equal((1402, 1, 1, 9, 15), (r[0].Year, r[0].Months, r[0].Day, r[0].HH, r[0].MM));
+            Assert.Equal(0, r.Single(x => x.mDate == t && x.EmpNumber != 101).EmpNumber);   // unknown card
+        }
+    }
+}
