@@ -219,5 +219,38 @@ namespace TorvoVel.Tests
             Assert.Equal((1402, 1, 1, 9, 15), (r[0].Year, r[0].Months, r[0].Day, r[0].HH, r[0].MM));
             Assert.Equal(0, r.Single(x => x.mDate == t && x.EmpNumber != 101).EmpNumber);   // unknown card
         }
+
+        [Fact]
+        public void TablesAreSentToAPwDeviceAndTheClearsEmptyThem()
+        {
+            Exec("INSERT INTO KeyCards (DeviceID, KeyNo, CardNo, KeyAct, KeyPsw, CardPsw, GateID, Name) VALUES (1, 3, 5005, 1, 0, 0, 1, 'Manager')");
+            Exec("INSERT INTO KeyTitlePW (BaseName, Name, Code, Active) VALUES ('F1', 'Mission', 1, 1)");
+            Exec("INSERT INTO `Groups` (DeviceID, Name1, Grp1, sendToDevice) VALUES (1, 'Staff', 7, 1)");
+            Exec("INSERT INTO AllowedCards (DeviceID, EmpNo) VALUES (1, 101), (1, 102), (2, 103)");
+            Exec("INSERT INTO EnablingTimes (DeviceID, DayOfWeek, Start1, End1) VALUES (1, 3, '07:00', '09:30')");
+
+            Run(new[] { 1 }, ClsEnum.Comannds.SendKeyCards, ClsEnum.Comannds.SendTitles, ClsEnum.Comannds.SendGroups, ClsEnum.Comannds.SendAllowed, ClsEnum.Comannds.SendActives);
+
+            var x = new xLinkClass();
+            x.Open(Pw, out int comm);
+            x.GetKeyCards(comm, out var keys);
+            x.GetTitles(comm, out var titles);
+            x.GetGroups(comm, out var groups);
+            x.GetAllowedCards(comm, out var cards);
+            x.GetDisablingTimes(comm, out var actives);
+            Assert.Equal((3, 5005, "Manager"), (keys.Single().KeyNo, keys.Single().CardNo, keys.Single().Name));
+            Assert.Equal("Mission", titles.Single().Text);
+            Assert.Equal((7, "Staff"), (groups.Single().GroupNo, groups.Single().Name));
+            Assert.Equal(new uint[] { 101, 102 }, cards);
+            Assert.Equal((420, 150), (actives.Single().Start, actives.Single().Length));
+            Assert.Equal(5, Details().Count(d => d.OperationStatus == 1));
+
+            Run(new[] { 1 }, ClsEnum.Comannds.ClearAllowed, ClsEnum.Comannds.ClearActives);
+            x.GetAllowedCards(comm, out cards);
+            x.GetDisablingTimes(comm, out actives);
+            x.Close(comm);
+            Assert.Empty(cards);
+            Assert.Empty(actives);
+        }
     }
 }

@@ -174,12 +174,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start1;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start1 = value;
             }
         }
         
@@ -193,12 +193,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End1;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End1 = value;
             }
         }
         
@@ -208,12 +208,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start2;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start2 = value;
             }
         }
         
@@ -223,12 +223,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End2;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End2 = value;
             }
         }
         
@@ -238,12 +238,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start3;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start3 = value;
             }
         }
         
@@ -253,12 +253,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End3;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End3 = value;
             }
         }
         
@@ -268,12 +268,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start4;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start4 = value;
             }
         }
         
@@ -283,12 +283,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End4;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End4 = value;
             }
         }
         
@@ -298,12 +298,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start5;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start5 = value;
             }
         }
         
@@ -313,12 +313,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End5;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End5 = value;
             }
         }
         
@@ -328,12 +328,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start6;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start6 = value;
             }
         }
         
@@ -343,12 +343,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End6;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End6 = value;
             }
         }
         
@@ -358,12 +358,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start7;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start7 = value;
             }
         }
         
@@ -373,12 +373,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End7;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End7 = value;
             }
         }
         
@@ -388,12 +388,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start8;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start8 = value;
             }
         }
         
@@ -403,12 +403,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End8;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End8 = value;
             }
         }
         
@@ -418,12 +418,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start9;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start9 = value;
             }
         }
         
@@ -433,12 +433,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End9;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End9 = value;
             }
         }
         
@@ -448,12 +448,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start10;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start10 = value;
             }
         }
         
@@ -463,12 +463,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End10;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End10 = value;
             }
         }
         
@@ -478,12 +478,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start11;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start11 = value;
             }
         }
         
@@ -493,12 +493,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End11;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End11 = value;
             }
         }
         
@@ -508,12 +508,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start12;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start12 = value;
             }
         }
         
@@ -523,12 +523,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End12;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End12 = value;
             }
         }
         
@@ -538,12 +538,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start13;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start13 = value;
             }
         }
         
@@ -553,12 +553,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End13;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End13 = value;
             }
         }
         
@@ -568,12 +568,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start14;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start14 = value;
             }
         }
         
@@ -583,12 +583,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End14;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End14 = value;
             }
         }
         
@@ -598,12 +598,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._Start15;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._Start15 = value;
             }
         }
         
@@ -613,12 +613,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this._End15;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._End15 = value;
             }
         }
         
