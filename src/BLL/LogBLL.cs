@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace TorvoVel.BLL
 {
-    public class LogBLL
+    public partial class LogBLL
     {
         /// <summary>
         /// MasterID and ut are static, so every LogBLL instance and sLog share one copy.

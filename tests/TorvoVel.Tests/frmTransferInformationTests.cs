@@ -252,5 +252,22 @@ namespace TorvoVel.Tests
             Assert.Empty(cards);
             Assert.Empty(actives);
         }
+
+        [Fact]
+        public void RecordsGoToZaltaVelAndToTheSqlOutputTableTheSettingsName()
+        {
+            var cs = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = Db.TorvoVel };
+            Exec("CREATE TABLE IoOut (D VARCHAR(10), T VARCHAR(5), E BIGINT, S INT, N INT)");
+            Exec("INSERT INTO GeneralCommParameters (OutputType, ServerNameOutput, DatabaseNameOutput, UserNameOutput, PasswordOutput, TableNameOutput, FieldDateOutput, FieldTimeOutput, FieldEmpNoOutput, FieldStatusOutput, FieldDeviceNoOutput, DateFormatOutput, AppendIOxFile, checkPersonControlsOnMonitoring, TextFileHasPWFormat) " +
+                 $"VALUES (3, '{cs["Server"]}', '{cs["Database"]}', '{cs["User ID"]}', '{cs["Password"]}', 'IoOut', 'D', 'T', 'E', 'S', 'N', 1, 0, 0, 0)");
+            xLinkClass.AddPunch(Pw, 101, Day.AddMinutes(5), 2);
+
+            Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+            Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+
+            Assert.Equal(101.0, DataFile().Single().EMP_NO);
+            using (var db = new PWComLinqDataContext())
+                Assert.Equal(Day.ToString("yyyy-MM-dd") + " 08:05 101 2 1001", db.ExecuteQuery<string>("SELECT CONCAT_WS(' ', D, T, E, S, N) FROM IoOut").Single());
+        }
     }
 }

@@ -13,12 +13,12 @@ namespace TorvoVel.BLL.IoRecords
 
         }
         /// <summary>
-        /// Every call builds a new TorvoVel_ZKRecord_Convert, which reads the database and runs the
+        /// Every call builds a new Sql_ZK_RecordConvert, which reads the database and runs the
         /// repeat checks again.
         /// </summary>
         public override RecordConvert ConvertFactory()
         {
-            return new TorvoVel_ZKRecord_Convert(_IoRecordConvertParameter);
+            return new Sql_ZK_RecordConvert(_IoRecordConvertParameter);
         }
     }
 }

@@ -136,11 +136,12 @@ namespace TorvoVel.BLL.IoRecords
                 }
 
                 // The repeat window is 3 for ps200 and 2 for every other model.
-                _records = HelperMethodsDateTime.FilterDateRecords(_records, ref _recordSometimes, ioRecordConvertParameter.DeviceModelType == enumSystemType.ps200 ? 3 : 2);
+                _records = HelperMethodsDateTime.FilterDateRecords(records, ref _recordSometimes, ioRecordConvertParameter.DeviceModelType == enumSystemType.ps200 ? 3 : 2);
 
-                _countRepeatedRecodsInConvert = _records.Count - records.Count;
+                _countRepeatedRecodsInConvert = records.Count - _records.Count;
 
                 _recsRepeated = _recordSometimes;      // تعدادی رکورد تکرار شده
+                records = _records;
             }
             catch (Exception ex)
             {

@@ -181,20 +181,9 @@ namespace TorvoVel.BLL.IoRecords
                  }).Count() > 1;
              });
             _countRepeatedRecodsInConvert = _recsRepeated.Count;
-            // This test leaves out CardNumber. Records from different cards that share period,
-            // direction, time and device are tested as repeats here, though the count above
-            // includes them only when the card also matches.
-            _records.RemoveAll(delegate (IoRecordModel r)
-            {
-                return _records.FindAll(bfv =>
-                {
-                    return bfv.Id_TimePeriod == r.Id_TimePeriod &&
-                    bfv.IO_Bit == r.IO_Bit &&
-                    bfv.ioRecordTime == r.ioRecordTime &&
-                    bfv.DevicCodeHardWare == r.DevicCodeHardWare;
-
-                }).Count() > 1;
-            });
+            // Keeps the first record of each repeated group (same period, direction, time, device and card).
+            _records = _records.GroupBy(r => new { r.Id_TimePeriod, r.IO_Bit, r.ioRecordTime, r.DevicCodeHardWare, r.CardNumber })
+                .Select(g => g.First()).ToList();
         }
         
     }

@@ -13,8 +13,7 @@ namespace TorvoVel.BLL.IoRecords
 
         }
         /// <summary>
-        /// This factory returns the same TorvoVel_ZKRecord_Convert as Sql_ZK_ConvertFactory, and it
-        /// runs the conversion on each call.
+        /// This factory returns a TorvoVel_ZKRecord_Convert, and it runs the conversion on each call.
         /// </summary>
         public override RecordConvert ConvertFactory()
         {

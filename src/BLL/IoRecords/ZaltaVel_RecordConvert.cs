@@ -150,11 +150,12 @@ namespace TorvoVel.BLL.IoRecords
                     }
 
                     // ZaltaVel uses a fixed window of 3, whatever the device model.
-                    _records = HelperMethodsDateTime.FilterDateRecords(_records, ref _recordSometimes, 3);
+                    _records = HelperMethodsDateTime.FilterDateRecords(records, ref _recordSometimes, 3);
 
-                    _countRepeatedRecodsInConvert = _records.Count - records.Count;
+                    _countRepeatedRecodsInConvert = records.Count - _records.Count;
 
                     _recsRepeated = _recordSometimes;      // تعدادی رکورد تکرار شده
+                    records = _records;
                 }
             }
             catch (Exception ex)

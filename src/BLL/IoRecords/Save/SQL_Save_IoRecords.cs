@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common.PwEnums;
@@ -54,7 +55,13 @@ namespace TorvoVel.BLL.IOrecords.Save
 
         public SQL_Save_IoRecords(List<IoRecordModel> records)
         {
-           
+            using (var db = new PWComLinqDataContext())
+                parameters = GeneralCommParameter = db.GeneralCommParameters.FirstOrDefault() ?? new GeneralCommParameter();
+            _ioRecordModels = records;
+            CountRecived = records.Count;
+            SaveStatus = BulkInsert(records);
+            CountSaved = _CountSaved;
+            CountRepeated = _CountRepeated;
         }
 
         #endregion Cons
@@ -62,9 +69,11 @@ namespace TorvoVel.BLL.IOrecords.Save
         #region Functions
 
         #region "BulkInsert_SQL"
+        /// <summary>Inserts each record the output table does not hold yet (same date, time and employee).</summary>
         private bool BulkInsert(List<IoRecordModel> records)
         {
-            return default(bool);
+            _ioRecordModels = records;
+            return Insert_SQL();
         }
 
         /// <summary>
@@ -73,15 +82,54 @@ namespace TorvoVel.BLL.IOrecords.Save
         /// </summary>
         public static object GetDBValue(object o)
         {
-            return default(object);
+            return o ?? System.DBNull.Value;
         }
 
         #endregion
 
         #region "Query_SQL"
+        /// <summary>
+        /// The output table and its fields come from the settings (TableNameOutput, Field*Output);
+        /// the date is the solar date (DateFormatOutput 0) or the Gregorian one, the time "HH:mm".
+        /// </summary>
         private bool Insert_SQL()
         {
-            return default(bool);
+            var p = parameters;
+            string where = $"{p.FieldDateOutput} = @d AND {p.FieldTimeOutput} = @t AND {p.FieldEmpNoOutput} = @e";
+            try
+            {
+                using (var cn = TorvoVel.DAL.DataBase.Connection(GetConnectionString()))
+                {
+                    cn.Open();
+                    foreach (var r in _ioRecordModels)
+                    {
+                        var cmd = cn.CreateCommand();
+                        cmd.CommandText = $"SELECT COUNT(*) FROM {p.TableNameOutput} WHERE {where}";
+                        AddParameter(cmd, "@d", (p.DateFormatOutput ?? 0) == 0 ? r.fDate : r.mDate.ToString("yyyy-MM-dd"));
+                        AddParameter(cmd, "@t", $"{r.HH:00}:{r.MM:00}");
+                        AddParameter(cmd, "@e", r.EmpNumber);
+                        if (System.Convert.ToInt32(cmd.ExecuteScalar()) > 0) { _CountRepeated++; continue; }
+                        cmd.CommandText = $"INSERT INTO {p.TableNameOutput} ({p.FieldDateOutput}, {p.FieldTimeOutput}, {p.FieldEmpNoOutput}, {p.FieldStatusOutput}, {p.FieldDeviceNoOutput}) VALUES (@d, @t, @e, @s, @n)";
+                        AddParameter(cmd, "@s", r.IoType);
+                        AddParameter(cmd, "@n", r.DeviceNumber);
+                        cmd.ExecuteNonQuery();
+                        _CountSaved++;
+                    }
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
+        }
+
+        private static void AddParameter(System.Data.Common.DbCommand cmd, string name, object value)
+        {
+            var prm = cmd.CreateParameter();
+            prm.ParameterName = name;
+            prm.Value = GetDBValue(value);
+            cmd.Parameters.Add(prm);
         }
         #endregion
 
@@ -90,7 +138,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         /// </summary>
         private string GetConnectionString()
         {
-            return default(string);
+            return $"Server={parameters.ServerNameOutput};Database={parameters.DatabaseNameOutput};User ID={parameters.UserNameOutput};Password={parameters.PasswordOutput};";
         }
         #endregion Functions
     }

@@ -2,7 +2,6 @@ namespace TorvoVel.BLL.IOrecords.Save
 {
     using TorvoVel.BLL.IoRecords;
     using TorvoVel.DAL.LinQ;
-    using TorvoVel.DAL.LinQZaltaVelDataContext;
     using System.Collections.Generic;
     using System.Data.SqlClient;
 
@@ -38,7 +37,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountSaved;
             }
         }
 
@@ -46,7 +45,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountTimeError;
             }
         }
 
@@ -54,7 +53,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountDateError;
             }
         }
 
@@ -62,7 +61,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountRepeated;
             }
         }
 
@@ -70,7 +69,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountRecived;
             }
         }
 
@@ -78,12 +77,16 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return true;
+                return _SaveStatus;
             }
         }
 
+        /// <summary>Saves the records to ZaltaVel's DataFile and to the SQL output; the counts are ZaltaVel's, the status both.</summary>
         public ZaltaVelAndSQL_Save_IoRecords(List<IoRecordModel> records)
         {
+            _ioRecordModels = records;
+            ZaltaVel_Save_IoRecords(records);
+            SQL_Save_IoRecords(records);
         }
 
         /// <summary>
@@ -92,6 +95,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         /// </summary>
         public void SQL_Save_IoRecords(List<IoRecordModel> records)
         {
+            _SaveStatus &= new TorvoVel.BLL.IOrecords.Save.SQL_Save_IoRecords(records).SaveStatus;
         }
 
         private bool Sql_BulkInsert(List<IoRecordModel> records)
@@ -120,6 +124,12 @@ namespace TorvoVel.BLL.IOrecords.Save
 
         public void ZaltaVel_Save_IoRecords(List<IoRecordModel> records)
         {
+            var z = new TorvoVel.BLL.IOrecords.Save.ZaltaVel_Save_IoRecords(records);
+            _CountRecived = z.CountRecived;
+            _CountSaved = z.CountSaved;
+            _CountRepeated = z.CountRepeated;
+            _CountDateError = z.CountDateError;
+            _SaveStatus = z.SaveStatus;
         }
 
         private List<IoRecordModel> Delete_Repeated_RecordaFromPwKar_DataFile(List<IoRecordModel> records)

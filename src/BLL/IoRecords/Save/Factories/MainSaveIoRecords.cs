@@ -23,6 +23,13 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
                 case Common.PwEnums.OutputType.TorvoVel:
                     _saveIoRecords = new TorvoVel_SaveFactory(param.Records);
                     break;
+                case Common.PwEnums.OutputType.SQL:
+                    _saveIoRecords = new SQL_SaveFactory(param.Records);
+                    break;
+                case Common.PwEnums.OutputType.SQL_Va_ZaltaVel:
+                    // No factory builds this saver.
+                    _result = new ZaltaVelAndSQL_Save_IoRecords(param.Records);
+                    return;
                 default:
                     _saveIoRecords = new ZaltaVelSaveFactory(param.Records);
                     break;

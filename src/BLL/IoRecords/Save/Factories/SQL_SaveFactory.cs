@@ -18,6 +18,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// </summary>
         public SQL_SaveFactory(List<IoRecordModel> ioRecordModels)
         {
+            _ioRecordModels = ioRecordModels;
 
         }
 
@@ -30,7 +31,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         /// <returns></returns>
         public override SaveIoRecords SaveIoRecordsInOutputFactory()
         {
-            return default(SaveIoRecords);
+            return new SQL_Save_IoRecords(_ioRecordModels);
         }
 
 
