@@ -132,6 +132,11 @@ namespace TorvoVel.Tests
             Assert.Equal(new short[] { 1, 2 }, rows.Select(r => r.STATUS).ToArray());
             Assert.All(rows, r => Assert.Equal(1001, r.Clock_No));
             Assert.Contains("3 records received, 1 repeated", text);
+            using (var db = new PWComLinqDataContext())
+            {
+                var run = db.Log_TransferInfos.Single();
+                Assert.Equal(((byte?)1, (int?)2), (run.GetRecords, run.GetRecords_Number));
+            }
         }
 
         [Fact]

@@ -125,8 +125,29 @@ namespace TorvoVel.UI.Forms
             struct_GeneralCommParameters.SavePath = generalCommParameter.SavePath;
         }
 
+        /// <summary>Writes the device's run (each operation 1 = done, 2 = failed) into Log_TransferInfo.</summary>
         void Set_struct_Log_TransferInfo ()
         {
+            var row = new Log_TransferInfo();
+            object st = struct_Log_TransferInfoPWCom;
+            foreach (var f in typeof(Log_TransferInfo_Fetch).GetFields())
+            {
+                var p = typeof(Log_TransferInfo).GetProperty(f.Name);
+                if (p == null || f.Name == "SerialNumber") continue;
+                object v = f.GetValue(st);
+                Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                if (t == f.FieldType || t.IsPrimitive) p.SetValue(row, t == f.FieldType ? v : Convert.ChangeType(v, t));
+            }
+            row.SerialNumber = logDevice?.SerialNumber;
+            row.TimeLog = new TimeSpan(row.TimeLog.Hours, row.TimeLog.Minutes, row.TimeLog.Seconds);
+            using (var db = new PWComLinqDataContext())
+            {
+                DateTime at = row.DateLog.AddTicks(-(row.DateLog.Ticks % TimeSpan.TicksPerSecond));
+                while (db.Log_TransferInfos.Any(l => l.DeviceNumber == row.DeviceNumber && l.GateNumber == row.GateNumber && l.DateLog == at)) at = at.AddSeconds(1);
+                row.DateLog = at;
+                db.Log_TransferInfos.InsertOnSubmit(row);
+                db.SubmitChanges();
+            }
         }
 
         void SetForError_struct_Log_TransferInfo ()
@@ -177,6 +198,19 @@ namespace TorvoVel.UI.Forms
                     Insert_ToTable_Detail(id1, 1, cmd, now.TimeOfDay, item.message, error, false, false);
                     Insert_ToTable_ZaltaVel_Log_Comm(now, cmd, now.TimeOfDay, item.message, error, false, false);
                 }
+                object st = new Log_TransferInfo_Fetch
+                {
+                    DeviceNumber = device.DeviceNo, GateNumber = device.GateID ?? 0, DateLog = now, DateSolar = ToSolar(now),
+                    DayOfWeek1 = now.DayOfWeek.ToString(), UserName = Utility.CurrentUser?.UserName ?? "", TimeLog = now.TimeOfDay, Selected = true
+                };
+                foreach (var item in results)
+                {
+                    typeof(Log_TransferInfo_Fetch).GetField(item.oper.CMD_Code.ToString())?.SetValue(st, (byte)(item.RunStatus >= FRAME_ACCEPT ? 1 : 2));
+                    typeof(Log_TransferInfo_Fetch).GetField(item.oper.CMD_Code + "_RC")?.SetValue(st, (short)item.RunStatus);
+                    if (item.Result is int n) typeof(Log_TransferInfo_Fetch).GetField(item.oper.CMD_Code + "_Number")?.SetValue(st, n);
+                }
+                struct_Log_TransferInfoPWCom = (Log_TransferInfo_Fetch)st;
+                Set_struct_Log_TransferInfo();
             }
             foreach (var item in results) await PrintResult(item, device);
         }
