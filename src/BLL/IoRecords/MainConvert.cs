@@ -12,7 +12,10 @@ namespace TorvoVel.BLL.IoRecords
         public MainConvert(IoRecordConvertParameter param)
         {
             // Device records (Gregorian dates) become solar-date rows for every output.
-            _recordConvertFactory = new Sql_ConvertFactory(param);
+            if (param.DeviceType == TorvoVel.Common.PwEnums.EnumClass.deviceFactoryType.ZK)
+                _recordConvertFactory = new Sql_ZK_ConvertFactory(param);
+            else
+                _recordConvertFactory = new Sql_ConvertFactory(param);
         }
     }
 }

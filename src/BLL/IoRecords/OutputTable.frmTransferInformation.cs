@@ -9,6 +9,8 @@ namespace TorvoVel.BLL.IOrecords
             FieldNameStatus = "STATUS", FieldNameDeviceNumber = "Clock_No", FieldNameWorkCode = "SR_Type", DateForma = "yyyy/MM/dd"
         };
 
+        public static OutputTable Output_Sql_ZK_TableAttributes(int deviceNumber, string tableName) => Output_Zaltavel_TableAttributes(deviceNumber);
+
         public static OutputTable OutputRfid_SerialTableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);
         public static OutputTable Output_Rfid_Splited_TableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);
         public static OutputTable OutputRfid_Splited_TableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);

@@ -10,14 +10,10 @@ namespace TorvoVel.BLL.IoRecords
 
     using DevComponents.DotNetBar;
 
+    using IoRecords.Common;
+
     using IOrecords;
     using IOrecords.Convert.Model;
-
-    using Localretention;
-
-    using Logic.Info;
-
-    using Macs.Com;
 
     using TorvoVel.Common;
 
@@ -73,10 +69,10 @@ namespace TorvoVel.BLL.IoRecords
             {
                 var maxDate = summary.Max(r => r.CreateDate);
                 var summaryFind = summary.Where(r => r.CreateDate == maxDate).ToList();
-                return summaryFind.Any() ? summaryFind.LastOrDefault().EmpNo : summary.FirstOrDefault().EmpNo;
+                return (long)(summaryFind.Any() ? summaryFind.LastOrDefault().EmpNo : summary.FirstOrDefault().EmpNo);
             }
 
-            return summary.Any() ? summary.FirstOrDefault().EmpNo : 0;
+            return summary.Any() ? (long)summary.FirstOrDefault().EmpNo : 0;
         }
 
         /// <summary>
@@ -153,8 +149,8 @@ namespace TorvoVel.BLL.IoRecords
 
         public Sql_ZK_RecordConvert(IoRecordConvertParameter ioRecordConvertParameter)
         {
-            // This throws if the app setting is missing or is not "true" or "false".
-            _empNoChangeToCardNumber = bool.Parse(ConfigurationManager.AppSettings["_empNoChangeToCardNumber"]);
+            // A missing setting reads as false (the employee is looked up by card).
+            _empNoChangeToCardNumber = Convert.ToBoolean(ConfigurationManager.AppSettings["_empNoChangeToCardNumber"]);
 
             this.pDal = new PersonnelDAL();
             this._utilities = new Utilities();
