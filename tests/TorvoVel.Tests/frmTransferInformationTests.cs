@@ -74,8 +74,10 @@ namespace TorvoVel.Tests
             var link = new DLL_xLink();
             link.Open(Pw);
             link.SendDateTime(new DateTime(2020, 1, 1));
-            var form = new frmTransferInformation();
-            form.Show();
+            var main = new MainForm();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Transfer information").PerformClick();
+            var form = (frmTransferInformation)main.MdiChildren.Single();
             var grid = Field<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "grdDevices");
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
@@ -86,7 +88,7 @@ namespace TorvoVel.Tests
 
             link.GetDateTime(out DateTime clock);
             link.Close();
-            form.Close();
+            main.Close();
             Assert.True(Math.Abs((clock - DateTime.Now).TotalMinutes) < 1);
             Assert.Contains("Device 1001", Field<TextBox>(form, "tbResults").Text);
             var d = Assert.Single(Details());
@@ -273,6 +275,15 @@ namespace TorvoVel.Tests
             Assert.Equal(101.0, DataFile().Single().EMP_NO);
             using (var db = new PWComLinqDataContext())
                 Assert.Equal(Day.ToString("yyyy-MM-dd") + " 08:05 101 2 1001", db.ExecuteQuery<string>("SELECT CONCAT_WS(' ', D, T, E, S, N) FROM IoOut").Single());
+        }
+
+        [Fact]
+        public void AZkDeviceIsDeactivatedActivatedAndGetsItsPassword()
+        {
+            string text = Run(new[] { 2 }, ClsEnum.Comannds.SendInactivatedIface, ClsEnum.Comannds.SendActivatedIface, ClsEnum.Comannds.SendPassword);
+            Assert.Contains("Device deactivated", text);
+            Assert.Contains("Device activated", text);
+            Assert.Equal(new byte?[] { 1, 1, 1 }, Details().Select(d => d.OperationStatus).ToArray());
         }
     }
 }

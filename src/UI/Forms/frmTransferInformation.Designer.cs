@@ -453,6 +453,17 @@ namespace TorvoVel.UI.Forms
                         r = SaveRecords(device, op, logs.ToArray(), EnumClass.deviceFactoryType.ZK);
                         if (r.RunStatus >= FRAME_ACCEPT && (device.ClearDataInGetIOs ?? false)) zk.ClearGLog(1);
                         break;
+                    case ClsEnum.Comannds.SendActivatedIface:
+                    case ClsEnum.Comannds.SendInactivatedIface:
+                        bool enable = op.CMD_Code == ClsEnum.Comannds.SendActivatedIface;
+                        r.RunStatus = zk.EnableDevice(1, enable) ? 0 : -1;
+                        r.message = enable ? "Device activated" : "Device deactivated";
+                        break;
+                    case ClsEnum.Comannds.SendPassword:
+                        int.TryParse(device.Password, out int password);
+                        r.RunStatus = zk.SetDevicePassword(1, password) ? 0 : -1;
+                        r.message = "Device password sent";
+                        break;
                     default:
                         r.message = "Not done on this device kind";
                         break;
