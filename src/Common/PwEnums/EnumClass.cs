@@ -77,6 +77,18 @@ namespace TorvoVel.Common.PwEnums
             PwMorde6 = 108,
             PWMifare = 109,
             ControlAccess = 110,
+            // The models the record converters name
+            ps200 = 111,
+            RFIDSerial = 112,
+            RFIDSplited = 113,
+            WindowsCardReader = 114,
+            WindowsFingerPrintReader = 115,
+            ZKTime = 116,
+            mandly = 117,
+            speedFace = 118,
+            Zaltavel = 119,
+            Supreme = 120,
+            ZKTime_WinSock = 121,
         }
 
         /// <summary>

@@ -41,6 +41,7 @@ namespace TorvoVel.UI.Forms
             AddScreen("PW1600 photos", () => new frmSendOrErasePersPhotoPw1600());
 
             // J12 frmTransferInformation
+            AddScreen("Transfer information", () => new frmTransferInformation());
 
             // J13 frmRecieveFngFromZKSensor
             AddScreen("Fingerprint from the ZK sensor", () => new TorvoVel.UI.frmRecieveFngFromZKSensor());
