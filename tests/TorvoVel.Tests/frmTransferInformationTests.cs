@@ -230,6 +230,9 @@ namespace TorvoVel.Tests
         [Fact]
         public void TablesAreSentToAPwDeviceAndTheClearsEmptyThem()
         {
+            Exec("DELETE FROM KeyCards");
+            Exec("DELETE FROM KeyTitlePW");
+            Exec("DELETE FROM `Groups`");
             Exec("INSERT INTO KeyCards (DeviceID, KeyNo, CardNo, KeyAct, KeyPsw, CardPsw, GateID, Name) VALUES (1, 3, 5005, 1, 0, 0, 1, 'Manager')");
             Exec("INSERT INTO KeyTitlePW (BaseName, Name, Code, Active) VALUES ('F1', 'Mission', 1, 1)");
             Exec("INSERT INTO `Groups` (DeviceID, Name1, Grp1, sendToDevice) VALUES (1, 'Staff', 7, 1)");
