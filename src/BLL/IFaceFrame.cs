@@ -1,4 +1,3 @@
-using TorvoVel.BLL.TimeAttend;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;

@@ -1,5 +1,4 @@
 using TorvoVel.Common.PwEnums;
-using TorvoVel.DAL.DB;
 using TorvoVel.DAL.LinQ;
 using System.Collections.Generic;
 

@@ -4,11 +4,9 @@ using Npgsql;
 using TorvoVel.Common;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.DAL.DB;
 
 using static TorvoVel.Common.PwEnums.ClsEnum;
 using TorvoVel.BLL;
-using FarsiLibrary.Utils;
 
 namespace TorvoVel.DAL
 {
@@ -24,7 +22,7 @@ namespace TorvoVel.DAL
 
         public Result SaveAndUpdateStamp(StampsGPRSIFace stamp)
         {
-            return Result.Succeed;
+            return Result.Done;
         }
                 
 

@@ -18,11 +18,7 @@ using TorvoVel.BLL.Cntrls;
 using TorvoVel.BLL.Communications.GPRS_IFACE;
 using DevComponents.DotNetBar;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.DAL.Ent;
 using AutoMapper;
-using TorvoVel.BLL.Workflows;
-using TorvoVel.BLL.Generals;
-using TorvoVel.BLL.Util;
 using TorvoVel.UI.UserControls.CustomGridEX;
 using System.Globalization;
 
