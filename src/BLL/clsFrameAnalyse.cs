@@ -9,14 +9,8 @@ using System.IO;
 using TorvoVel.BLL.Cntrls;
 using TorvoVel.BLL.Commands;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.BLL.Contracts;
-using TorvoVel.Common.Service;
-using TorvoVel.Common.IO.FileBox;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.BLL.Cards;
-using TorvoVel.BLL.TimeAttend;
-using Pw.IFaceHttpServer;
 
 namespace TorvoVel.BLL
 {

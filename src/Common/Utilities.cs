@@ -698,7 +698,15 @@ namespace TorvoVel.Common.PwEnums
 
             Ack20 = 20,
 
-            Terminate = 1
+            Terminate = 1,
+
+            // What clsFrameAnalyse reads a frame as (BLL/clsFrameAnalyse.cs).
+            IO = 2,
+            ACK16 = 3,
+            NoData = 4,
+            TimeOffsetDay = 5,
+            Nonce = 6,
+            UnKnown = 7
         }
 
         /// <summary>

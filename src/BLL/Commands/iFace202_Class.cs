@@ -637,24 +637,24 @@ namespace TorvoVel.BLL.Commands
         /// <returns></returns>
         public ClsEnum.Result SendShortKeysToDevice(ShortKeyStatus key)
         {
-            // Failure is what the caller receives when no other result is produced.
-            return ClsEnum.Result.Failure;
+            // Failed is what the caller receives when no other result is produced.
+            return ClsEnum.Result.Failed;
         }
     #endregion
 
         public ClsEnum.Result UpdateFirmware(string firmwarePath)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
         #region Picture
         public ClsEnum.Result SendPersonalPic(string sFileName)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
 
         public ClsEnum.Result GetPersonalPic(string sFileName, string savePath)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
         #endregion
     }
