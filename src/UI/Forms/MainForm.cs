@@ -27,6 +27,7 @@ namespace TorvoVel.UI.Forms
             AddScreen("Alarm times", () => new frmAlarm());
 
             // J6 frmAllowCard
+            AddScreen("Allowed cards", () => new frmAllowCard());
 
             // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
             AddScreen("Groups", () => new frmGroups());
@@ -34,6 +35,7 @@ namespace TorvoVel.UI.Forms
             AddScreen("Title keys", () => new frmTitle());
 
             // J10 frmMonitoringOffLine
+            AddScreen("Monitoring", () => new frmMonitoringOffLine());
 
             // J11 frmSendOrErasePersPhotoPw1600
             AddScreen("PW1600 photos", () => new frmSendOrErasePersPhotoPw1600());
