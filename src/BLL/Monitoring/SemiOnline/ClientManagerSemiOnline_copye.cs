@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using TorvoVel.BLL.Communications;
 using TorvoVel.BLL.IOrecords.Convert;
 using TorvoVel.BLL.Monitor;
-using TorvoVel.BLL.Pnet_Outline;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
@@ -126,7 +125,7 @@ namespace TorvoVel.BLL.Monitoring.SemiOnline
         public ClsEnum.Result GoOffline(out string msg)
         {
             msg = string.Empty;
-            return ClsEnum.Result.ERROR;
+            return ClsEnum.Result.Error;
         }
         public void startListening(vwDevice device)
         {
