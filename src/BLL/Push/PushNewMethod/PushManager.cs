@@ -1,8 +1,4 @@
 using AutoMapper;
-using Pw.EndPoints;
-using Pw.Share;
-using TorvoVel.BLL.Device;
-using TorvoVel.BLL.Enums;
 using System;
 using System.Collections.Concurrent;
 using System.Net.Sockets;
@@ -24,7 +20,7 @@ namespace TorvoVel.BLL.Push.PushNewMethod
         {
         }
 
-        private bool PutInPush(Devices device)
+        private bool PutInPush(TorvoVel.DAL.LinQ.Device device)
         {
 
             return true;
