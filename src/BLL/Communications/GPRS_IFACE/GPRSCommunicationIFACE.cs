@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.DirectoryServices;
-using Pw.IFaceHttpServer;
 using TorvoVel;
 
 namespace TorvoVel.BLL.Communications.GPRS_IFACE
@@ -889,12 +888,12 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
                     {
                         IFaceAttlog IFaceAttlog = new IFaceAttlog();
                         IFaceAttlog.EnrollNumber = deviceRecord[0];
-                        IFaceAttlog.AttDateTime = Convert.ToDateTime(deviceRecord[1].Substring(0, 4) + "/" + deviceRecord[1].Substring(4, 2) + "/" + deviceRecord[1].Substring(6, 2) + " "
-                            + deviceRecord[1].Substring(8, 2) + ":" + deviceRecord[1].Substring(10, 2) + ":" + deviceRecord[1].Substring(12, 2));
-                        IFaceAttlog.AttState = Convert.ToInt32(deviceRecord[2]);
-                        IFaceAttlog.VerifyType = Convert.ToInt32(deviceRecord[3]);
-                        IFaceAttlog.VerifyState = Convert.ToInt32(deviceRecord[4]);
-                        IFaceAttlog.WorkCode = Convert.ToInt32(deviceRecord[5]);
+                        IFaceAttlog.AttTime = Convert.ToDateTime(deviceRecord[1].Substring(0, 4) + "/" + deviceRecord[1].Substring(4, 2) + "/" + deviceRecord[1].Substring(6, 2) + " "
+                            + deviceRecord[1].Substring(8, 2) + ":" + deviceRecord[1].Substring(10, 2) + ":" + deviceRecord[1].Substring(12, 2)).ToString("yyyy/MM/dd HH:mm:ss");
+                        IFaceAttlog.Status = Convert.ToInt32(deviceRecord[2]).ToString();
+                        IFaceAttlog.VerifyMode = Convert.ToInt32(deviceRecord[3]).ToString();
+                        IFaceAttlog.VerifyState = Convert.ToInt32(deviceRecord[4]).ToString();
+                        IFaceAttlog.WorkCode = Convert.ToInt32(deviceRecord[5]).ToString();
                         IFaceAttlog.BackupData1 = deviceRecord[6];
                         IFaceAttlog.BackupData2 = deviceRecord[7];
                         IFaceAttlogs.Add(IFaceAttlog);
@@ -944,10 +943,10 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
             
             if (deviceRecord.Length == 7)
             {
-                IFACEOplog.OPType = deviceRecord[0];
+                IFACEOplog.OpType1 = deviceRecord[0];
                 IFACEOplog.AdminID = deviceRecord[1];
-                IFACEOplog.OPTime = Convert.ToDateTime(deviceRecord[2].Substring(0, 4) + "/" + deviceRecord[2].Substring(4, 2) + "/" + deviceRecord[2].Substring(6, 2) + " "
-                    + deviceRecord[2].Substring(8, 2) + ":" + deviceRecord[2].Substring(10, 2) + ":" + deviceRecord[2].Substring(12, 2));
+                IFACEOplog.OpTime = Convert.ToDateTime(deviceRecord[2].Substring(0, 4) + "/" + deviceRecord[2].Substring(4, 2) + "/" + deviceRecord[2].Substring(6, 2) + " "
+                    + deviceRecord[2].Substring(8, 2) + ":" + deviceRecord[2].Substring(10, 2) + ":" + deviceRecord[2].Substring(12, 2)).ToString("yyyy/MM/dd HH:mm:ss");
                 IFACEOplog.Option1 = deviceRecord[3];
                 IFACEOplog.Option2 = deviceRecord[4];
                 IFACEOplog.Option3 = deviceRecord[5];

@@ -61,6 +61,11 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
             this.option4 = option4;
         }
 
+        /// <summary>Empty record, filled field by field from an OPLOG line (GPRSCommunicationIFACE.saveoplog).</summary>
+        public IFACEOplog()
+        {
+        }
+
     }//class_IFACEOplog
 
 }

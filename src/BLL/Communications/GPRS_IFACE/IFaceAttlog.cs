@@ -58,6 +58,16 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
 
         }
 
+        /// <summary>Empty record, filled field by field from an ATTLOG line (GPRSCommunicationIFACE.saveattlog).</summary>
+        public IFaceAttlog()
+        {
+        }
+
+        /// <summary>Verify state, and the two backup fields of an ATTLOG line, as sent.</summary>
+        public string VerifyState { get; set; }
+        public string BackupData1 { get; set; }
+        public string BackupData2 { get; set; }
+
     }//class_IFaceAttlog
 
 }

@@ -49,6 +49,11 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
 
         }
 
+        /// <summary>Empty record, filled field by field (GPRSCommunicationIFACE.saveenfplog).</summary>
+        public IFaceEnFPlog()
+        {
+        }
+
     }//class_IFaceEnFplog
 
 }

@@ -50,6 +50,11 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
 
         }
 
+        /// <summary>Empty record, filled field by field (GPRSCommunicationIFACE.saveusinlog).</summary>
+        public IFaceUsInlog()
+        {
+        }
+
     }//class_IFaceUsInlog
 
 }
