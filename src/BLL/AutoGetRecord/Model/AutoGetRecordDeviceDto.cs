@@ -1,5 +1,4 @@
 using TorvoVel.DAL.LinQ;
-using TorvoVel.DAL.Entity;
 
 namespace TorvoVel.BLL.AutoGetRecord.Model
 {
