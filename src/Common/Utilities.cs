@@ -679,7 +679,11 @@ namespace TorvoVel.Common.PwEnums
         public enum statusCommandIfaceGprs : byte
         {
             READY = 0x00,
-            DONE = 0x01
+            DONE = 0x01,
+            // A queued iFace GPRS command as stored in IFaceGprsCommand.Status ("0", "1", "2"; DAL/GprsIfaceCommonicationDAL.cs).
+            NotFetch = 0x00,
+            Fetched = 0x01,
+            Execute = 0x02
         }
         /// <summary>
         /// Declaration order is not numeric order: Start = 0 and Terminate = 1 come last. The run

@@ -6,6 +6,8 @@ namespace TorvoVel.DAL
 {
     public class GprsIfaceCommonicationDAL
     {
+        private readonly GprsIfaceCommonicationPersistent myPersistent = new GprsIfaceCommonicationPersistent();
+
         /// <summary>
         /// Keeps one command row per serial number and command ID. An existing row is reset to
         /// NotFetch so it is offered to the device again. Only a new row gets commandName.
