@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Threading;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.Common.Enums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.BLL.Communications;
 using TorvoVel.BLL.Monitor;
