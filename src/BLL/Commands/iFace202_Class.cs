@@ -18,11 +18,7 @@ using TorvoVel.BLL.Cntrls;
 using TorvoVel.BLL.Communications.GPRS_IFACE;
 using DevComponents.DotNetBar;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.DAL.Ent;
 using AutoMapper;
-using TorvoVel.BLL.Workflows;
-using TorvoVel.BLL.Generals;
-using TorvoVel.BLL.Util;
 using TorvoVel.UI.UserControls.CustomGridEX;
 using System.Globalization;
 
@@ -641,24 +637,24 @@ namespace TorvoVel.BLL.Commands
         /// <returns></returns>
         public ClsEnum.Result SendShortKeysToDevice(ShortKeyStatus key)
         {
-            // Failure is what the caller receives when no other result is produced.
-            return ClsEnum.Result.Failure;
+            // Failed is what the caller receives when no other result is produced.
+            return ClsEnum.Result.Failed;
         }
     #endregion
 
         public ClsEnum.Result UpdateFirmware(string firmwarePath)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
         #region Picture
         public ClsEnum.Result SendPersonalPic(string sFileName)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
 
         public ClsEnum.Result GetPersonalPic(string sFileName, string savePath)
         {
-            return ClsEnum.Result.Failure;
+            return ClsEnum.Result.Failed;
         }
         #endregion
     }
