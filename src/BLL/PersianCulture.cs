@@ -4,6 +4,8 @@ namespace TorvoVel.BLL
 {
     public partial class PersianCulture : CultureInfo
     {
+        public PersianCulture() : base("fa-IR") { }
+
         /// <summary>
         /// Getter-only initializers create separate PersianCalendar objects per instance, once, at
         /// construction.

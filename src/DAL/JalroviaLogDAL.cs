@@ -11,6 +11,15 @@ namespace TorvoVel.DAL
 	/// </summary>
 	public class JalroviaLogDAL
 	{
+		/// <summary>The devices (vwDevice), read afresh on each use.</summary>
+		public System.Collections.Generic.List<vwDevice> _vwDevice
+		{
+			get
+			{
+				using (PWComLinqDataContext db = new PWComLinqDataContext())
+					return System.Linq.Enumerable.ToList(db.vwDevices);
+			}
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool LogJalrovia(Object obj, PwEnums.PwEventsEnum.EventType eventType, PwEnums.PwEventsEnum.EventStatus eventStatus, string message)
@@ -37,7 +46,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto(1, eventStatus, eventType, message, json));
+this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto { Status = (int)eventStatus, StatusDateTime = DateTime.Now, CreateDateTime = DateTime.Now, Type = eventType.ToString(), Message = message, JsonData = json });
 
 				return true;
 			}
@@ -60,13 +69,12 @@ this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto(1, eventStatus, eventTy
 			{
 				return new JalroviaEventsLog
 				{
-					Id = jalroviaEventsLog.Id,
-					EventData = jalroviaEventsLog.EventData,
-					ReceiverData = jalroviaEventsLog.ReceiverData,
-					EventDate = jalroviaEventsLog.EventDate,
-					EventStatus = (short)jalroviaEventsLog.EventStatus,
-					EventType = (short)jalroviaEventsLog.EventType,
-					SendDate = jalroviaEventsLog.SendDate
+					JsonData = jalroviaEventsLog.JsonData,
+					Message = jalroviaEventsLog.Message,
+					Type = jalroviaEventsLog.Type,
+					Status = jalroviaEventsLog.Status,
+					StatusDateTime = jalroviaEventsLog.StatusDateTime,
+					CreateDateTime = jalroviaEventsLog.CreateDateTime
 				};
 			}
 			catch
@@ -83,7 +91,7 @@ this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto(1, eventStatus, eventTy
 		{
 			try
 			{
-				using (TorvoVelDBDataContext db = DataBase.GetTorvoVelDB())
+				using (PWComLinqDataContext db = new PWComLinqDataContext())
 				{
 					db.JalroviaEventsLogs.InsertOnSubmit(this.Mapper_JalroviaEventsLogs(jalroviaEventsLog));
 					db.SubmitChanges();

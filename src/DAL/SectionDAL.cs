@@ -1,7 +1,6 @@
 namespace TorvoVel.DAL
 {
     using TorvoVel.Common;
-    using TorvoVel.DAL.customControl;
     using TorvoVel.DAL.LinQ;
     using System.Collections.Generic;
     using System.Linq;
@@ -13,7 +12,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<SECTION> SelectAllSectionsFromZaltaVel()
         {
-            TorvoVelDataContext dc = new TorvoVelDataContext();
+            ZaltaVelLinqDataContext dc = new ZaltaVelLinqDataContext();
             return dc.SECTIONs.ToList<SECTION>();
         }
     }

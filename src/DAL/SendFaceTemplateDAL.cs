@@ -1,15 +1,13 @@
 namespace TorvoVel.DAL
 {
-    using TorvoVel.ce_TorvoVelFace;
     using TorvoVel.Common;
-    using TorvoVel.DAL.customControl;
     using TorvoVel.DAL.LinQ;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Linq;
     using System.Threading.Tasks;
-    using static TorvoVel.Common.PwEnums;
+    using TorvoVel.Common.PwEnums;
 
     public class SendFaceTemplateDAL
     {

@@ -22,7 +22,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					// 0 disables the timeout so long report queries are not cut off.
 					db.CommandTimeout = 0;
@@ -42,7 +42,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					lst = db.spLOGS_GetDevicesLogs(fromDate, toDate).ToList();
@@ -65,7 +65,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					// Grouping runs in memory on the procedure's rows and keeps the first row for
@@ -89,7 +89,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					lst = db.spLOGS_GetPersesLogs(fromDate, toDate).ToList();
@@ -109,7 +109,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					lst = db.spRepDeviceLogFromDevice(fromDate, toDate, deviceNr).ToList();
@@ -129,7 +129,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					// Same deduplication, keyed on Deviceno and pin. Which row survives depends on

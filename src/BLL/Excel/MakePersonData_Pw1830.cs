@@ -50,10 +50,10 @@ namespace TorvoVel.BLL.Excel
         /// Public entry through IMakeExcelFile. It accepts any list type T, and deviceNo is passed
         /// as a string.
         /// </summary>
-        public OperationResult<Common.PwEnums.ClsEnum.Result> CreateFile<T>(List<T> list, string filePath, string deviceNo)
+        public OperationResult<TorvoVel.Common.PwEnums.ClsEnum.Result> CreateFile<T>(List<T> list, string filePath, string deviceNo)
         {
            
-            return default(OperationResult<Common.PwEnums.ClsEnum.Result>);
+            return default(OperationResult<TorvoVel.Common.PwEnums.ClsEnum.Result>);
         }
     }
 

@@ -51,10 +51,10 @@ namespace TorvoVel.BLL.Excel
         /// Public entry through IMakeExcelFile. It accepts any list type T, and deviceNo is a
         /// string, not a number.
         /// </summary>
-        public OperationResult<Common.PwEnums.ClsEnum.Result> CreateFile<T>(List<T> list, string filePath, string deviceNo)
+        public OperationResult<TorvoVel.Common.PwEnums.ClsEnum.Result> CreateFile<T>(List<T> list, string filePath, string deviceNo)
         {
            
-            return default(OperationResult<Common.PwEnums.ClsEnum.Result>);
+            return default(OperationResult<TorvoVel.Common.PwEnums.ClsEnum.Result>);
         }
 
         #region Sample Code

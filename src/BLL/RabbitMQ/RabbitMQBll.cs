@@ -95,7 +95,7 @@ namespace TorvoVel.BLL.RabbitMQ
                     {
 
                         var body = ea.Body;
-                        ReceivedMsg = Encoding.UTF8.GetString(body);
+                        ReceivedMsg = Encoding.UTF8.GetString(body.ToArray());
 
                         try
                         {

@@ -789,3 +789,12 @@ DELIMITER ;
 
 -- J13 frmRecieveFngFromZKSensor
 
+
+-- J14 misc14
+CREATE TABLE IF NOT EXISTS `Log` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `description` LONGTEXT NULL,
+  `ip` VARCHAR(100) NULL,
+  `created_date` DATETIME NULL,
+  PRIMARY KEY (`id`)
+);

@@ -1,5 +1,4 @@
 using TorvoVel.BLL.RabbitMQ;
-using TorvoVel.CLS;
 using TorvoVel.DAL;
 using TorvoVel.DAL.RabbitMQModel;
 using RabbitMQ.Client;
@@ -115,7 +114,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                 {
 
                     var body = ea.Body;
-                    ReceivedMsg = Encoding.UTF8.GetString(body);
+                    ReceivedMsg = Encoding.UTF8.GetString(body.ToArray());
 
                     try
                     {

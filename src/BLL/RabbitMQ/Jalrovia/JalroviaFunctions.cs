@@ -1,4 +1,3 @@
-using TorvoVel.CLS;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using System.Collections.Generic;
@@ -102,7 +101,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
 
             if (objvwDevice != null)
             {
-                string deviceNumberSelected = objvwDevice.serialnumber;
+                string deviceNumberSelected = objvwDevice.SerialNumber;
 
                 List<vwPersonnelsDevice> lstPersonels = FilterPersonel(deviceNumberSelected);
 

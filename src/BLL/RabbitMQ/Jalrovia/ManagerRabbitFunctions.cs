@@ -1,4 +1,3 @@
-using TorvoVel.CLS;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,10 +1,8 @@
-using TorvoVel.CLS;
 using TorvoVel.DAL;
 using TorvoVel.DAL.RabbitMQModel;
 using RabbitMQ.Client;
 using System;
 using System.IO;
-using static TorvoVel.Const.HeaderOfPrj;
 using static TorvoVel.Seldezo;
 
 namespace TorvoVel.BLL.RabbitMQ.Jalrovia

@@ -1,4 +1,3 @@
-using TorvoVel.CLS;
 using System.ComponentModel;
 
 namespace TorvoVel.BLL.RabbitMQ.Jalrovia
