@@ -756,12 +756,56 @@ DELIMITER ;
 
 
 -- J6 frmAllowCard
+-- Allowed cards of the first device set with their device number and gate (the people's names are in ZaltaVel's EMPLOYEE).
+CREATE OR REPLACE VIEW `vwFIDsEmployee` AS SELECT CAST(a.`EmpNo` AS DOUBLE) AS `CARDNO`, CAST(NULL AS DOUBLE) AS `PERS_NO`, CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, d.`DeviceNo` AS `DEVICENO`, d.`GateID` AS `GateID`, CAST(NULL AS DOUBLE) AS `SEC_NO`, CAST(NULL AS UNSIGNED) AS `IsCut`, CAST(NULL AS SIGNED) AS `ALMOSANNA` FROM `AllowedCards` a JOIN `Devices` d ON d.`DeviceID` = a.`DeviceID`;
+
+-- A person's access rules by day, week, month and year.
+CREATE TABLE IF NOT EXISTS `XtraPolicyDayItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyWeekItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyMonthItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+CREATE TABLE IF NOT EXISTS `XtraPolicyYearItems` (`ID` INT NOT NULL AUTO_INCREMENT, `EmpNo` BIGINT NOT NULL, `PolicyID` INT NOT NULL, PRIMARY KEY (`ID`));
+
+-- Allows every person not cut (ZaltaVel's EMPLOYEE, the database beside this one) on device 3000 gate 1:
+-- in AllowedCards for the first device set (IsFirstDevice = 1), in ZaltaVel's FIDS for the second.
+DROP PROCEDURE IF EXISTS `SP_USERINOUT_GateID_Update`;
+DELIMITER //
+CREATE PROCEDURE `SP_USERINOUT_GateID_Update`(IN `IsFirstDevice` INT, IN `Reserved` INT)
+BEGIN
+  SET @zv = REPLACE(DATABASE(), 'TorvoVel', 'ZaltaVel');
+  IF `IsFirstDevice` = 1 THEN
+    SET @q = CONCAT('INSERT INTO AllowedCards (DeviceID, EmpNo) SELECT d.DeviceID, e.EMP_NO FROM Devices d JOIN `', @zv, '`.EMPLOYEE e ON e.IsCut = 0 WHERE d.DeviceNo = 3000 AND d.GateID = 1 AND NOT EXISTS (SELECT 1 FROM AllowedCards a WHERE a.DeviceID = d.DeviceID AND a.EmpNo = e.EMP_NO)');
+  ELSE
+    SET @q = CONCAT('INSERT INTO `', @zv, '`.FIDS (DEVICENO, CARDNO, Emp_No, Almosanna, sec_no, GateID) SELECT 3000, e.EMP_NO, e.EMP_NO, 0, IFNULL(e.SEC_NO, 0), 1 FROM `', @zv, '`.EMPLOYEE e WHERE e.IsCut = 0 AND NOT EXISTS (SELECT 1 FROM `', @zv, '`.FIDS f WHERE f.DEVICENO = 3000 AND f.GateID = 1 AND f.CARDNO = e.EMP_NO)');
+  END IF;
+  PREPARE st FROM @q;
+  EXECUTE st;
+  SELECT ROW_COUNT() AS `Result`;
+  DEALLOCATE PREPARE st;
+END //
+DELIMITER ;
 
 
 -- J7-J9 frmGroups, frmKeyCardsPW, frmTitle
 
 
 -- J10 frmMonitoringOffLine
+CREATE TABLE IF NOT EXISTS `tblEventLog` (
+  `LogServerRecord_ID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `DeviceID` INT NOT NULL, `PIN` INT NOT NULL, `AttState` INT NOT NULL DEFAULT 0, `VerifyType` INT NOT NULL DEFAULT 0,
+  `WorkCode` INT NOT NULL DEFAULT 0, `GardCode` INT NOT NULL DEFAULT 0, `IOTYpe` INT NOT NULL DEFAULT 0, `IsRead` INT NOT NULL DEFAULT 0,
+  `FingerIndex` INT NOT NULL DEFAULT 0, `EventTime` DATETIME NULL, `InsertDate` DATETIME NULL, `Longitude` VARCHAR(50) NULL, `Latitude` VARCHAR(50) NULL,
+  `Status` VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS `AppRegistry` (`Name` VARCHAR(100) NOT NULL PRIMARY KEY, `Value` VARCHAR(400) NULL);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE `spGetRecsInMonitoring`(IN `date` DATETIME)
+BEGIN
+  SELECT e.`LogServerRecord_ID`, e.`DeviceID`, d.`DeviceNo`, d.`InstallPlace` AS `DeviceName`, e.`PIN`, e.`AttState`, e.`VerifyType`, e.`WorkCode`, e.`IOTYpe`, e.`EventTime`, e.`InsertDate`, e.`Status`
+  FROM `tblEventLog` e LEFT JOIN `Devices` d ON d.`DeviceID` = e.`DeviceID`
+  WHERE `date` IS NULL OR DATE(e.`EventTime`) = DATE(`date`)
+  ORDER BY e.`EventTime`, e.`LogServerRecord_ID`;
+END //
+DELIMITER ;
 
 
 -- J11 frmSendOrErasePersPhotoPw1600
