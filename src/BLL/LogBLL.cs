@@ -1,11 +1,10 @@
-using TorvoVel.Table_Setting;
 using TorvoVel.BLL;
 using TorvoVel.Common;
 using System.Windows.Forms;
 
 namespace TorvoVel.BLL
 {
-    public class LogBLL
+    public partial class LogBLL
     {
         /// <summary>
         /// MasterID and ut are static, so every LogBLL instance and sLog share one copy.
@@ -13,19 +12,19 @@ namespace TorvoVel.BLL
         static long MasterID = 0;
         static Utilities ut = new Utilities();
         
-        public void Log<T>(TorvoVel.BLL.Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName, T obj)
+        public void Log<T>(global::Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName, T obj)
         {
         }
-        public void Log(TorvoVel.BLL.Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName)
+        public void Log(global::Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName)
         {
         }
         /// <summary>
         /// Static form of the two-argument-less Log overload, callable without creating a LogBLL.
         /// </summary>
-        public static void sLog(TorvoVel.BLL.Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName)
+        public static void sLog(global::Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName)
         {
         }
-        public void Log<T>(TorvoVel.BLL.Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName, T oldRec, T newRec)
+        public void Log<T>(global::Logging.LogType logType, string logDesc, int tblID, int recID, string formName, string methodName, T oldRec, T newRec)
         {
         }
     }

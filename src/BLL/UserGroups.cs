@@ -41,14 +41,13 @@ namespace TorvoVel.BLL
 
             PWComLinqDataContext UserGroupLinq = new PWComLinqDataContext();
 
-            UserGroupsTBL _UserGroupsTBL = new UserGroupsTBL();
-            _UserGroupsTBL.GName = GroupName;
+            UserGroup _UserGroupsTBL = new UserGroup();
+            _UserGroupsTBL.GroupsName = GroupName;
             _UserGroupsTBL.CreatedBy = CreatedBy;
-            _UserGroupsTBL.CreatedDate = GeneralDAL.ServerDateTime();
-            UserGroupLinq.UserGroupsTBLs.InsertOnSubmit(_UserGroupsTBL);
+            UserGroupLinq.UserGroups.InsertOnSubmit(_UserGroupsTBL);
             UserGroupLinq.SubmitChanges();
 
-            int groupID = _UserGroupsTBL.GroupId;
+            int groupID = _UserGroupsTBL.UserGroupsID;
 
             assignUserToGroup(groupID, UserID.ToList<int>());
 
@@ -66,41 +65,41 @@ namespace TorvoVel.BLL
 
             PWComLinqDataContext UserGroupLinq = new PWComLinqDataContext();
 
-            UserGroupsTBL deActive = UserGroupLinq.UserGroupsTBLs.Single(q => q.GroupId == groupID);
+            UserGroup deActive = UserGroupLinq.UserGroups.Single(q => q.UserGroupsID == groupID);
             deActive.IsActive = false;
-            result = UserGroupLinq.SubmitChanges();
+            UserGroupLinq.SubmitChanges();
+            result = true;
 
             LogBll.SaveChangeLog(LogBLL.UA_DisableGroup, string.Empty, string.Empty, string.Empty, "UserGroups", CreatedBy);
 
             if (result == false) return "گروه مورد نظر protected می باشد";
             else return string.Empty;
         }
-        private void removeUserFromGroup()
+        private void removeUserFromGroup(PWComLinqDataContext PWComLinq, int groupID, List<int> userID)
         {
-            dtsUserInfoTableAdapters.GrpMemberTableAdapter GrpMemberTableAdapter = new dtsUserInfoTableAdapters.GrpMemberTableAdapter();
-
-            GrpMemberTableAdapter.GrpMember_Delete(0, 0); // hamechi ro paak kon
+            PWComLinq.UserGroupMembers.DeleteAllOnSubmit(PWComLinq.UserGroupMembers.Where(q => q.UserGroupsID == groupID && userID.Contains(q.Users_Define_ID)));
+            PWComLinq.SubmitChanges();
         }
         public void assignUserToGroup(int groupID, List<int> userID)
         {
             PWComLinqDataContext PWComLinq = new PWComLinqDataContext();
-            UserPwTBL user = PWComLinq.UserPwTBLs.FirstOrDefault(q => q.UserPassword == "");
+            Users_Define user = PWComLinq.Users_Defines.FirstOrDefault(q => q.Password == "");
             if (user != null)
             {
-                user.UserPassword = null;
+                user.Password = null;
                 PWComLinq.SubmitChanges();
             }
 
-            removeUserFromGroup();
+            removeUserFromGroup(PWComLinq, groupID, userID);
 
             foreach (int item in userID)
             {
-                GrpMemberTBL _GrpMemberTBL = new GrpMemberTBL();
-                _GrpMemberTBL.GroupId = groupID;
-                _GrpMemberTBL.UserId = item;
-                _GrpMemberTBL.Active = 1;
+                UserGroupMember _GrpMemberTBL = new UserGroupMember();
+                _GrpMemberTBL.UserGroupsID = groupID;
+                _GrpMemberTBL.Users_Define_ID = item;
+                _GrpMemberTBL.CreatedBy = CreatedBy;
 
-                PWComLinq.GrpMemberTBLs.InsertOnSubmit(_GrpMemberTBL);
+                PWComLinq.UserGroupMembers.InsertOnSubmit(_GrpMemberTBL);
                 PWComLinq.SubmitChanges();
             }
         }
@@ -112,10 +111,11 @@ namespace TorvoVel.BLL
 
             var userGroupLinq = new PWComLinqDataContext();
 
-            UserGroupsTBL group = userGroupLinq.UserGroupsTBLs.Single(q => q.GroupId == groupID);
-            group.GName = groupName;
+            UserGroup group = userGroupLinq.UserGroups.Single(q => q.UserGroupsID == groupID);
+            group.GroupsName = groupName;
 
-            result = userGroupLinq.SubmitChanges();
+            userGroupLinq.SubmitChanges();
+            result = true;
 
             LogBll.SaveChangeLog(LogBLL.UA_EditGroupName, string.Empty, string.Empty, string.Empty, "UserGroups", CreatedBy);
 

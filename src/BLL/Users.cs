@@ -38,22 +38,17 @@ namespace TorvoVel.BLL
 
             PWComLinqDataContext UserLinq = new PWComLinqDataContext();
 
-            UserPwTBL _UserPwTBL = new UserPwTBL();
+            Users_Define _UserPwTBL = new Users_Define();
             _UserPwTBL.UserName = UserName;
-            _UserPwTBL.UserPassword = UserPass;
-            _UserPwTBL.DefPage = null;
-            _UserPwTBL.RdWise = 0;
-            _UserPwTBL.RdYearMast = 0;
-            _UserPwTBL.NearDay = 0;
-            _UserPwTBL.OType = 0;
+            _UserPwTBL.Password = UserPass;
             _UserPwTBL.IsActive = true;
-            _UserPwTBL.pc = false;
-            _UserPwTBL.UserId = UserID;
-            UserLinq.UserPwTBLs.InsertOnSubmit(_UserPwTBL);
+            _UserPwTBL.CreatedBy = CreatedBy;
+            UserLinq.Users_Defines.InsertOnSubmit(_UserPwTBL);
             UserLinq.SubmitChanges();
+            UserID = _UserPwTBL.Users_Define_ID;
 
             UserGroups _UserGroups = new UserGroups();
-            _UserGroups.assignUserToGroup(GroupID[0], new List<int> { UserID });
+            if (GroupID != null && GroupID.Length > 0) _UserGroups.assignUserToGroup(GroupID[0], new List<int> { UserID });
             LogBll.SaveChangeLog(LogBLL.UA_InsertUser, string.Empty, string.Empty, string.Empty, "Users", CreatedBy);
         }
 
@@ -67,9 +62,10 @@ namespace TorvoVel.BLL
             LogBll = new LogBLL();
             PWComLinqDataContext UserLinq = new PWComLinqDataContext();
 
-            UserPwTBL disableTBL = UserLinq.UserPwTBLs.Single(q => q.UserId == userID);
+            Users_Define disableTBL = UserLinq.Users_Defines.Single(q => q.Users_Define_ID == userID);
             disableTBL.IsActive = false;
-            result = UserLinq.SubmitChanges();
+            UserLinq.SubmitChanges();
+            result = true;
 
             LogBll.SaveChangeLog(LogBLL.UA_DisableUser, string.Empty, string.Empty, string.Empty, "Users", CreatedBy);
 
@@ -82,14 +78,35 @@ namespace TorvoVel.BLL
         {
             var userLinq = new PWComLinqDataContext();
 
-            UserPwTBL userTBL = userLinq.UserPwTBLs.Single(q => q.UserId == userID);
+            Users_Define userTBL = userLinq.Users_Defines.Single(q => q.Users_Define_ID == userID);
             userTBL.UserName = userName;
-            userTBL.UserPassword = userPass;
+            userTBL.Password = userPass;
             userLinq.SubmitChanges();
 
             LogBll.SaveChangeLog(LogBLL.UA_ChangePassUser, string.Empty, string.Empty, string.Empty, "Users", CreatedBy);
 
             return string.Empty;
+        }
+    
+        /// <summary>
+        /// Disables the user with this name (see disableUser); a refusal is thrown with its reason.
+        /// The domain is where the user signs in to Windows; the user's rights are kept in this
+        /// database only.
+        /// </summary>
+        public void Disable_UserName(string userName, string domainServerName)
+        {
+            string message = disableUser(new PWComLinqDataContext().Users_Defines.Single(q => q.UserName == userName).Users_Define_ID);
+            if (message != string.Empty) throw new System.InvalidOperationException(message);
+        }
+
+        public void Enable_UserName(string userName)
+        {
+            PWComLinqDataContext userLinq = new PWComLinqDataContext();
+            Users_Define userTBL = userLinq.Users_Defines.Single(q => q.UserName == userName);
+            userTBL.IsActive = true;
+            userLinq.SubmitChanges();
+
+            LogBll.SaveChangeLog(LogBLL.UA_DisableUser, "False", "True", userName, "Users", CreatedBy);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace TorvoVel.Common
     /// With no access modifier this class is internal to its assembly, so the public nested
     /// BinaryCodec is reachable only from inside the assembly too.
     /// </summary>
-    class Utilities
+    partial class Utilities
     {
         /// <summary>
         /// NoInlining keeps the JIT from folding this method into its callers, so it shows up as
@@ -801,7 +801,8 @@ namespace TorvoVel.Common.PwEnums
             noAccess = 0x00,
             view = 0x01,
             edit = 0x02,
-            admin = 0x03
+            admin = 0x03,
+            UserDefine = 0x04
 
         }
 

@@ -2,7 +2,7 @@ namespace TorvoVel.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources
+    internal partial class Resources
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

@@ -614,7 +614,7 @@ namespace TorvoVel.DAL.LinQ {
 	}
 
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ErrorMessages")]
-	public class ErrorMessages
+	public partial class ErrorMessages
 	{
 		
 		private int _MessageErrorID;

@@ -22,6 +22,7 @@ namespace TorvoVel.UI.Forms
             Controls.Add(menuStrip1);
 
             // J4 Users_DefineForm
+            AddScreen("Users and access rights", () => new Users_DefineForm());
 
             // J5 frmAlarm
 

@@ -11,22 +11,13 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Janus.Windows.GridEX;
 using TorvoVel.BLL;
-using TorvoVel.CConstant;
 using TorvoVel.Common;
-using TorvoVel.Common.Class;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using System.ComponentModel;
-using TorvoVel.BLL.DataBaseBLL;
 using TorvoVel.UI.CommonForms;
-using TorvoVel.UI.UserControls.RuleBizControl;
-using TorvoVel.UI.Handlers;
-using TorvoVel.UI.UserControls.CommonUC;
-using TorvoVel.BLL.Notification;
-using TorvoVel.Common.CorrelationManagers;
 using System.IO.Ports;
-using TorvoVel.Helper.SetStateLaterSecond;
 using TorvoVel.GlobalVar;
 using TorvoVel.UI.UserControls.CustomGridEX;
 
@@ -122,6 +113,8 @@ namespace TorvoVel.UI.Forms
             user.UserName = DataCashing.UserName;
 
             nupMinPasswordLength.Value = DataCashing.PolicyMinPasswordLenght;
+
+            Get_Users_Defines();
 
             if (DataCashing.UserName.ToLower() == "admin")
             {
@@ -671,6 +664,8 @@ namespace TorvoVel.UI.Forms
                 }
             }
 
+            showUserAccess();
+
 
 
 
@@ -787,6 +782,18 @@ namespace TorvoVel.UI.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Get_Users_Defines()
         {
+            using (PWComLinqDataContext db = DataCashing.FrameworklinqDataContext)
+            {
+                Users_BaseMenuListBox.Items.Clear();
+                foreach (int menuCode in db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode"))
+                    Users_BaseMenuListBox.Items.Add(menuCode.ToString());
+                Users_DeviceListBox.Items.Clear();
+                foreach (int deviceNo in db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo"))
+                    Users_DeviceListBox.Items.Add(deviceNo.ToString());
+            }
+            refreshUserGroupTbl();
+            refreshtreeview();
+            refreshUserTbl();
         }
         #endregion
 
@@ -812,7 +819,6 @@ namespace TorvoVel.UI.Forms
                     DataCashing.InCorp_Date_D = "";
                     DataCashing.InCorp_Date_M = "";
                 }
-            Users_DefineForm.ActiveForm.Close();
 
         }
 
@@ -1182,15 +1188,14 @@ namespace TorvoVel.UI.Forms
 
             FWUserManager fwUserManager = new FWUserManager(DataCashing.FrameworklinqDataContext);
 
-
-            if (fwUserManager.UpdateEntity(fwUserManager.GetEntityByIdAndType(groupCustomGridEX.GetValue("Groups_Define_ID").ToString(), Common.PwEnums.EnumEntityTypes.Groups.ToString()).EntityId, groupCustomGridEX.GetValue("GroupName").ToString())==false)
-                    MessageBox.Show("خطا در ویرایش گروه", Messages.ATTENTION);
-
             if (groupCustomGridEX.GetValue("Groups_Define_ID").ToString() == "1")
             {
                 MessageBox.Show(WarningMessages.ADMIN_GROUP_EDIT);
                 return;
             }
+
+            if (fwUserManager.UpdateEntity(fwUserManager.GetEntityByIdAndType(groupCustomGridEX.GetValue("Groups_Define_ID").ToString(), Common.PwEnums.EnumEntityTypes.Groups.ToString()).EntityId, groupCustomGridEX.GetValue("GroupName").ToString())==false)
+                    MessageBox.Show("خطا در ویرایش گروه", Messages.ATTENTION);
 
             groupCustomGridEX.Visible = true;
             accessLevelCustomGridEX.Visible = false;
@@ -1311,11 +1316,10 @@ namespace TorvoVel.UI.Forms
 
            
 
-            foreach (TreeNode row in groupUserTreeView.Nodes)
             {
                 foreach (var item in trv_groups.Nodes[0].Nodes)
                 {
-                    if (row.Text.Equals(((TreeNode)item).Text))
+                    if (!usergrpsortIDquery.Any(m => m.Users_Define_ID.ToString() == ((TreeNode)item).Tag.ToString()))
                     {
                         if (((TreeNode)item).Checked)
                         {
@@ -1801,7 +1805,10 @@ namespace TorvoVel.UI.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void groupCustomGridEX_Click(object sender, EventArgs e)
         {
-            
+            if (groupCustomGridEX.RowCount <= 0)
+                return;
+            showUsersGroup(groupCustomGridEX.GetValue("GroupName").ToString());
+            AssignMembers();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
