@@ -71,7 +71,7 @@ namespace TorvoVel.BLL
             if (type == EnumEntityTypes.Users)
                 return GetUsers().Where(u => id == null || u.UsersDefineID == id)
                     .Select(u => new Entity { EntityId = u.UsersDefineID, EntityName = u.UserName, EntityTypeId = (int)type }).ToList();
-            return db.ExecuteQuery<Entity>("SELECT UserGroupsID AS EntityId, GroupsName AS EntityName, {1} AS EntityTypeId, CreationDateTime FROM UserGroups WHERE (IsActive IS NULL OR IsActive = 1) AND ({0} IS NULL OR UserGroupsID = {0}) ORDER BY UserGroupsID", id, (int)type).ToList();
+            return db.ExecuteQuery<Entity>("SELECT UserGroupsID AS EntityId, GroupsName AS EntityName, {1} AS EntityTypeId, CreationDateTime FROM UserGroups WHERE (IsActive IS NULL OR IsActive = 1) AND ({0} = 0 OR UserGroupsID = {0}) ORDER BY UserGroupsID", id ?? 0, (int)type).ToList();
         }
 
         public bool AddEntity(EntityType entityType, string entityName, out string message)
