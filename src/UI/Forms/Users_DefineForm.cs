@@ -518,7 +518,7 @@ namespace TorvoVel.UI.Forms
                     }
                     else
                     {
-                        if (comboBoxUserName.SelectedValue.ToString().ToLower() == "admin")
+                        if (Convert.ToString(comboBoxUserName.SelectedValue).ToLower() == "admin")
                         {
                             btnDisableUser.Enabled = false;
                         }
@@ -791,9 +791,9 @@ namespace TorvoVel.UI.Forms
                 foreach (int deviceNo in db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo"))
                     Users_DeviceListBox.Items.Add(deviceNo.ToString());
             }
+            refreshUserTbl();
             refreshUserGroupTbl();
             refreshtreeview();
-            refreshUserTbl();
         }
         #endregion
 
