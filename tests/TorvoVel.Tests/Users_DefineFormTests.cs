@@ -127,7 +127,8 @@ namespace TorvoVel.Tests
         public void ChangesThePassword()
         {
             SelectUser("admin");
-            Call("setUIFieldsForChangeUsersPass");
+            ClickYes("btnChangeUserPass_Click");
+            Assert.True(C<Button>("btnSaveUser").Visible);
             var shown = new List<string>();
             SaveUser("admin", "ab", "ab", shown);
             Assert.Single(shown);
@@ -233,6 +234,16 @@ namespace TorvoVel.Tests
             Assert.Empty(Click("AccessToSelectedDevice_Click"));
             Assert.Equal(new[] { "1001" }, Column("cGrdDevice", "DeviceName"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE UserName = 'ali' AND DeviceID = 1 AND IsGroup = 0"));
+
+            C<ListBox>("Users_DeviceListBox").ClearSelected();
+            C<ListBox>("Users_DeviceListBox").SelectedItem = "1002";
+            Assert.Empty(Click("AccessToSelectedDevice_Click"));
+            Assert.Equal(new[] { "1001", "1002" }, Column("cGrdDevice", "DeviceName"));
+            C<CustomGridEX>("cGrdDevice").Rows[1].Selected = true;
+            C<CustomGridEX>("cGrdDevice").Rows[0].Selected = false;
+            ClickYes("Delete_Users_AccessLevelButton_Click");
+            Assert.Equal(new[] { "1001" }, Column("cGrdDevice", "DeviceName"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE DeviceID = 2"));
 
             Assert.Empty(Click("delAllDevices_Click"));
             SelectUser("admin");
