@@ -813,7 +813,8 @@ namespace TorvoVel.Common.PwEnums
             noAccess = 0x00,
             view = 0x01,
             edit = 0x02,
-            admin = 0x03
+            admin = 0x03,
+            UserDefine = 0x04
 
         }
 
