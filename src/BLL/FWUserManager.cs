@@ -83,7 +83,7 @@ namespace TorvoVel.BLL
                 return false;
             }
             db.ExecuteCommand("INSERT INTO UserGroups (GroupsName, IsActive, CreatedBy, CreationDateTime) VALUES ({0}, 1, {1}, {2})",
-                entityName, Common.DataCashing.UserName_ID, DateTime.Now);
+                entityName, TorvoVel.Common.DataCashing.UserName_ID, DateTime.Now);
             return true;
         }
 
@@ -108,7 +108,7 @@ namespace TorvoVel.BLL
 
         public void SubmitUserGroupMember(int userId, int groupId, string groupName)
         {
-            db.ExecuteCommand("INSERT INTO UserGroupMembers (UserGroupsID, Users_Define_ID, CreatedBy) VALUES ({0}, {1}, {2})", groupId, userId, Common.DataCashing.UserName_ID);
+            db.ExecuteCommand("INSERT INTO UserGroupMembers (UserGroupsID, Users_Define_ID, CreatedBy) VALUES ({0}, {1}, {2})", groupId, userId, TorvoVel.Common.DataCashing.UserName_ID);
         }
 
         public void DeLeteGroupUser(int userId, int groupId)
