@@ -10,12 +10,13 @@ namespace TorvoVel.UI.Forms
     {
         public static MainForm frm1;
 
-        private readonly MenuStrip menuStrip1 = new MenuStrip();
+        private readonly MenuStrip menuStrip1 = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
 
         public MainForm()
         {
             frm1 = this;
             Text = "TorvoVel";
+            Size = new System.Drawing.Size(1000, 700);
             WindowState = FormWindowState.Maximized;
             IsMdiContainer = true;
             MainMenuStrip = menuStrip1;

@@ -95,7 +95,7 @@ namespace PWComunications.Common.Filter
             }
             using (Form picker = new Form { Text = "...", StartPosition = FormStartPosition.CenterParent, Size = new Size(320, 360), MinimizeBox = false, MaximizeBox = false })
             {
-                ListBox list = new ListBox { Dock = DockStyle.Fill };
+                ListBox list = new ListBox { Dock = DockStyle.Fill, FormattingEnabled = true };
                 list.Format += (s, a) => a.Value = ((vwDevice)a.ListItem).DeviceNo + " - " + ((vwDevice)a.ListItem).InstallPlace;
                 list.DataSource = devices;
                 Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
