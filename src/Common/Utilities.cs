@@ -943,6 +943,11 @@ namespace TorvoVel.Common.PwEnums
             SUCCESS = 3005,
             SUCCESSFULLY_READ_FROM_DEVICE = 3006,
             FAILED_OPERATION = 3007,
+
+            // J14 cntrl14: results the Cntrls return.
+            Success = 3101,
+            ERROR = 3102,
+            bad = 3103,
         }
 
         /// <summary>

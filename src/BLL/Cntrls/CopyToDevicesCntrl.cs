@@ -1,7 +1,6 @@
 using TorvoVel.Common;
 using TorvoVel.DAL;
 
-using TorvoVel.BLL.PwDevices;
 
 
 namespace TorvoVel.BLL.Cntrls

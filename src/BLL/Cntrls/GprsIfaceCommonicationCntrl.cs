@@ -1,6 +1,4 @@
 using TorvoVel.BLL.API;
-using TorvoVel.BLL.API.APIModels.GprsIfaceCommonicationModels;
-using ZalriNo.Framework.ExtensionMethods;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common.PwEnums;
@@ -19,7 +17,7 @@ namespace TorvoVel.BLL.Cntrls {
         }
 
         public void InsUpdIntoIFaceGprsCommand(string serialNumber,int commandID,string commandName) {
-            oGprsIfaceCommonicationDAL.InsUpdIntoIFaceGprsCommand(serialNumber, commandID, commandName);
+            oGprsIfaceCommonicationDAL.InsUpdTblIFaceGprsCommand(serialNumber, commandID, commandName);
         }
 
         public void InsUpdTblIFaceConfiguration(string serialNumber,string transTimes, bool isActiveDeviceForGPRS) {

@@ -11,7 +11,6 @@ using ClsEnum = TorvoVel.Common.PwEnums.ClsEnum;
 using zkemkeeper;
 using System.ComponentModel;
 using DevComponents.DotNetBar.Controls;
-using DailyTraffic;
 using xLink;
 
 namespace TorvoVel.BLL.Cntrls

@@ -6,12 +6,8 @@ using xLink;
 using TorvoVel.Common;
 using static TorvoVel.Common.PwEnums.ClsEnum;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.Common.Properties;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.BLL.API;
-using TorvoVel.BLL.API.APIModels.FaceModels.Delete;
-using TorvoVel.BLL.API.APIModels.FaceModels.Upload;
-using TorvoVel.Common.Helper;
 
 namespace TorvoVel.BLL.Cntrls
 {

@@ -3,12 +3,8 @@ using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.BLL.Personnel;
-using TorvoVel.BLL.Sdk;
 using TorvoVel.BLL.Communications;
-using TorvoVel.BLL.Users;
 using TorvoVel.BLL.API;
-using TorvoVel.BLL.API.APIModels.PersonModels;
 using TorvoVel.BLL.API.APIModels;
 
 namespace TorvoVel.BLL.Cntrls

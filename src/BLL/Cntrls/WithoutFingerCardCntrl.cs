@@ -1,10 +1,7 @@
-using TorvoVel.DAL.Context;
 using TorvoVel.DAL.LinQ;
-using TorvoVel.DAL.Entity;
 using TorvoVel.Common;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using ARD.Windows.Forms;
 using System.Net.NetworkInformation;
 
 namespace TorvoVel.BLL.Cntrls
