@@ -3,7 +3,6 @@ namespace TorvoVel.BLL.IOrecords
     using TorvoVel.BLL.IOrecords.TextFile;
     using TorvoVel.BLL.IoRecords;
     using TorvoVel.DAL.LinQ;
-    using TorvoVel.DAL.LinQPwLogTableDataContext;
     using System;
     using System.Collections.Generic;
 

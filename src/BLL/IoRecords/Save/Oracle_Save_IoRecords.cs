@@ -1,8 +1,6 @@
 namespace TorvoVel.BLL.IOrecords.Save
 {
-    using TorvoVel.BLL.Encryption;
     using TorvoVel.BLL.IoRecords;
-    using TorvoVel.Common.Properties;
     using TorvoVel.DAL.LinQ;
     using TorvoVelOracle;
     using System.Collections.Generic;
