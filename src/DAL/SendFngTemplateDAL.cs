@@ -1,6 +1,7 @@
 namespace TorvoVel.DAL
 {
     using TorvoVel.Common;
+    using TorvoVel.DAL.customControl;
     using TorvoVel.DAL.LinQ;
     using System;
     using System.Collections.Generic;

@@ -6,6 +6,7 @@ using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.BLL.Communications;
+using TorvoVel.BLL.PwDevices;
 using xLink;
 
 

@@ -1,5 +1,6 @@
 using TorvoVel.BLL.API;
 using TorvoVel.BLL.API.APIModels;
+using TorvoVel.BLL.API.APIModels.PersonModels;
 using TorvoVel.BLL.Common;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
@@ -9,6 +10,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
+using ZalriNo.Framework.ExceptionHandling;
+using ZalriNo.Framework.ExtensionMethods;
 
 namespace TorvoVel.BLL.Cntrls {
     public partial class DevicesAssignedToPersonnelCntrls {

@@ -3,11 +3,17 @@ using TorvoVel.BLL.Common;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.Common.PwEnums;
+using ZalriNo.Framework.ExtensionMethods;
+using FarsiLibrary.Utils;
 using TorvoVel.BLL.API.APIModels;
+using TorvoVel.BLL.API.APIModels.PersonModels;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
+using ZalriNo.Framework.ExceptionHandling;
+using Stimulsoft.REM.DAL;
+using ZalriNo.Framework.Reflection;
 
 namespace TorvoVel.BLL.Cntrls {
     public static class DevicesDefinitionCntrl {

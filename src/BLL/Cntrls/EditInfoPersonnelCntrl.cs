@@ -1,6 +1,8 @@
+using TorvoVel.BLL.BussinessObjects;
 using TorvoVel.BLL.Common;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;
+using TorvoVel.DAL.Zaltavel;
 using TorvoVel.Common.PwEnums;
 using System;
 using System.Collections.Generic;

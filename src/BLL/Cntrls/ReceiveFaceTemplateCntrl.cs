@@ -1,5 +1,10 @@
 using TorvoVel.BLL.API;
 using TorvoVel.BLL.API.APIModels;
+using TorvoVel.BLL.API.APIModels.FaceModels;
+using TorvoVel.BLL.API.APIModels.FaceModels.Delete;
+using TorvoVel.BLL.API.APIModels.FaceModels.Post;
+using TorvoVel.BLL.API.Mapper;
+using TorvoVel.BLL.API.Mapper.AutoMapperConfiguration;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;

@@ -3,6 +3,8 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using Newtonsoft.Json;
+using FarsiLibrary.Utils;
+using FarsiLibrary;
 
 using TorvoVel.DAL.LinQ;
 using TorvoVel.DAL;
