@@ -4,7 +4,7 @@ namespace TorvoVel.BLL
     /// <summary>
     /// Pairs a device operation with its status code, message and typed Result payload.
     /// </summary>
-    public class OperationResult<T>
+    public partial class OperationResult<T>
     {
         public DeviceOperation oper { set; get; }
         public string message { set; get; }

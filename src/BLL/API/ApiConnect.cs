@@ -6,13 +6,10 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Net.Http;
-using PwLogger;
 using Newtonsoft.Json;
 using TorvoVel.BLL.API.APIModels;
-using PqSocCommunicator.DataAccess;
 using TorvoVel.BLL.API.APIModels.GetRecordModels;
 using TorvoVel.Common;
-using PelnoNex.Classes;
 using TorvoVel.BLL.IOrecords.Convert;
 using TorvoVel.BLL.API.APIModels.FaceModels.Upload;
 using System.Net;
@@ -26,7 +23,6 @@ using System.Linq.Expressions;
 using Microsoft.Office.Interop.Excel;
 using ExcelDataReader;
 using System.Data;
-using TorvoVel.BLL.API.APIModels.GetRecordModels.ForUniubiPav580;
 using TorvoVel.BLL.API.APIModels.MonitoringModels;
 using System.Web;
 using TorvoVel.BLL.API.APIModels.GetCallBack;
@@ -34,7 +30,6 @@ using TorvoVel.BLL.API.APIModels.DeleteRecordsModels;
 using System.Security.Cryptography.X509Certificates;
 using AutoMapper;
 using TorvoVel.BLL.API.APIModels.FaceModels.Delete;
-using CUS1;
 using System.Net.WebSockets;
 using System.Web.UI;
 using System.Runtime.Versioning;
@@ -2599,7 +2594,6 @@ namespace TorvoVel.BLL.API
         /// <returns></returns>
         private async Task<UniubiBaseOutputDto> checkedSerial(UniubiBaseParamDto uniubiBaseParamDto)
         {
-            PelnoNex.Classes.DeviceSerialControler deviceSerialControler = new PelnoNex.Classes.DeviceSerialControler();
 
             
             UniubiBaseOutputDto result = new UniubiBaseOutputDto();

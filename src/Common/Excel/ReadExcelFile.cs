@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace TorvoVel.Common.Excel
 {
-    public class ReadExcelFile
+    public partial class ReadExcelFile
     {
         /// <summary>
         /// Runs on a thread-pool thread. File.Open with FileAccess.Read and no share argument asks

@@ -6,6 +6,11 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public class GetRecordsDto: UniubiBaseParamDto
     {
+        public UniubiBaseParamDto uniubiBaseParamDto { get; set; }
+        public System.DateTime fromDate { get; set; }
+        public System.DateTime toDate { get; set; }
+        public int page { get; set; }
+
         /// <summary>
         /// PID فرد
         /// اگر فقط برای یک فرد خاص خواسته شد

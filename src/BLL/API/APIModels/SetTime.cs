@@ -5,6 +5,11 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public class SetTime
     {
+        public SetTime() { }
+        public SetTime(string timestamp) { this.timestamp = timestamp; }
+        /// <summary>Now as Unix seconds, the form the device's clock takes.</summary>
+        public string getCurrentTime() => System.DateTimeOffset.Now.ToUnixTimeSeconds().ToString();
+
         /// <summary>
         /// رمز عبور دستگاه
         /// رمز پنل - اگر خالی باشد با مقدار پیش فرض حتما تست بگیرید

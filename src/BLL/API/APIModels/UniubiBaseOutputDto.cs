@@ -6,6 +6,12 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public class UniubiBaseOutputDto
     {
+        /// <summary>1 = done, 0 = failed (the device sends it; the calls set 0 with the exception's text on a failure).</summary>
+        public int errorCode { get; set; }
+        public string errorMessage { get; set; }
+        /// <summary>The device's serial number the answer belongs to.</summary>
+        public string transactionID { get; set; }
+
         /// <summary>
         /// کد خطا
         /// </summary>

@@ -5,6 +5,14 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public partial class UniubiBaseParamDto
     {
+        /// <summary>Second half of the signing key (signature = md5(nonce + time + key + IV)).</summary>
+        public string uniubiBaseApiIV { get; set; }
+        /// <summary>The device's address (FTP host and log text).</summary>
+        public string Ip { get => IP; set => IP = value; }
+        public string ip { get => IP; set => IP = value; }
+        /// <summary>false: the face transfers write their detail lines to the log.</summary>
+        public bool? isLogrequestedAndResponsed { get; set; }
+
         /// <summary>
         /// آی پی دستگاه
         /// </summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using TorvoVel.BLL.IOrecords.Convert.Model;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.Common.TorvoVelStructs;
+using static TorvoVel.Common.TorvoVelStructs;
 
 namespace TorvoVel.BLL.API.APIModels.CreateExtractFile
 {

@@ -1,4 +1,3 @@
-using TorvoVel.BLL.Devices.Helper;
 
 namespace TorvoVel.BLL.API.APIModels.DeviceModels
 {

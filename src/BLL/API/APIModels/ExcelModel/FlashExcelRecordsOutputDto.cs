@@ -9,6 +9,15 @@ namespace TorvoVel.BLL.API.APIModels.ExcelModel
     public class FlashExcelRecordsOutputDto
     {
         public List<Recs> DefinedRecs { get; set; }
+        public Recs[] Recs { get; set; } = new Recs[0];
+        public System.Exception Exception { get; set; }
+        public string SessionId { get; set; }
+        public int UniubiDeviceNo { get; set; }
+        public int Count_selectedColumns { get; set; }
+        public int HertBeat { get; set; }
+        public int Count_HertBeat { get; set; }
+        public int Count_AllhertBeat { get; set; }
+        public System.DateTime dt { get; set; }
     }
 
     /// <summary>
@@ -46,6 +55,10 @@ namespace TorvoVel.BLL.API.APIModels.ExcelModel
         public string Recognition_time { get; set; }
         public string temperature { get; set; }
         public string temperatureState { get; set; }
+        /// <summary>The row's cells joined by single spaces (year hour minute second card month day io recognition).</summary>
+        public string ALLRecords { get; set; }
+        /// <summary>Row number in the file.</summary>
+        public int index { get; set; }
     }
 
     /// <summary>
@@ -87,5 +100,9 @@ namespace TorvoVel.BLL.API.APIModels.ExcelModel
         /// 打卡机名称
         /// </summary>
         public string attendanceId { get; set; }
+        /// <summary>Identify_Time, the card (person id) and the in/out direction (0 when the file has none).</summary>
+        public string dateTime_Identifi { get => Identify_Time; set => Identify_Time = value; }
+        public string Facepassid { get => User_ID; set => User_ID = value; }
+        public string directType { get; set; } = "0";
     }
 }

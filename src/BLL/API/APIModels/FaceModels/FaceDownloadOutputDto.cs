@@ -9,11 +9,20 @@ namespace TorvoVel.BLL.API.APIModels.FaceModels
     /// </summary>
     public class FaceDownloadOutputDto
     {
+        /// <summary>The face image file read over FTP, its length and its kind (Backup1, Backup2 ...).</summary>
+        public byte[] buffer { get; set; }
+        public long lenth { get; set; }
+        public string type { get; set; }
+
         public string EmpNo { get; set; }
         public List<FaceDetails> FaceDetails { get; set; }
     }
     public class FaceDetails
     {
+        public string faceId { get; set; }
+        public string filePath { get; set; }
+        public string type { get; set; }
+
         /// <summary>
         /// Stored apart from FaceTemplate, not derived from it, so update both together.
         /// </summary>

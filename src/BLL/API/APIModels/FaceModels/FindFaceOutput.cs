@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using TorvoVel.BLL.API.Core;
 using Newtonsoft.Json;
 
 namespace TorvoVel.BLL.API.APIModels.FaceModels
 {
     public class FindFaceDataDto
     {
+        /// <summary>The face files the device keeps for the person.</summary>
+        public List<FaceDetails> faces { get; set; } = new List<FaceDetails>();
+
         public string cropImgPath { get; set; }
         public string faceId { get; set; }
         public string feature { get; set; }

@@ -8,6 +8,10 @@ namespace TorvoVel.BLL.API.APIModels.GetCallBack
     /// </summary>
     public class GetCallBackOutputDto : UniubiBaseOutputDto
     {
+        public System.Uri Url { get; set; }
+        public System.Net.HttpStatusCode StatuseCode { get; set; }
+        public System.Exception Exception { get; set; }
+
         public GetCallBackDataOutputDto data { get; set; }
     }
 }

@@ -1,11 +1,18 @@
 namespace TorvoVel.BLL.API.APIModels.GetRecordModels
 {
     /// <summary>
-    /// Here data is a plain string, not a record page.
+    /// Here data is a list of per-entry results, not a record page.
     /// </summary>
     public class DeleteRecordOutputDto:UniubiBaseOutputDto
     {
-        public string data{ get; set; }
+        public DeleteRecordResultDto[] data{ get; set; }
+    }
+
+    /// <summary>One entry of a delete answer; errorCode null = deleted.</summary>
+    public class DeleteRecordResultDto
+    {
+        public int? errorCode { get; set; }
+        public string errorMessage { get; set; }
     }
 
     /// <summary>

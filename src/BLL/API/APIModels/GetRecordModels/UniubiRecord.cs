@@ -7,6 +7,11 @@ namespace TorvoVel.BLL.API.APIModels.GetRecordModels
     /// </summary>
     public class UniubiRecord
     {
+        /// <summary>true when the person was recognised.</summary>
+        public bool? isAuthenticated { get; set; }
+        /// <summary>Kind of identification (0 to 255).</summary>
+        public string code { get; set; }
+
         /// <summary>
         ///  0 正常 1 断面
         /// </summary>

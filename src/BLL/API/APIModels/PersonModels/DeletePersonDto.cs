@@ -5,6 +5,9 @@ namespace TorvoVel.BLL.API.APIModels.PersonModels
     /// </summary>
     public class DeletePersonDto
     {
+        public DeletePersonDto() { }
+        public DeletePersonDto(string id) { this.id = id; }
+
         public string pass { get; set; }
         public string id { get; set; }
     }

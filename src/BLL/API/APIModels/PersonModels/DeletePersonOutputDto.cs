@@ -8,6 +8,9 @@ namespace TorvoVel.BLL.API.APIModels.PersonModels
     /// </summary>
     public class DeletePersonOutputDto : UniubiBaseOutputDto
     {
+        /// <summary>The id the delete was asked for.</summary>
+        public string personId { get; set; }
+
 
         public DeletePersonDataOutputDto data { get; set; }
     }

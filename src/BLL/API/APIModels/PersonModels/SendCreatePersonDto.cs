@@ -5,6 +5,9 @@ namespace TorvoVel.BLL.API.APIModels.PersonModels
     /// </summary>
     public class SendCreatePersonDto
     {
+        public SendCreatePersonDto() { }
+        public SendCreatePersonDto(CreatePersonDto person) { this.person = person; }
+
         public string pass { get; set; }
         public CreatePersonDto person { get; set; }
     }

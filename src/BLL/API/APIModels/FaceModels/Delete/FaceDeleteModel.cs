@@ -1,4 +1,3 @@
-using TorvoVel.BLL.API.Core;
 
 namespace TorvoVel.BLL.API.APIModels.FaceModels.Delete
 {
