@@ -2,7 +2,8 @@
 // answers, on 127.0.0.1:<port>, the api/v1.1 paths ApiConnect calls (test link, time, logs,
 // access-log delete, person create/update/delete, face find/upload/delete, identify callback),
 // keeping each port's persons, faces, clock and records in memory. Replies have the shape of the
-// APIModels DTOs: {code, msg, success, result (1 = done, 0 = failed), timestamp, data}.
+// APIModels DTOs: {code, msg, success, result and errorCode (1 = done, 0 = failed), errorMessage,
+// timestamp, data}; the access logs also under _embedded.messages, as ApiConnect reads them.
 // Test hook: AddRecord (someone passes the terminal).
 using System;
 using System.Collections;
@@ -179,11 +180,17 @@ namespace Uniubi
                             ["type"] = "face", ["model"] = "0", ["state"] = "0"
                         }).ToList();
                         string n = recs.Count.ToString();
+                        // ApiConnect reads the records under _embedded.messages, with isAuthenticated and code (1 = face).
+                        var messages = d.Records.Where(r => r.Time >= from && r.Time <= to).Select(r => (object)new Dictionary<string, object>
+                        {
+                            ["id"] = r.Id.ToString(), ["personId"] = r.PersonId, ["name"] = r.Name,
+                            ["time"] = r.Time.ToString("yyyy-MM-dd HH:mm:ss"), ["isAuthenticated"] = r.Passed, ["code"] = "1"
+                        }).ToList();
                         return Reply(true, "", new Dictionary<string, object>
                         {
                             ["pageInfo"] = new Dictionary<string, object> { ["index"] = q["page"] ?? "0", ["length"] = n, ["size"] = n, ["total"] = n },
                             ["records"] = recs
-                        });
+                        }, new Dictionary<string, object> { ["messages"] = messages });
                     }
 
                 case "DELETE api/v1.1/accesspass/accesslogs":
@@ -197,7 +204,7 @@ namespace Uniubi
                             deleted += d.Records.RemoveAll(r => (string.IsNullOrEmpty(pid) || r.PersonId == pid)
                                 && (!hasFrom || r.Time >= from) && (!hasTo || r.Time <= to));
                         }
-                        return Reply(true, "", deleted.ToString());
+                        return Reply(true, "", new List<object> { new Dictionary<string, object> { ["deleted"] = deleted.ToString() } });
                     }
 
                 case "POST api/v1.1/accesspass/person":
@@ -291,14 +298,16 @@ namespace Uniubi
                 CultureInfo.InvariantCulture, DateTimeStyles.None, out t) || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out t);
         }
 
-        private static string Reply(bool ok, string msg, object data)
+        private static string Reply(bool ok, string msg, object data, object embedded = null)
         {
             var r = new Dictionary<string, object>
             {
                 ["code"] = ok ? "LAN_SUS-0" : "LAN_EXP-1", ["msg"] = msg ?? "", ["success"] = ok, ["result"] = ok ? 1 : 0,
+                ["errorCode"] = ok ? 1 : 0, ["errorMessage"] = msg ?? "",
                 ["timestamp"] = DateTimeOffset.Now.ToUnixTimeSeconds().ToString()
             };
             if (data != null) r["data"] = data;
+            if (embedded != null) r["_embedded"] = embedded;
             var sb = new StringBuilder();
             Write(sb, r);
             return sb.ToString();

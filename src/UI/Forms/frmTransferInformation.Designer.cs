@@ -474,10 +474,77 @@ namespace TorvoVel.UI.Forms
             return results;
         }
 
-        /// <summary>Uniubi devices: ApiConnect is not in the build (it calls many members that exist nowhere), so each operation is reported as not done.</summary>
+        /// <summary>
+        /// The operations on a Uniubi face terminal through its HTTP API (ApiConnect; key = the device's password):
+        /// test link, date and time, records (converted and saved as for PW devices, cleared after when the device
+        /// says so), and the allowed cards as the terminal's persons. A terminal that does not answer fails every operation.
+        /// </summary>
         public List<TorvoVel.BLL.OperationResult<object>> Call_Uniubi(TorvoVel.DAL.LinQ.vwDevice device, List<TorvoVel.BLL.DeviceOperation> lstDeviceOperation, bool IsViewDateSolar)
         {
-            return lstDeviceOperation.Select(op => new OperationResult<object> { oper = op, RunStatus = -1, message = "Uniubi devices are not served" }).ToList();
+            var results = new List<OperationResult<object>>();
+            var api = new TorvoVel.BLL.API.ApiConnect();
+            string ip = (device.IPEthernet ?? "").Trim();
+            var dto = new TorvoVel.BLL.API.APIModels.UniubiBaseParamDto
+            {
+                IP = ip, BaseApiUrl = "http://" + ip + ":" + (device.PwPort ?? device.PortNumber ?? 80) + "/",
+                uniubiBaseApiKey = device.Password ?? "", uniubiBaseApiIV = "", pass = device.Password,
+                SerialNumber = string.IsNullOrWhiteSpace(device.SerialNumber) ? device.DeviceNo.ToString() : device.SerialNumber.Trim()
+            };
+            // ApiConnect awaits without leaving the caller's context, so its calls run on the pool.
+            T Run<T>(Func<Task<T>> call) => Task.Run(call).GetAwaiter().GetResult();
+            var link = Run(() => api.GetTestLink(dto));
+            foreach (var op in lstDeviceOperation)
+            {
+                var r = new OperationResult<object> { oper = op, RunStatus = -1 };
+                if (link.errorCode != 1) { r.message = "Device does not answer at " + ip + (string.IsNullOrEmpty(link.errorMessage) ? "" : ": " + link.errorMessage); results.Add(r); continue; }
+                switch (op.CMD_Code)
+                {
+                    case ClsEnum.Comannds.TestLink:
+                        link = Run(() => api.GetTestLink(dto));
+                        r.RunStatus = link.errorCode == 1 ? 0 : -1;
+                        r.message = link.errorCode == 1 ? $"Link is up, device {link.data?.deviceKey}, device time {link.data?.time}, {link.data?.personCount} persons, {link.data?.faceCount} faces" : "Link is down: " + link.errorMessage;
+                        break;
+                    case ClsEnum.Comannds.SendDateTime:
+                        DateTime now = DateTime.Now;
+                        var set = Run(() => api.SetTime(dto, api.getCurrentTime()));
+                        r.RunStatus = set.errorCode == 1 ? 0 : -1;
+                        r.message = set.errorCode == 1 ? "Date and time sent: " + now.ToString("yyyy/MM/dd HH:mm:ss") : "Date and time not sent: " + set.errorMessage;
+                        break;
+                    case ClsEnum.Comannds.GetRecords:
+                        var got = Run(() => api.GetRecordXlinkFormat(new TorvoVel.BLL.API.APIModels.GetRecordsDto { uniubiBaseParamDto = dto, fromDate = fromDate.Date, toDate = toDate.Date.AddDays(1) }, device.DeviceNo));
+                        if (got == null) { r.message = "Records not received"; break; }
+                        var recs = got.AttendanceLogs.GroupBy(x => new { x.cardNo, x.y, x.m, x.d, x.hh, x.mn, x.ss }).Select(g => g.First()).ToArray();
+                        r = SaveRecords(device, op, recs, EnumClass.deviceFactoryType.Uniubi);
+                        if (r.RunStatus >= FRAME_ACCEPT && (device.ClearDataInGetIOs ?? false))
+                            Run(() => api.DeleteRecord(new TorvoVel.BLL.API.APIModels.DeleteRecordsModels.DeleteRecordsDto { uniubiBaseParamDto = dto, identifiedTime = toDate.Date.AddDays(1) }));
+                        break;
+                    case ClsEnum.Comannds.SendAllowed:
+                    case ClsEnum.Comannds.SendPers:
+                    case ClsEnum.Comannds.ClearAllowed:
+                    case ClsEnum.Comannds.deletePers:
+                        bool send = op.CMD_Code == ClsEnum.Comannds.SendAllowed || op.CMD_Code == ClsEnum.Comannds.SendPers;
+                        List<string> ids;
+                        using (var db = new PWComLinqDataContext())
+                            ids = db.AllowedCards.Where(x => x.DeviceID == device.DeviceID).ToList().Select(x => x.EmpNo.ToString()).Distinct().ToList();
+                        var failed = new List<string>();
+                        foreach (string id in ids)
+                        {
+                            var done = send
+                                ? Run<TorvoVel.BLL.API.APIModels.UniubiBaseOutputDto>(async () => await api.PostCreatePerson(new TorvoVel.BLL.API.APIModels.PersonModels.CreatePersonDto { id = id, name = id, idcardNum = id }, dto))
+                                : Run<TorvoVel.BLL.API.APIModels.UniubiBaseOutputDto>(async () => await api.PostDeletePerson(id, dto));
+                            if (done == null || done.errorCode != 1) failed.Add(id);
+                        }
+                        r.RunStatus = failed.Count == 0 ? 0 : -1;
+                        r.Result = ids.Count - failed.Count;
+                        r.message = (ids.Count - failed.Count) + " persons " + (send ? "sent" : "deleted") + (failed.Count == 0 ? "" : ", not done: " + string.Join(",", failed));
+                        break;
+                    default:
+                        r.message = "Not done on this device kind";
+                        break;
+                }
+                results.Add(r);
+            }
+            return results;
         }
 
         public void operationForZK(ref bool justTestLink, ref bool testLinkAndOtherCnn)
