@@ -26,6 +26,15 @@ namespace TorvoVel.BLL.API
         /// <summary>The terminal given to the constructor.</summary>
         public APIModels.UniubiBaseParamDto Dto { get; }
 
+        /// <summary>A test link to the constructor's terminal, signed with the device's password.</summary>
+        public System.Threading.Tasks.Task<APIModels.TestLinkResultDto> TestLink(APIModels.UniubiBaseParamDto dto)
+        {
+            if (string.IsNullOrEmpty(dto.BaseApiUrl)) dto.BaseApiUrl = Dto?.BaseApiUrl;
+            if (string.IsNullOrEmpty(dto.IP)) dto.IP = Dto?.IP;
+            if (dto.uniubiBaseApiKey == null) dto.uniubiBaseApiKey = dto.Password ?? "";
+            return GetTestLink(dto);
+        }
+
         /// <summary>Writes a log line: the template with its {names} followed by the values.</summary>
         private void Log(string template, params object[] values)
         {

@@ -5,6 +5,11 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public partial class UniubiBaseParamDto
     {
+        /// <summary>The device's password, the API key of a test link.</summary>
+        public string Password { get; set; }
+        /// <summary>The reader a test link asks about (1 = the first).</summary>
+        public int Reader { get; set; }
+
         /// <summary>Second half of the signing key (signature = md5(nonce + time + key + IV)).</summary>
         public string uniubiBaseApiIV { get; set; }
         /// <summary>The device's address (FTP host and log text).</summary>
