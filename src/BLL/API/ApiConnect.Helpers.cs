@@ -14,9 +14,6 @@ namespace TorvoVel.BLL.API
     {
         public ApiConnect() { }
 
-        /// <summary>A terminal named by its address (or API key / serial number, as the callers hold it).</summary>
-        public ApiConnect(string ip) : this(ip, "80") { }
-
         /// <summary>A terminal at ip:port; Dto holds its base address for the calls that take no dto.</summary>
         public ApiConnect(string ip, string port)
         {
