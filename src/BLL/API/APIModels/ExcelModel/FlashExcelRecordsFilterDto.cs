@@ -6,7 +6,7 @@ namespace TorvoVel.BLL.API.APIModels.ExcelModel
     public class FlashExcelRecordsFilterDto
     {
         /// <summary>
-        /// Both date bounds stay null until set, and nothing here checks their order.
+        /// Both date bounds are DateTime.MinValue until set, and nothing here checks their order.
         /// </summary>
         public DateTime fromDate { get; set; }
         public DateTime toDate { get; set; }
