@@ -5,6 +5,19 @@ namespace TorvoVel.BLL.API.APIModels
     /// </summary>
     public partial class UniubiBaseParamDto
     {
+        /// <summary>The device's password, the API key of a test link.</summary>
+        public string Password { get; set; }
+        /// <summary>The reader a test link asks about (1 = the first).</summary>
+        public int Reader { get; set; }
+
+        /// <summary>Second half of the signing key (signature = md5(nonce + time + key + IV)).</summary>
+        public string uniubiBaseApiIV { get; set; }
+        /// <summary>The device's address (FTP host and log text).</summary>
+        public string Ip { get => IP; set => IP = value; }
+        public string ip { get => IP; set => IP = value; }
+        /// <summary>false: the face transfers write their detail lines to the log.</summary>
+        public bool? isLogrequestedAndResponsed { get; set; }
+
         /// <summary>
         /// آی پی دستگاه
         /// </summary>
