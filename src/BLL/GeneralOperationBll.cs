@@ -11,7 +11,6 @@ using TorvoVel.BLL.Commands;
 using TorvoVel.BLL.Communications;
 using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
-using TorvoVel.BLL.TimeAttend;
 using TorvoVel.DAL.LinQ;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -20,7 +19,7 @@ using Result = TorvoVel.Common.PwEnums.ClsEnum.Result;
 
 namespace TorvoVel.BLL
 {
-    class GeneralOperationBll
+    public partial class GeneralOperationBll
     {
         /// <summary>
         /// Static, so one instance is shared by every GeneralOperationBll in the process.
@@ -42,15 +41,15 @@ namespace TorvoVel.BLL
         /// </summary>
         public static PwEnums.ClsEnum.Result IsSerialValid(TorvoVel.DAL.LinQ.vwDevice device)
         {
-            return PwEnums.ClsEnum.Result.Failure;
+            return PwEnums.ClsEnum.Result.Failed;
         }
         public static PwEnums.ClsEnum.Result IsSerialValid(string IPEthernet, int portNumber, int deviceNo, string password, int gateID, byte systemType, string buadRate, PwEnums.EnumClass.enumChannelType channelType)
         {
-            return PwEnums.ClsEnum.Result.Failure;
+            return PwEnums.ClsEnum.Result.Failed;
         }
         public static PwEnums.ClsEnum.Result IsSerialValid_(string IPEthernet, int portNumber, int deviceNo, int password, int gateID, byte systemType, string buadRate, PwEnums.EnumClass.enumChannelType channelType)
         {
-            return PwEnums.ClsEnum.Result.Failure;
+            return PwEnums.ClsEnum.Result.Failed;
         }
         
         /// <summary>
@@ -156,16 +155,19 @@ namespace TorvoVel.BLL
         /// </summary>
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected,bool withAouthenticat, out short rc)
         {
+            rc = -1;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected, out short rc)
-        { return null; }
+        { rc = -1; return null; }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected, bool withAouthenticat, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected)
@@ -179,10 +181,12 @@ namespace TorvoVel.BLL
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected, bool withAouthenticat, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected)
@@ -196,26 +200,32 @@ namespace TorvoVel.BLL
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected,Socket socket, bool withAouthenticat, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected, Socket socket, bool withAouthenticat, bool justSendSetting, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(Devices_Fetch deviceSelected, Socket Socket1, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected, System.Net.Sockets.Socket socket, bool withAouthenticat, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected,System.Net.Sockets.Socket socket,bool withAouthenticat,bool justSendSetting, out Result rc)
         {
+            rc = Result.Failed;
             return null;
         }
         public static DLL_xLink CreateInstanceFromDll_Xlink(vwDevice deviceSelected, out Result rc, bool withAouthenticat)
         {
+            rc = Result.Failed;
             return null;
         }
         

@@ -8,6 +8,7 @@ using System.IO;
 
 using TorvoVel.BLL.Cntrls;
 using TorvoVel.BLL.Commands;
+using TorvoVel.BLL.Communications;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL;
 using TorvoVel.DAL.LinQ;

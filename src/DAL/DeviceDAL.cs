@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorvoVel.DAL.LinQ;
-using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
 using System.Data.SqlClient;
 using System.Data;
 using TorvoVel.BLL;
-using GHNet.KaraCal;
 using TorvoVel.Common.PwEnums;
 using System.Windows.Forms;
 using System.Data.Linq.SqlClient;
@@ -17,7 +14,7 @@ using TorvoVel.Common;
 namespace TorvoVel.DAL
 {
     /// <summary>
-    /// Data access for devices. Most members are static and call DataLayer.GetDataContext() once
+    /// Data access for devices. Most members are static and call new PWComLinqDataContext() once
     /// per query, so each method reads the database state at the time of the call.
     /// </summary>
     public class DeviceDAL
@@ -48,7 +45,7 @@ namespace TorvoVel.DAL
         {
             try
             {
-                List<GetUserAccessToDeviceResult> lst = DataLayer.GetDataContext().GetUserAccessToDevice(UserBLL.CurrentUser.UserID).ToList();
+                List<GetUserAccessToDeviceResult> lst = new PWComLinqDataContext().GetUserAccessToDevice(UserBLL.CurrentUser.UserID).ToList();
 
                 // The match runs in memory and checks every access row for each device, so the
                 // cost grows with devices times access rows.
@@ -67,7 +64,7 @@ namespace TorvoVel.DAL
         {
             try
             {
-                List<GetUserAccessToDeviceResult> lst = DataLayer.GetDataContext().GetUserAccessToDevice(UserBLL.CurrentUser.UserID).ToList();
+                List<GetUserAccessToDeviceResult> lst = new PWComLinqDataContext().GetUserAccessToDevice(UserBLL.CurrentUser.UserID).ToList();
 
                 return device.Where(d => lst.Any(ID => ID.DeviceNr == d.DeviceNo)).ToList();
             }
@@ -83,21 +80,21 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<Device> GetDevicesWithOrderBy(EnumClass.DeviceOrderBy orderBy)
         {
-            return DataLayer.GetDataContext()
-                                .Device
+            return new PWComLinqDataContext()
+                                .Devices
                                 .Where(d => !d.DelFlag)
                                 .OrderBy(getDeviceFildeNameOrderBy(orderBy)).ToList();
         }
 
         public static void spUpdateDevices()
         {
-            DataLayer.GetDataContext().spUpdateDevices();
+            new PWComLinqDataContext().spUpdateDevices();
         }
 
         public static List<vwDevice> GetAllDevices()
         {
-            return DataLayer.GetDataContext()
-                .vwDevice
+            return new PWComLinqDataContext()
+                .vwDevices
                 .Where(d => !d.DelFlag)
                 .OrderBy(d => d.DeviceName).ToList();
         }
@@ -109,8 +106,8 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetAllUniubiDevices()
         {
-            return DataLayer.GetDataContext()
-                .vwDevice
+            return new PWComLinqDataContext()
+                .vwDevices
                 .Where(d => !d.DelFlag && d.HasFinger && d.AllowViewInAutomatic && d.OnlineComPortName == "Ethernet" && (d.IOType == -1 || d.IOType == 3) && d.HasReadDataRecord)
                 .OrderByDescending(d => d.pcName)
                 .ThenBy(d => d.DeviceName)
@@ -150,7 +147,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetDevices()
         {
-            List<vwDevice> lst = DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
+            List<vwDevice> lst = new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
             return getUserAccess(lst);
         }
 
@@ -160,7 +157,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetDevices(string query)
         {
-            List<vwDevice> lst = (from t in DataLayer.GetDataContext().vwDevice select t)
+            List<vwDevice> lst = (from t in new PWComLinqDataContext().vwDevices select t)
                 .OrderBy(d => d.DeviceName).ToList();
 
             return getUserAccess(lst);
@@ -168,7 +165,7 @@ namespace TorvoVel.DAL
 
         public static List<Device> GetDevices_Device(string query)
         {
-            List<Device> lst = (from t in DataLayer.GetDataContext().Device select t)
+            List<Device> lst = (from t in new PWComLinqDataContext().Devices select t)
                 .Where(d => !d.DelFlag)
                 .OrderBy(d => d.DeviceName).ToList();
 
@@ -177,18 +174,18 @@ namespace TorvoVel.DAL
 
         public static List<vwDevice> GetPwDevices()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
         }
 
         public static List<vwDevice> GetPwDevicesWithout1650()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
         }
 
 
         public static List<vwDevice> GetPwDevicesWithZK_X990()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && d.DeviceType != (int)ClsEnum.ZKSubDeviceType.System_X990).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && d.DeviceType != (int)ClsEnum.ZKSubDeviceType.System_X990).OrderBy(d => d.DeviceName).ToList();
         }
 
         /// <summary>
@@ -196,7 +193,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetPw1600Devices()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => (
+            return new PWComLinqDataContext().vwDevices.Where(d => (
                                                                     d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650Mifare
                                                                     || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650FP
                                                                     || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650GPRS
@@ -214,7 +211,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetPw1600DevicesWithoutGPRS()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => (
+            return new PWComLinqDataContext().vwDevices.Where(d => (
                                                                     d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650Mifare
                                                                     || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650FP
                                                                     || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650LFP
@@ -230,7 +227,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetDevicesForSemiOnline()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => (
+            return new PWComLinqDataContext().vwDevices.Where(d => (
                                                                         d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650Mifare
                                                                         || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650FP
                                                                         || d.DeviceType == (int)ClsEnum.TSDeviceType.PW1650GPRS
@@ -242,7 +239,7 @@ namespace TorvoVel.DAL
         }
         public static List<vwDevice> GetDevicesForMonitoring()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
         }
         /// <summary>
         /// Lists the ZK sub-types, both the serial and the Ethernet variants, excluding
@@ -250,7 +247,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetZKDevices()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag
                                                                     && (
                                                                         d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms35
                                                                         || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50
@@ -271,11 +268,11 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetGPRSPwDevices()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
         }
         public static List<Device> GetGPRSPwDevices_Device()
         {
-            return DataLayer.GetDataContext().Device.Where(d => !d.DelFlag && d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().Devices.Where(d => !d.DelFlag && d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
         }
 
         /// <summary>
@@ -284,14 +281,14 @@ namespace TorvoVel.DAL
         /// </summary>
         public static void ChangeDevicePasswordToDefault(TorvoVel.DAL.LinQ.vwDevice device)
         {
-            Device tblDevice = DAL.DataLayer.GetDataContext().Device.Where(d => d.DeviceNo == device.DeviceNo).FirstOrDefault();
+            PWComLinqDataContext db = new PWComLinqDataContext();
+            Device tblDevice = db.Devices.Where(d => d.DeviceNo == device.DeviceNo).FirstOrDefault();
 
             tblDevice.COM_Password = setDeviceComPasswordByType(device.GetType().Name);
 
-            // LINQ to SQL saves only entities tracked by the context that receives SubmitChanges.
-            // The update therefore reaches the database only if GetDataContext returns the same
-            // context that loaded tblDevice.
-            DataLayer.GetDataContext().SubmitChanges();
+            // LINQ to SQL saves only entities tracked by the context that receives SubmitChanges,
+            // so the context that loaded tblDevice saves it.
+            db.SubmitChanges();
         }
 
         /// <summary>
@@ -347,7 +344,7 @@ namespace TorvoVel.DAL
                 this.lstDeviceNoAccess = TorvoVel.BLL.UserBLL.GetUserPersonnelPowers(TorvoVel.BLL.UserBLL.CurrentUser.UserID);
                 // All rows are loaded, sorted by name, and then filtered in memory, so the result
                 // keeps name order.
-                List<vwDevice> lst = DataLayer.GetDataContext().vwDevice.OrderBy(d => d.DeviceName).ToList();
+                List<vwDevice> lst = new PWComLinqDataContext().vwDevices.OrderBy(d => d.DeviceName).ToList();
 
                 
                     // A device is kept only if its DeviceNo is among the user's powers, it is not
@@ -370,7 +367,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public EnumClass.enumSystemType GetDeviceType(int DeviceNr)
         {
-            vwDevice device = (from d in DataLayer.GetDataContext().vwDevice
+            vwDevice device = (from d in new PWComLinqDataContext().vwDevices
                                where d.DeviceNo == DeviceNr
                                select d).FirstOrDefault();
             if (device != null)
@@ -413,9 +410,10 @@ namespace TorvoVel.DAL
         /// </summary>
         public static void DeleteDevice(string deviceID)
         {
-            Device device = DataLayer.GetDataContext().Device.Where(d => d.ID_Device == deviceID).FirstOrDefault();
+            PWComLinqDataContext db = new PWComLinqDataContext();
+            Device device = db.Devices.Where(d => d.ID_Device == deviceID).FirstOrDefault();
             device.DelFlag = true;
-            DataLayer.GetDataContext().SubmitChanges();
+            db.SubmitChanges();
         }
 
         /// <summary>
@@ -423,7 +421,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> GetDevicesWithoutGPRS()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.Gateway_Net).OrderBy(d => d.DeviceName).ToList();
         }
 
         /// <summary>
@@ -431,11 +429,12 @@ namespace TorvoVel.DAL
         /// </summary>
         public static void UpdateIsMonitoringStatus(int deviceNr, bool status)
         {
-            Device device = DataLayer.GetDataContext().Device.Where(d => d.DeviceNo == deviceNr).FirstOrDefault();
+            PWComLinqDataContext db = new PWComLinqDataContext();
+            Device device = db.Devices.Where(d => d.DeviceNo == deviceNr).FirstOrDefault();
             if (device != null)
             {
                 device.IsMonitoring = status;
-                DataLayer.GetDataContext().SubmitChanges();
+                db.SubmitChanges();
             }
         }
         /// <summary>
@@ -444,12 +443,12 @@ namespace TorvoVel.DAL
         /// </summary>
         public static void UpdateIsMonitoringStatus(string deviceNrs, bool status)
         {
-            DataLayer.GetDataContext().sp_IsMonitoringDevice_Update(deviceNrs, status);
+            new PWComLinqDataContext().sp_IsMonitoringDevice_Update(deviceNrs, status);
         }
 
         public static string GetDeviceKey(int deviceID)
         {
-            return DataLayer.GetDataContext().GetDeviceKey(deviceID);
+            return new PWComLinqDataContext().GetDeviceKey(deviceID);
         }
 
         /// <summary>
@@ -459,7 +458,7 @@ namespace TorvoVel.DAL
         {
             try
             {
-                DataLayer.GetDataContext().updateNewAndOldKey_NewandOldKeyDate_KeyIDs(key, date, keyID, deviceNr);
+                new PWComLinqDataContext().updateNewAndOldKey_NewandOldKeyDate_KeyIDs(key, date, keyID, deviceNr);
             }
             catch (Exception ex)
             {
@@ -475,7 +474,7 @@ namespace TorvoVel.DAL
         {
             try
             {
-                DataLayer.GetDataContext().updateOldKey_OldKeyDate_KeyIDs(key, date, keyID, deviceNr);
+                new PWComLinqDataContext().updateOldKey_OldKeyDate_KeyIDs(key, date, keyID, deviceNr);
             }
             catch (Exception ex)
             {
@@ -490,7 +489,7 @@ namespace TorvoVel.DAL
         {
             try
             {
-                DataLayer.GetDataContext().updateNewKey_NewKeyDate_KeyIDs(key, date, keyID, deviceNr);
+                new PWComLinqDataContext().updateNewKey_NewKeyDate_KeyIDs(key, date, keyID, deviceNr);
             }
             catch (Exception ex)
             {
@@ -510,12 +509,12 @@ namespace TorvoVel.DAL
         /// </summary>
         public static vwDevice getDeviceFromDB(int deviceID)
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).Where(d => d.DeviceNo == deviceID).FirstOrDefault();
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).Where(d => d.DeviceNo == deviceID).FirstOrDefault();
         }
 
-        public static TorvoVel.BLL.Devices Get_DeviceFromDB(int deviceID)
+        public static TorvoVel.BLL.Communications.Devices_Fetch Get_DeviceFromDB(int deviceID)
         {
-            return Converter.vwDeviceDBToClass(DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag).Where(d => d.DeviceNo == deviceID).FirstOrDefault());
+            return Converter.vwDeviceDBToClass(new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag).Where(d => d.DeviceNo == deviceID).FirstOrDefault());
         }
 
         /// <summary>
@@ -524,7 +523,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public string GetDevicePassword(int deviceId)
         {
-            return DataLayer.GetDataContext().Device.Where(d => d.DeviceNo == deviceId).Single().COM_Password;
+            return new PWComLinqDataContext().Devices.Where(d => d.DeviceNo == deviceId).Single().COM_Password;
 
         }
 
@@ -535,19 +534,19 @@ namespace TorvoVel.DAL
         public List<int> GetDeviceIDsUserAccess(int userID, bool inMonitoring)
         {
             return inMonitoring ?
-                DataLayer.GetDataContext().User_Device.Where(d => d.UserID == userID && (d.InMonitoring.HasValue && d.InMonitoring.Value)).Select(d => d.DeviceNr).ToList()
-                : DataLayer.GetDataContext().User_Device.Where(d => d.UserID == userID).Select(d => d.DeviceNr).ToList();
+                new PWComLinqDataContext().User_Device.Where(d => d.UserID == userID && (d.InMonitoring.HasValue && d.InMonitoring.Value)).Select(d => d.DeviceNr).ToList()
+                : new PWComLinqDataContext().User_Device.Where(d => d.UserID == userID).Select(d => d.DeviceNr).ToList();
         }
 
         public List<vwDevice> GetHasFaceZK()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70
                                                                                                           || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet)).OrderBy(d => d.DeviceName).ToList();
         }
 
         public List<vwDevice> GetFaceDevice()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && (d.DeviceType == (int)(ClsEnum.ZKSubDeviceType.System_FP) ||
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && (d.DeviceType == (int)(ClsEnum.ZKSubDeviceType.System_FP) ||
                 d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70 ||
                 d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet)
             ).OrderBy(d => d.DeviceName).ToList();
@@ -559,7 +558,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public List<vwDevice> GetHasFingerInEthernet()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && d.Gateway_Lan
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && d.Gateway_Lan
                                                                               && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet
                                                                               || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50_Ethernet
                                                                               || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms35_Ethernet
@@ -572,7 +571,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<Device> getAllDeviceInEtherneHasAllowViewInAutomatic()
         {
-            return DataLayer.GetDataContext().Device.Where(d => !d.DelFlag && d.Gateway_Lan
+            return new PWComLinqDataContext().Devices.Where(d => !d.DelFlag && d.Gateway_Lan
                                 && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.System_UB1_Ethernet
@@ -590,7 +589,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<vwDevice> getAllowDevicesForAutomaticGetIOs()
         {
-            return DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && d.Gateway_Lan
+            return new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && d.Gateway_Lan
                                 && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms35_Ethernet
@@ -615,7 +614,7 @@ namespace TorvoVel.DAL
         public static List<vwDevice> GetAllPw_VWDeviceForPush()
         {
 
-            var a = DataLayer.GetDataContext().vwDevice.Where(d => !d.DelFlag && d.Gateway_Lan
+            var a = new PWComLinqDataContext().vwDevices.Where(d => !d.DelFlag && d.Gateway_Lan
                                 && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50_Ethernet
                                 || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.System_UB1_Ethernet
@@ -636,7 +635,7 @@ namespace TorvoVel.DAL
         public static List<Device> GetAllPwDeviceForPush()
         {
 
-            var a = DataLayer.GetDataContext().Device.Where(d => !d.DelFlag && d.Gateway_Lan
+            var a = new PWComLinqDataContext().Devices.Where(d => !d.DelFlag && d.Gateway_Lan
                                  && (d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms70_Ethernet
                                  || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.tft_tms50_Ethernet
                                  || d.DeviceType == (int)ClsEnum.ZKSubDeviceType.System_UB1_Ethernet
@@ -654,7 +653,7 @@ namespace TorvoVel.DAL
 
         public static List<Device> GetDevicesWithoutGPRS_Device()
         {
-            return DataLayer.GetDataContext().Device.Where(d => !d.Gateway_Net && !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
+            return new PWComLinqDataContext().Devices.Where(d => !d.Gateway_Net && !d.DelFlag).OrderBy(d => d.DeviceName).ToList();
         }
 
         /// <summary>
@@ -662,14 +661,14 @@ namespace TorvoVel.DAL
         /// </summary>
         public static List<Gate> GetAllGates()
         {
-            return DataLayer.GetDataContext().Gate.Where(d => !d.DelFlag && d.BaudRate.HasValue).ToList();
+            return new PWComLinqDataContext().Gates.Where(d => !d.DelFlag && d.BaudRate.HasValue).ToList();
         }
 
         public static vwDevice GetDeviceProperties(int deviceNo)
         {
             // SingleOrDefault throws if two rows share deviceNo. Soft-deleted devices are not
             // filtered out.
-            return DataLayer.GetDataContext().vwDevice.Where(d => d.DeviceNo == deviceNo).SingleOrDefault();
+            return new PWComLinqDataContext().vwDevices.Where(d => d.DeviceNo == deviceNo).SingleOrDefault();
         }
 
         /// <summary>
@@ -677,7 +676,7 @@ namespace TorvoVel.DAL
         /// </summary>
         public static bool GetDeviceStatus(int deviceID, ClsEnum.DeviceStatus deviceStatus)
         {
-            Device tsDevice = DataLayer.GetDataContext().Device.Where(d => d.DeviceNo == deviceID).Single();
+            Device tsDevice = new PWComLinqDataContext().Devices.Where(d => d.DeviceNo == deviceID).Single();
 
             // Each DeviceStatus value names a bit position in Status. For example, Status 5
             // (binary 101) gives true for bit 2 (5 & 4 = 4) and false for bit 1 (5 & 2 = 0). C#

@@ -10,6 +10,7 @@ using TorvoVel.DAL.LinQ;
 using Janus.Windows.GridEX.EditControls;
 using TorvoVel.Common;
 using TorvoVel.BLL;
+using TorvoVel.BLL.Monitoring;
 using DevComponents.DotNetBar;
 
 
@@ -24,7 +25,7 @@ namespace TorvoVel.DAL
         static int commandTimeout = 0;
         
         public SqlConnection connection;
-        private SqlDataReader rd;
+        private IDataReader rd;
         
         public GeneralOperationDAL()
         {
@@ -73,7 +74,7 @@ namespace TorvoVel.DAL
                 // sGeneralParameters until it is added here and below.
                 myCmnd.CommandText = @"Select CrDt,CrNam,LMdDt,LMdNam,Nr,Nam,TCPPort,ConTim,WTimC,aMScrResetT,PersSenFreq,ManualSaving,SavingPath from dbo.GeneralCommParameter";
                
-               rd = (SqlDataReader)TorvoVel.DAL.DB.myPersistent.GetDataReader(myCmnd);
+               rd = TorvoVel.DAL.DB.myPersistent.GetDataReader(myCmnd);
 
                 // Each row overwrites the same fields, so with several rows the last one read
                 // wins. With no rows, sGeneralParameters keeps the values it came in with.
@@ -130,11 +131,11 @@ namespace TorvoVel.DAL
        
         public static List<vwPersonnelsDevice> GetAssignedPers(int deviceNr)
         {
-            using (TorvoVelEntities dbContext = new TorvoVelEntities())
+            using (PWComLinqDataContext dbContext = new PWComLinqDataContext())
             {
                 // ToList runs the query while the context is still open. The returned list is
                 // therefore complete before the using block disposes the context.
-                return dbContext.vwPersonnelsDevice.Where(x => x.DevNr == deviceNr).ToList();
+                return dbContext.vwPersonnelsDevices.Where(x => x.DeviceNo == deviceNr).ToList();
             }
         }
 

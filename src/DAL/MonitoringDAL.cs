@@ -38,7 +38,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					// 0 removes the command timeout, so a slow procedure keeps waiting instead of
 					// failing.
@@ -60,7 +60,7 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
-				using (LinQ.TorvoVelDBDataContext db = new LinQ.TorvoVelDBDataContext(DataBase.ConnectionStr))
+				using (LinQ.PWComLinqDataContext db = new LinQ.PWComLinqDataContext(DataBase.ConnectionStr))
 				{
 					db.CommandTimeout = 0;
 					return db.spGetRecordsInMonitoring(count).ToList();

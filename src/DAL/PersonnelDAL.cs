@@ -5,7 +5,6 @@ using TorvoVel.DAL.LinQ;
 
 using System.Collections.Generic;
 using TorvoVel.BLL;
-using Pw.Security;
 using TorvoVel.Model;
 using Newtonsoft.Json;
 

@@ -5,7 +5,7 @@ namespace TorvoVel.BLL.Communications
     /// the same names as the byte command fields of Log_TransferInfo_Fetch, so a new command has to
     /// be added to both structs.
     /// </summary>
-    public struct GeneralCommParameters_Fetch
+    public partial struct GeneralCommParameters_Fetch
     {
         /// <summary>
         /// The struct itself does not enforce that DateFromRecovery falls on or before

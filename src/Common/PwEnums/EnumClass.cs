@@ -337,7 +337,8 @@ namespace TorvoVel.Common.PwEnums
         {
             GateID,
             GateName,
-            GateNumber
+            GateNumber,
+            posX // J14 core14: GeneralOperationDAL.GetGateWithOrderBy orders the gates by their posX
         }
 
 

@@ -844,3 +844,18 @@ CREATE TABLE IF NOT EXISTS `Log` (
   `created_date` DATETIME NULL,
   PRIMARY KEY (`id`)
 );
+
+-- J14 core14: MonitoringDAL's last-count monitoring records (same columns as spGetRecsInMonitoring)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE `spGetRecordsInMonitoring`(IN `count` INT)
+BEGIN
+  SELECT e.`LogServerRecord_ID`, e.`DeviceID`, d.`DeviceNo`, d.`InstallPlace` AS `DeviceName`, e.`PIN`, e.`AttState`, e.`VerifyType`, e.`WorkCode`, e.`IOTYpe`, e.`EventTime`, e.`InsertDate`, e.`Status`
+  FROM `tblEventLog` e LEFT JOIN `Devices` d ON d.`DeviceID` = e.`DeviceID`
+  ORDER BY e.`EventTime` DESC, e.`LogServerRecord_ID` DESC
+  LIMIT `count`;
+END //
+CREATE OR REPLACE PROCEDURE `spGetRecsInMonitoring_TORVOVEL`(IN `count` INT)
+BEGIN
+  CALL `spGetRecordsInMonitoring`(`count`);
+END //
+DELIMITER ;
