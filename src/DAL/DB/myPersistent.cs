@@ -27,7 +27,7 @@ namespace TorvoVel.DAL.DB
 
         public static DataTable SelectGeneralCommParameters_FetchTop_1()
         {
-            return ExequteStrOnTorvoVel("select top 1 * from GeneralCommParameter");
+            return ExequteStrOnTorvoVel("select top 1 * from GeneralCommParameters");
         }
 
         /// <summary>The Title rows of one table's field.</summary>
