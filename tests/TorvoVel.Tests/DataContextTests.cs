@@ -35,5 +35,16 @@ namespace TorvoVel.Tests
             using (PWComLinqDataContext db = new PWComLinqDataContext())
                 Assert.Equal("clerk", db.Users_Defines.Single(u => u.Users_Define_ID == user.Users_Define_ID).UserName);
         }
+
+        [Fact]
+        public void StoredFunctionsGiveTheDevicesGateName()
+        {
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO Gates (GateID, Title, GateName, GateNumber) VALUES (1, 'g', 'Main gate', 5)");
+                Device device = db.Devices.Single(d => d.DeviceNo == 1001);
+                Assert.Equal("Main gate", device.GateName);
+            }
+        }
     }
 }

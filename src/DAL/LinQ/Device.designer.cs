@@ -1419,7 +1419,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.ComPort != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.ComPort, "ComPort");
                     }
@@ -1435,7 +1435,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.SystemType != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.SystemType, "SystemType");
                     }
@@ -1451,7 +1451,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.Baudrate != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.Baudrate, "Baudrate");
                     }
@@ -1467,7 +1467,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.DeviceType != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.DeviceType, "DeviceType");
                     }
@@ -1483,7 +1483,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.ChannelType != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.ChannelType, "ChannelType");
                     }
@@ -1499,7 +1499,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.FormatTextFile != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.FormatTextFile, "FormatTextFile");
                     }
@@ -1515,7 +1515,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.BaudAdjust != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.BaudAdjust, "BaudAdjust");
                     }
@@ -1531,7 +1531,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.ModemType != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.ModemType, "ModemType");
                     }
@@ -1547,7 +1547,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.GateID != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Gate_GetNameByID(this.GateID);
                     }
@@ -1563,7 +1563,7 @@ namespace TorvoVel.DAL.LinQ
                 int reVal = 0;
                 if (this.GateID != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Gate_GetGateNumberByID(this.GateID);
                     }
@@ -1579,7 +1579,7 @@ namespace TorvoVel.DAL.LinQ
                 string reVal = "";
                 if (this.CameraType != null)
                 {
-                    using (PwDataContext db = new PwDataContext())
+                    using (PWComLinqDataContext db = new PWComLinqDataContext())
                     {
                         reVal = db.Constants_GetNameByID(this.CameraType, "CameraType");
                     }

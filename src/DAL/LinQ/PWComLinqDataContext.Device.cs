@@ -7,15 +7,8 @@ namespace TorvoVel.DAL.LinQ
     /// <summary>
     /// The TorvoVel database's lookup functions that the Device entity reads its names through.
     /// </summary>
-    [Database(Name = "TorvoVel")]
-    public partial class PwDataContext : DataContext
+    public partial class PWComLinqDataContext
     {
-        private static MappingSource mappingSource = new AttributeMappingSource();
-
-        public PwDataContext() : base(DataBase.Connection(DataBase.ConnectionStr), mappingSource)
-        {
-        }
-
         [Function(Name = "dbo.Constants_GetNameByID", IsComposable = true)]
         [return: Parameter(DbType = "NVarChar(50)")]
         public string Constants_GetNameByID([Parameter(DbType = "TinyInt")] byte? id, [Parameter(DbType = "NVarChar(50)")] string kind)
