@@ -936,7 +936,7 @@ namespace TorvoVel.Common.PwEnums
             Error = 20,
             SaveChangesFailed = 2058,
 
-            // J10 frmMonitoringOffLine: results the monitoring classes return.
+            // Results the monitoring classes return.
             success = 3001,
             warning = 3002,
             error = 3003,
@@ -945,7 +945,7 @@ namespace TorvoVel.Common.PwEnums
             SUCCESSFULLY_READ_FROM_DEVICE = 3006,
             FAILED_OPERATION = 3007,
 
-            // J14 cntrl14: results the Cntrls return.
+            // Results the Cntrls return.
             Success = 3101,
             ERROR = 3102,
             bad = 3103,

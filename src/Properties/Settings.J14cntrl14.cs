@@ -1,6 +1,6 @@
 namespace TorvoVel.Properties
 {
-    // J14 cntrl14: the serial port and link key SendFngTemplateCntrl gives its DLL_xLink.
+    // The serial port and link key SendFngTemplateCntrl gives its DLL_xLink.
     internal sealed partial class Settings
     {
         [global::System.Configuration.UserScopedSettingAttribute()]

@@ -338,7 +338,7 @@ namespace TorvoVel.Common.PwEnums
             GateID,
             GateName,
             GateNumber,
-            posX // J14 core14: GeneralOperationDAL.GetGateWithOrderBy orders the gates by their posX
+            posX // GeneralOperationDAL.GetGateWithOrderBy orders the gates by their posX
         }
 
 
