@@ -26,7 +26,7 @@ namespace xLink.NetTypes
 
     public enum DevCommDevices { DCD_ETHERNET }
 
-    public enum Modes { DM_NORMAL = 0, DM_GET_ONLINE_RECORD = 1 }
+    public enum Modes { DM_NORMAL = 0, DM_GET_ONLINE_RECORD = 1, DM_DISABLED = 2 }
 
     public static class ExtType
     {

@@ -13,7 +13,7 @@ using NT = xLink.NetTypes;
 
 namespace xLink
 {
-    public class xLinkClass
+    public partial class xLinkClass
     {
         public struct COMM_PARAM { }
 
@@ -25,7 +25,7 @@ namespace xLink
             public enum EmRcc : short { EM_RECODE_NEW = 0 }
         }
 
-        private class Device
+        private partial class Device
         {
             public string Serial;
             public TimeSpan ClockOffset;

@@ -203,7 +203,7 @@ namespace TorvoVel.Tests
         [Fact]
         public void AnOperationTheDeviceKindDoesNotHaveIsLoggedAsFailed()
         {
-            string text = Run(new[] { 2 }, ClsEnum.Comannds.SendAlarms);
+            string text = Run(new[] { 2 }, ClsEnum.Comannds.SendIOMode);
             Assert.Contains("Not done on this device kind", text);
             Assert.Equal((byte)0, Details().Single().OperationStatus);
         }
@@ -287,6 +287,87 @@ namespace TorvoVel.Tests
             Assert.Contains("Device deactivated", text);
             Assert.Contains("Device activated", text);
             Assert.Equal(new byte?[] { 1, 1, 1 }, Details().Select(d => d.OperationStatus).ToArray());
+        }
+
+        [Fact]
+        public void APwDeviceGetsItsPasswordAndTheInOutModeAndDaylightOfTheSettings()
+        {
+            Exec("UPDATE Devices SET Password = '4321' WHERE DeviceID = 1");
+            Exec("INSERT INTO GeneralCommParameters (IOModeIndex, DateFormDayLight, DateToDayLight, AppendIOxFile, checkPersonControlsOnMonitoring, TextFileHasPWFormat) VALUES (2, '01/01', '06/30', 0, 0, 0)");
+
+            Run(new[] { 1 }, ClsEnum.Comannds.SendPassword, ClsEnum.Comannds.SendIOMode, ClsEnum.Comannds.SendDayLight);
+
+            var x = new xLinkClass();
+            x.Open(Pw, out int comm);
+            x.GetPassword(comm, out string password);
+            x.GetIOMode(comm, out byte mode);
+            x.GetDayLight(comm, out string[] dayLight);
+            x.Close(comm);
+            Assert.Equal(("4321", (byte)2), (password, mode));
+            Assert.Equal(new[] { "01/01", "06/30" }, dayLight);
+            Assert.All(Details(), d => Assert.Equal((byte)1, d.OperationStatus));
+        }
+
+        [Fact]
+        public void CardsWithoutFingerAreSentFromWofngReadBackIntoItAndCleared()
+        {
+            using (var z = new ZaltaVelLinqDataContext())
+                z.ExecuteCommand("INSERT INTO WOFNG (WOFNG_DEVICENO, WOFNG_CARD, WOFNG_PASSWORD, WOFNG_INDEX, WOFNG_FLAGS, WOFNG_EMPNo, GateID) VALUES (1001, 5001, 12, 1, 0, 101, 1), (1002, 5002, 0, 1, 0, 102, 1)");
+            Run(new[] { 1 }, ClsEnum.Comannds.SendWoFinger);
+            var x = new xLinkClass();
+            x.Open(Pw, out int comm);
+            x.GetWoFingerCards(comm, out var cards);
+            Assert.Equal((5001u, 12, 101u), (cards.Single().CardNo, cards.Single().Password, cards.Single().EmpNo));
+
+            x.SetWoFingerCards(comm, new[] { new WOFNG_RECORD_TYPE { CardNo = 6001, EmpNo = 103 }, new WOFNG_RECORD_TYPE { CardNo = 6002, EmpNo = 102 } });
+            Run(new[] { 1 }, ClsEnum.Comannds.GetWoFinger);
+            using (var z = new ZaltaVelLinqDataContext())
+                Assert.Equal(new[] { 6001.0, 6002.0 }, z.WOFNGs.Where(w => w.WOFNG_DEVICENO == 1001).OrderBy(w => w.WOFNG_CARD).Select(w => w.WOFNG_CARD).ToArray());
+
+            Run(new[] { 1 }, ClsEnum.Comannds.ClearWoFinger);
+            x.GetWoFingerCards(comm, out cards);
+            x.Close(comm);
+            Assert.Empty(cards);
+        }
+
+        [Fact]
+        public void APwDeviceIsDeactivatedAndActivated()
+        {
+            var x = new xLinkClass();
+            x.Open(Pw, out int comm);
+            Run(new[] { 1 }, ClsEnum.Comannds.SendInactivatedIface);
+            x.TestLink(comm, out var off);
+            Run(new[] { 1 }, ClsEnum.Comannds.SendActivatedIface);
+            x.TestLink(comm, out var on);
+            x.Close(comm);
+            Assert.Equal(((int)Modes.DM_DISABLED, (int)Modes.DM_NORMAL), (off.Mode, on.Mode));
+        }
+
+        [Fact]
+        public void AZkDeviceGetsBellSchedulesItsTimeZoneAndWorkCodes()
+        {
+            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, ListNumber, StartTime, EndTime, Active) VALUES (2, 1, 1, '08:00', '08:05', 1)");
+            Exec("INSERT INTO EnablingTimes (DeviceID, DayOfWeek, Start1, End1) VALUES (2, 1, '07:00', '09:30')");
+            Exec("DELETE FROM `Groups`");
+            Exec("INSERT INTO `Groups` (DeviceID, Name1, Grp1, sendToDevice) VALUES (2, 'Staff', 7, 1)");
+
+            Run(new[] { 2 }, ClsEnum.Comannds.SendAlarms, ClsEnum.Comannds.SendActives, ClsEnum.Comannds.SendGroups);
+
+            var zk = new zkemkeeper.CZKEMClass();
+            zk.Connect_Net("127.0.0.1", 4370);
+            int on = 0, h = 0, m = 0, len = 0;
+            string tz = "";
+            Assert.True(zk.GetBellSchData(1, 1, ref on, ref h, ref m, ref len));
+            Assert.Equal((1, 8, 0, 5), (on, h, m, len));
+            zk.GetTZInfo(1, 1, ref tz);
+            Assert.Equal("07000930", tz);
+            Assert.Equal(3, Details().Count(d => d.OperationStatus == 1));
+
+            Run(new[] { 2 }, ClsEnum.Comannds.ClearAlarms, ClsEnum.Comannds.ClearActives);
+            Assert.False(zk.GetBellSchData(1, 1, ref on, ref h, ref m, ref len));
+            zk.GetTZInfo(1, 1, ref tz);
+            zk.Disconnect();
+            Assert.Equal("00000000", tz);
         }
     }
 }

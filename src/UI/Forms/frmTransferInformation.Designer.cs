@@ -464,6 +464,30 @@ namespace TorvoVel.UI.Forms
                         r.RunStatus = zk.SetDevicePassword(1, password) ? 0 : -1;
                         r.message = "Device password sent";
                         break;
+                    case ClsEnum.Comannds.SendAlarms:
+                    case ClsEnum.Comannds.ClearAlarms:
+                        // ZK devices keep the alarm-times screen's slots as bell schedules.
+                        string msg;
+                        r.RunStatus = (op.CMD_Code == ClsEnum.Comannds.SendAlarms ? TorvoVel.BLL.Cntrls.AlarmCntrl.SendAlarmTimesForPWXXXX(device, out msg) : TorvoVel.BLL.Cntrls.AlarmCntrl.ClearAlarmTimesForPWXXXX(device, out msg)) == ClsEnum.Result.Done ? 0 : -1;
+                        r.message = op.CMD_Code == ClsEnum.Comannds.SendAlarms ? "Alarm times sent as bell schedules" : "Bell schedules cleared";
+                        if (r.RunStatus < 0) r.message += ": " + msg;
+                        break;
+                    case ClsEnum.Comannds.SendActives:
+                    case ClsEnum.Comannds.ClearActives:
+                        // A ZK device keeps one active time, its time zone 1 ("HHmmHHmm", zeros for none): the first slot of the device's enabling times.
+                        string tz = "00000000";
+                        if (op.CMD_Code == ClsEnum.Comannds.SendActives)
+                            using (var db = new PWComLinqDataContext())
+                                tz = db.EnablingTimes.Where(x => x.DeviceID == device.DeviceID).ToList().OrderBy(x => x.DayOfWeek)
+                                    .SelectMany(x => Enumerable.Range(1, 15).Select(i => new { Start = Minutes(Part(x, "Start" + i)), End = Minutes(Part(x, "End" + i)) }))
+                                    .Where(x => x.Start != null && x.End > x.Start).Select(x => $"{x.Start / 60:00}{x.Start % 60:00}{x.End / 60:00}{x.End % 60:00}").FirstOrDefault() ?? tz;
+                        r.RunStatus = zk.SetTZInfo(1, 1, tz) ? 0 : -1;
+                        r.message = "Time zone 1: " + tz;
+                        break;
+                    case ClsEnum.Comannds.SendGroups:
+                        r.RunStatus = TorvoVel.BLL.Cntrls.GroupCntrl.SendWorkCodeToZK_x990(device, out msg) == ClsEnum.Result.Done ? 0 : -1;
+                        r.message = "Groups sent as work codes" + (r.RunStatus < 0 ? ": " + msg : "");
+                        break;
                     default:
                         r.message = "Not done on this device kind";
                         break;
@@ -712,6 +736,58 @@ namespace TorvoVel.UI.Forms
                             rc = link.SendGroups(groups);
                             r.message = groups.Length + " groups";
                             r.Result = groups.Length;
+                            break;
+                        case ClsEnum.Comannds.SendPassword:
+                            rc = link.SendPassword(device.Password);
+                            r.message = "Device password sent";
+                            break;
+                        case ClsEnum.Comannds.SendIOMode:
+                            byte mode = (generalCommParameter ?? Get_GeneralCommParameters()).IOModeIndex ?? 0;
+                            rc = link.SendIOMode(mode);
+                            r.message = "In/out mode " + mode;
+                            break;
+                        case ClsEnum.Comannds.SendDayLight:
+                            var gcp = generalCommParameter ?? Get_GeneralCommParameters();
+                            rc = link.SendDayLight(gcp.DateFormDayLight, gcp.DateToDayLight);
+                            r.message = "Daylight saving " + gcp.DateFormDayLight + " to " + gcp.DateToDayLight;
+                            break;
+                        case ClsEnum.Comannds.SendWoFinger:
+                            xLink.NetTypes.WOFNG_RECORD_TYPE[] woFng;
+                            using (var zdb = new ZaltaVelLinqDataContext())
+                                woFng = zdb.WOFNGs.Where(x => x.WOFNG_DEVICENO == device.DeviceNo && x.GateID == (device.GateID ?? 0)).ToList()
+                                    .Select(x => new xLink.NetTypes.WOFNG_RECORD_TYPE { CardNo = (uint)x.WOFNG_CARD, Password = x.WOFNG_PASSWORD ?? 0, Index = x.WOFNG_INDEX ?? 0, Flags = x.WOFNG_FLAGS ?? 0, EmpNo = (uint)x.WOFNG_EMPNo }).ToArray();
+                            rc = link.SendWoFingerCards(woFng);
+                            r.message = woFng.Length + " cards without finger";
+                            r.Result = woFng.Length;
+                            break;
+                        case ClsEnum.Comannds.ClearWoFinger:
+                            rc = link.ClearWoFingerCards();
+                            r.message = "Cards without finger cleared";
+                            break;
+                        case ClsEnum.Comannds.GetWoFinger:
+                            rc = link.GetWoFingerCards(out woFng);
+                            if (rc < DLL_xLink.FRAME_ACCEPT) break;
+                            // The device's cards replace the ones kept for it.
+                            using (var zdb = new ZaltaVelLinqDataContext())
+                            {
+                                zdb.WOFNGs.DeleteAllOnSubmit(zdb.WOFNGs.Where(x => x.WOFNG_DEVICENO == device.DeviceNo && x.GateID == (device.GateID ?? 0)).ToList());
+                                zdb.WOFNGs.InsertAllOnSubmit(woFng.GroupBy(x => x.CardNo).Select(g => g.First()).Select(x => new WOFNG
+                                {
+                                    WOFNG_DEVICENO = (short)device.DeviceNo, GateID = device.GateID ?? 0, WOFNG_CARD = x.CardNo,
+                                    WOFNG_PASSWORD = x.Password, WOFNG_INDEX = x.Index, WOFNG_FLAGS = x.Flags, WOFNG_EMPNo = x.EmpNo
+                                }));
+                                zdb.SubmitChanges();
+                            }
+                            r.message = woFng.Length + " cards without finger received";
+                            r.Result = woFng.Length;
+                            break;
+                        case ClsEnum.Comannds.SendActivatedIface:
+                            rc = link.deviceCommand.EnableDevice();
+                            r.message = "Device activated";
+                            break;
+                        case ClsEnum.Comannds.SendInactivatedIface:
+                            rc = link.DisableDevice();
+                            r.message = "Device deactivated";
                             break;
                         default:
                             rc = -1;
