@@ -52,8 +52,8 @@ namespace TorvoVel.Tests
 
         private static void Click(frmAlarm form, string handler, params object[] args)
         {
-            typeof(frmAlarm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, args.Length > 0 ? args : new object[] { form, EventArgs.Empty });
+            Dialogs.OnUiThread(() => typeof(frmAlarm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, args.Length > 0 ? args : new object[] { form, EventArgs.Empty }));
         }
 
         /// <summary>Runs a handler, answering its questions with Yes; returns what the dialogs said.</summary>

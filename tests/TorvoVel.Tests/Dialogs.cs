@@ -10,6 +10,18 @@ namespace TorvoVel.Tests
     /// </summary>
     public static class Dialogs
     {
+        /// <summary>
+        /// Runs a screen's handler as under Application.Run, so the workers it starts report back
+        /// on this thread (the test pumps it with DoEvents).
+        /// </summary>
+        public static void OnUiThread(Action action)
+        {
+            System.Threading.SynchronizationContext old = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try { action(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(old); }
+        }
+
         public static List<string> Run(Action action, params Form[] keep)
         {
             List<string> shown = new List<string>();

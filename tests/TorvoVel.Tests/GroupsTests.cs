@@ -26,7 +26,7 @@ namespace TorvoVel.Tests
 
         internal static List<string> Click(Form form, string handler)
         {
-            return Dialogs.Run(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+            return Dialogs.Run(() => Dialogs.OnUiThread(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty })));
         }
 
         /// <summary>Picks the device in the screen's selector, as its picker does.</summary>

@@ -152,7 +152,7 @@ namespace TorvoVel.Tests
         {
             var form = new frmSendOrErasePersPhotoPw1600();
             Type t = typeof(frmSendOrErasePersPhotoPw1600);
-            Action<string, object[]> call = (name, args) => t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            Action<string, object[]> call = (name, args) => Dialogs.OnUiThread(() => t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args));
             call("frmSendOrGetPhotoPw1600_Load", new object[] { form, EventArgs.Empty });
             call("singleDeviceSelector1_SingleDeviceSelected", new object[] { new TorvoVel.UI.UserControls.Filter.SingleDeviceSelectedEventArgs(Pw1600(6108)) });
             var people = (List<frmSendOrErasePersPhotoPw1600.Person>)((System.Windows.Forms.DataGridView)form.Controls.Find("cGridEXEmpNo", true).Single()).DataSource;
