@@ -79,12 +79,13 @@ namespace TorvoVel.Tests
         private static string Label(frmAlarm form)
         {
             var bw = Field<System.ComponentModel.BackgroundWorker>(form, "bw");
-            for (int i = 0; i < 200 && (i < 5 || (bw != null && bw.IsBusy)); i++)
+            var label = Field<Label>(form, "lblText");
+            for (int i = 0; i < 1000 && (i < 5 || (bw != null && bw.IsBusy) || label.Text.StartsWith("در حال ارسال")); i++)
             {
-                Application.DoEvents();
+                Dialogs.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
-            Application.DoEvents();
+            Dialogs.DoEvents();
             return Field<Label>(form, "lblText").Text;
         }
 

@@ -11,15 +11,39 @@ namespace TorvoVel.Tests
     public static class Dialogs
     {
         /// <summary>
-        /// Runs a screen's handler as under Application.Run, so the workers it starts report back
-        /// on this thread (the test pumps it with DoEvents).
+        /// Runs a screen's handler so that the workers it starts report back on this thread, as
+        /// under Application.Run: their completions wait in a queue that DoEvents runs.
         /// </summary>
         public static void OnUiThread(Action action)
         {
             System.Threading.SynchronizationContext old = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            System.Threading.SynchronizationContext.SetSynchronizationContext(Ui);
+            // Keeps the message loops of the dialogs the handler opens from putting their own in.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             try { action(); }
             finally { System.Threading.SynchronizationContext.SetSynchronizationContext(old); }
+        }
+
+        /// <summary>
+        /// Runs the window messages, then what the workers posted after them.
+        /// </summary>
+        public static void DoEvents()
+        {
+            Application.DoEvents();
+            while (Ui.Posted.TryDequeue(out var post))
+                post.Item1(post.Item2);
+        }
+
+        private static readonly UiContext Ui = new UiContext();
+
+        private class UiContext : System.Threading.SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<System.Threading.SendOrPostCallback, object>> Posted = new System.Collections.Concurrent.ConcurrentQueue<Tuple<System.Threading.SendOrPostCallback, object>>();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                Posted.Enqueue(Tuple.Create(d, state));
+            }
         }
 
         public static List<string> Run(Action action, params Form[] keep)

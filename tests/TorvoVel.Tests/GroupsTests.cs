@@ -47,7 +47,7 @@ namespace TorvoVel.Tests
             DateTime end = DateTime.Now.AddSeconds(20);
             while ((label.Text == "" || label.Text.StartsWith("در حال ارسال")) && DateTime.Now < end)
             {
-                Application.DoEvents();
+                Dialogs.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
             return label.Text;

@@ -165,7 +165,7 @@ namespace TorvoVel.Tests
             {
                 call("btnSendPic_Click", new object[] { form, EventArgs.Empty });
                 for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !(grid.DataSource is List<frmSendOrErasePersPhotoPw1600.Message> m && m.Count > 1); )
-                    System.Windows.Forms.Application.DoEvents();
+                    Dialogs.DoEvents();
             });
             Assert.Single(shown);
             var lines = ((List<frmSendOrErasePersPhotoPw1600.Message>)grid.DataSource).Select(m => m.Text).ToList();
