@@ -118,6 +118,8 @@ namespace TorvoVel
         /// </summary>
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
+            WritLogFile.WriteLog(e.Exception.ToString());
+            DialogBox.ErrorHandling(e.Exception);
         }
 
         /// <summary>

@@ -114,12 +114,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return this._ID;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._ID = value;
             }
         }
         
@@ -134,12 +134,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return this._DeviceID;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._DeviceID = value;
             }
         }
         
@@ -153,12 +153,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return this._DayOfWeek;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                
+                this._DayOfWeek = value;
             }
         }
         
@@ -666,12 +666,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                
+                this.propertyChangingHandler += value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                
+                this.propertyChangingHandler -= value;
             }
         }
         
@@ -680,12 +680,12 @@ namespace TorvoVel.DAL.LinQ
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                
+                this.propertyChangedHandler += value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                
+                this.propertyChangedHandler -= value;
             }
         }
         
@@ -697,7 +697,8 @@ namespace TorvoVel.DAL.LinQ
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void SendPropertyChanging()
         {
-            
+            if (this.propertyChangingHandler != null)
+                this.propertyChangingHandler(this, emptyChangingEventArgs);
         }
         
         /// <summary>
@@ -707,7 +708,8 @@ namespace TorvoVel.DAL.LinQ
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void SendPropertyChanged(string propertyName)
         {
-            
+            if (this.propertyChangedHandler != null)
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
         
         private static PropertyChangingEventArgs emptyChangingEventArgs;

@@ -33,10 +33,16 @@ namespace TorvoVel.DAL.LinQ
 		public string FieldName {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._FieldName;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._FieldName != value)
+				{
+					this.SendPropertyChanging();
+					this._FieldName = value;
+					this.SendPropertyChanged("FieldName");
+				}
 			}
 		}
 
@@ -44,10 +50,16 @@ namespace TorvoVel.DAL.LinQ
 		public string CaptionName {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._CaptionName;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._CaptionName != value)
+				{
+					this.SendPropertyChanging();
+					this._CaptionName = value;
+					this.SendPropertyChanged("CaptionName");
+				}
 			}
 		}
 
@@ -55,10 +67,16 @@ namespace TorvoVel.DAL.LinQ
 		public string frmName {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._frmName;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._frmName != value)
+				{
+					this.SendPropertyChanging();
+					this._frmName = value;
+					this.SendPropertyChanged("frmName");
+				}
 			}
 		}
 
@@ -66,10 +84,16 @@ namespace TorvoVel.DAL.LinQ
 		public int ID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0;
+				return this._ID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._ID != value)
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
 			}
 		}
 
@@ -77,10 +101,16 @@ namespace TorvoVel.DAL.LinQ
 		public bool visible {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return true;
+				return this._visible;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._visible != value)
+				{
+					this.SendPropertyChanging();
+					this._visible = value;
+					this.SendPropertyChanged("visible");
+				}
 			}
 		}
 		
@@ -89,9 +119,11 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangingEventHandler PropertyChanging {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangingHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangingHandler -= value;
 			}
 		}
 		
@@ -100,18 +132,24 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangedEventHandler PropertyChanged {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangedHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangedHandler -= value;
 			}
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanging() {
+			if (this.propertyChangingHandler != null)
+				this.propertyChangingHandler(this, emptyChangingEventArgs);
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanged(String propertyName) {
+			if (this.propertyChangedHandler != null)
+				this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

@@ -41,10 +41,16 @@ namespace TorvoVel.DAL.LinQ
 		public long ID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0L;
+				return this._ID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._ID != value)
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
 			}
 		}
 
@@ -52,10 +58,16 @@ namespace TorvoVel.DAL.LinQ
 		public System.Nullable<long> FileNameID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._FileNameID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._FileNameID != value)
+				{
+					this.SendPropertyChanging();
+					this._FileNameID = value;
+					this.SendPropertyChanged("FileNameID");
+				}
 			}
 		}
 
@@ -63,10 +75,16 @@ namespace TorvoVel.DAL.LinQ
 		public string Date {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._Date;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._Date != value)
+				{
+					this.SendPropertyChanging();
+					this._Date = value;
+					this.SendPropertyChanged("Date");
+				}
 			}
 		}
 
@@ -74,10 +92,16 @@ namespace TorvoVel.DAL.LinQ
 		public string Time {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._Time;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._Time != value)
+				{
+					this.SendPropertyChanging();
+					this._Time = value;
+					this.SendPropertyChanged("Time");
+				}
 			}
 		}
 
@@ -85,10 +109,16 @@ namespace TorvoVel.DAL.LinQ
 		public string UserNumber {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._UserNumber;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._UserNumber != value)
+				{
+					this.SendPropertyChanging();
+					this._UserNumber = value;
+					this.SendPropertyChanged("UserNumber");
+				}
 			}
 		}
 
@@ -96,10 +126,16 @@ namespace TorvoVel.DAL.LinQ
 		public string LogType {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._LogType;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._LogType != value)
+				{
+					this.SendPropertyChanging();
+					this._LogType = value;
+					this.SendPropertyChanged("LogType");
+				}
 			}
 		}
 
@@ -107,10 +143,16 @@ namespace TorvoVel.DAL.LinQ
 		public string LogCode {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._LogCode;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._LogCode != value)
+				{
+					this.SendPropertyChanging();
+					this._LogCode = value;
+					this.SendPropertyChanged("LogCode");
+				}
 			}
 		}
 
@@ -118,10 +160,16 @@ namespace TorvoVel.DAL.LinQ
 		public string Detail {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return null;
+				return this._Detail;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._Detail != value)
+				{
+					this.SendPropertyChanging();
+					this._Detail = value;
+					this.SendPropertyChanged("Detail");
+				}
 			}
 		}
 
@@ -141,9 +189,11 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangingEventHandler PropertyChanging {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangingHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangingHandler -= value;
 			}
 		}
 		
@@ -152,18 +202,24 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangedEventHandler PropertyChanged {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangedHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangedHandler -= value;
 			}
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanging() {
+			if (this.propertyChangingHandler != null)
+				this.propertyChangingHandler(this, emptyChangingEventArgs);
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanged(String propertyName) {
+			if (this.propertyChangedHandler != null)
+				this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

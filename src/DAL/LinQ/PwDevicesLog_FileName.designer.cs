@@ -36,11 +36,17 @@ namespace TorvoVel.DAL.LinQ
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get
 			{
-				return 0L;
+				return this._ID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set
 			{
+				if (this._ID != value)
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
 			}
 		}
 		
@@ -50,11 +56,17 @@ namespace TorvoVel.DAL.LinQ
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get
 			{
-				return null;
+				return this._FileName;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set
 			{
+				if (this._FileName != value)
+				{
+					this.SendPropertyChanging();
+					this._FileName = value;
+					this.SendPropertyChanged("FileName");
+				}
 			}
 		}
 		
@@ -64,11 +76,17 @@ namespace TorvoVel.DAL.LinQ
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get
 			{
-				return null;
+				return this._DeviceNr;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set
 			{
+				if (this._DeviceNr != value)
+				{
+					this.SendPropertyChanging();
+					this._DeviceNr = value;
+					this.SendPropertyChanged("DeviceNr");
+				}
 			}
 		}
 		
@@ -93,10 +111,12 @@ namespace TorvoVel.DAL.LinQ
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add
 			{
+				this.propertyChangingHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove
 			{
+				this.propertyChangingHandler -= value;
 			}
 		}
 		
@@ -107,21 +127,27 @@ namespace TorvoVel.DAL.LinQ
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add
 			{
+				this.propertyChangedHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove
 			{
+				this.propertyChangedHandler -= value;
 			}
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanging()
 		{
+			if (this.propertyChangingHandler != null)
+				this.propertyChangingHandler(this, emptyChangingEventArgs);
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanged(String propertyName)
 		{
+			if (this.propertyChangedHandler != null)
+				this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

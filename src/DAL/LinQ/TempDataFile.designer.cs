@@ -119,10 +119,11 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return true;
+				return this._MODIFY;
 			}
 			set
 			{
+				this._MODIFY = value;
 			}
 		}
 		

@@ -40,10 +40,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._UserGroupsID;
 			}
 			set
 			{
+				if (this._UserGroupsID != value)
+				{
+					this.SendPropertyChanging();
+					this._UserGroupsID = value;
+					this.SendPropertyChanged("UserGroupsID");
+				}
 			}
 		}
 		
@@ -55,10 +61,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(string);
+				return this._GroupsName;
 			}
 			set
 			{
+				if (this._GroupsName != value)
+				{
+					this.SendPropertyChanging();
+					this._GroupsName = value;
+					this.SendPropertyChanged("GroupsName");
+				}
 			}
 		}
 		
@@ -70,11 +82,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<bool>);
+				return this._IsActive;
 			}
 			set
 			{
-
+				if (this._IsActive != value)
+				{
+					this.SendPropertyChanging();
+					this._IsActive = value;
+					this.SendPropertyChanged("IsActive");
+				}
 			}
 		}
 		
@@ -86,11 +103,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(System.Nullable<int>);
+				return this._CreatedBy;
 			}
 			set
 			{
-
+				if (this._CreatedBy != value)
+				{
+					this.SendPropertyChanging();
+					this._CreatedBy = value;
+					this.SendPropertyChanged("CreatedBy");
+				}
 			}
 		}
 		
@@ -115,10 +137,12 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
+                this.propertyChangingHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
+                this.propertyChangingHandler -= value;
             }
         }
 
@@ -127,19 +151,25 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
+                this.propertyChangedHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
+                this.propertyChangedHandler -= value;
             }
         }
 
         protected virtual void SendPropertyChanging()
         {
+            if (this.propertyChangingHandler != null)
+                this.propertyChangingHandler(this, emptyChangingEventArgs);
         }
 
         protected virtual void SendPropertyChanged(String propertyName)
         {
+            if (this.propertyChangedHandler != null)
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
 		
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]

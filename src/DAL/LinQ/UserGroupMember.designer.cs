@@ -35,10 +35,16 @@ namespace TorvoVel.DAL.LinQ
 		public int UserGroupMembersID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0;
+				return this._UserGroupMembersID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._UserGroupMembersID != value)
+				{
+					this.SendPropertyChanging();
+					this._UserGroupMembersID = value;
+					this.SendPropertyChanged("UserGroupMembersID");
+				}
 			}
 		}
 
@@ -46,10 +52,16 @@ namespace TorvoVel.DAL.LinQ
 		public int UserGroupsID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0;
+				return this._UserGroupsID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._UserGroupsID != value)
+				{
+					this.SendPropertyChanging();
+					this._UserGroupsID = value;
+					this.SendPropertyChanged("UserGroupsID");
+				}
 			}
 		}
 
@@ -57,10 +69,16 @@ namespace TorvoVel.DAL.LinQ
 		public int Users_Define_ID {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0;
+				return this._Users_Define_ID;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._Users_Define_ID != value)
+				{
+					this.SendPropertyChanging();
+					this._Users_Define_ID = value;
+					this.SendPropertyChanged("Users_Define_ID");
+				}
 			}
 		}
 
@@ -68,10 +86,16 @@ namespace TorvoVel.DAL.LinQ
 		public int CreatedBy {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			get {
-				return 0;
+				return this._CreatedBy;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			set {
+				if (this._CreatedBy != value)
+				{
+					this.SendPropertyChanging();
+					this._CreatedBy = value;
+					this.SendPropertyChanged("CreatedBy");
+				}
 			}
 		}
 
@@ -102,9 +126,11 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangingEventHandler PropertyChanging {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangingHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangingHandler -= value;
 			}
 		}
 		
@@ -113,18 +139,24 @@ namespace TorvoVel.DAL.LinQ
 		public event PropertyChangedEventHandler PropertyChanged {
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			add {
+				this.propertyChangedHandler += value;
 			}
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			remove {
+				this.propertyChangedHandler -= value;
 			}
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanging() {
+			if (this.propertyChangingHandler != null)
+				this.propertyChangingHandler(this, emptyChangingEventArgs);
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		protected virtual void SendPropertyChanged(String propertyName) {
+			if (this.propertyChangedHandler != null)
+				this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

@@ -41,10 +41,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(long);
+                return this._Users_AccessLevel_ID;
             }
             set
             {
+                if (this._Users_AccessLevel_ID != value)
+                {
+                    this.SendPropertyChanging();
+                    this._Users_AccessLevel_ID = value;
+                    this.SendPropertyChanged("Users_AccessLevel_ID");
+                }
             }
         }
 
@@ -57,10 +63,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(string);
+                return this._UserName;
             }
             set
             {
+                if (this._UserName != value)
+                {
+                    this.SendPropertyChanging();
+                    this._UserName = value;
+                    this.SendPropertyChanged("UserName");
+                }
             }
         }
 
@@ -73,10 +85,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(short);
+                return this._MenuCode;
             }
             set
             {
+                if (this._MenuCode != value)
+                {
+                    this.SendPropertyChanging();
+                    this._MenuCode = value;
+                    this.SendPropertyChanged("MenuCode");
+                }
             }
         }
 
@@ -92,6 +110,12 @@ namespace TorvoVel.DAL.LinQ
             }
             set
             {
+                if (this._MenuStatus != value)
+                {
+                    this.SendPropertyChanging();
+                    this._MenuStatus = value;
+                    this.SendPropertyChanged("MenuStatus");
+                }
             }
         }
 
@@ -104,6 +128,12 @@ namespace TorvoVel.DAL.LinQ
             }
             set
             {
+                if (this._Users_Define_ID != value)
+                {
+                    this.SendPropertyChanging();
+                    this._Users_Define_ID = value;
+                    this.SendPropertyChanged("Users_Define_ID");
+                }
             }
         }
 
@@ -120,6 +150,12 @@ namespace TorvoVel.DAL.LinQ
             }
             set
             {
+                if (this._Users_BaseMenu_ID != value)
+                {
+                    this.SendPropertyChanging();
+                    this._Users_BaseMenu_ID = value;
+                    this.SendPropertyChanged("Users_BaseMenu_ID");
+                }
             }
         }
 
@@ -132,6 +168,12 @@ namespace TorvoVel.DAL.LinQ
             }
             set
             {
+                if (this._DeactiveStatus != value)
+                {
+                    this.SendPropertyChanging();
+                    this._DeactiveStatus = value;
+                    this.SendPropertyChanged("DeactiveStatus");
+                }
             }
         }
 
@@ -144,6 +186,12 @@ namespace TorvoVel.DAL.LinQ
             }
             set
             {
+                if (this._IsGroup != value)
+                {
+                    this.SendPropertyChanging();
+                    this._IsGroup = value;
+                    this.SendPropertyChanged("IsGroup");
+                }
             }
         }
 
@@ -169,12 +217,12 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
-
+                this.propertyChangingHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
-
+                this.propertyChangingHandler -= value;
             }
         }
 
@@ -183,23 +231,25 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
-
+                this.propertyChangedHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
-
+                this.propertyChangedHandler -= value;
             }
         }
 
         protected virtual void SendPropertyChanging()
         {
-
+            if (this.propertyChangingHandler != null)
+                this.propertyChangingHandler(this, emptyChangingEventArgs);
         }
 
         protected virtual void SendPropertyChanged(String propertyName)
         {
-
+            if (this.propertyChangedHandler != null)
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>

@@ -37,11 +37,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(long);
+                return this._Users_BaseMenu_ID;
             }
             set
             {
-
+                if (this._Users_BaseMenu_ID != value)
+                {
+                    this.SendPropertyChanging();
+                    this._Users_BaseMenu_ID = value;
+                    this.SendPropertyChanged("Users_BaseMenu_ID");
+                }
             }
         }
 
@@ -53,11 +58,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(short);
+                return this._MenuCode;
             }
             set
             {
-
+                if (this._MenuCode != value)
+                {
+                    this.SendPropertyChanging();
+                    this._MenuCode = value;
+                    this.SendPropertyChanged("MenuCode");
+                }
             }
         }
 
@@ -69,11 +79,16 @@ namespace TorvoVel.DAL.LinQ
         {
             get
             {
-                return default(string);
+                return this._MenuName;
             }
             set
             {
-
+                if (this._MenuName != value)
+                {
+                    this.SendPropertyChanging();
+                    this._MenuName = value;
+                    this.SendPropertyChanged("MenuName");
+                }
             }
         }
 
@@ -99,12 +114,12 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
-
+                this.propertyChangingHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
-
+                this.propertyChangingHandler -= value;
             }
         }
 
@@ -113,23 +128,25 @@ namespace TorvoVel.DAL.LinQ
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             add
             {
-
+                this.propertyChangedHandler += value;
             }
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
             remove
             {
-
+                this.propertyChangedHandler -= value;
             }
         }
 
         protected virtual void SendPropertyChanging()
         {
-
+            if (this.propertyChangingHandler != null)
+                this.propertyChangingHandler(this, emptyChangingEventArgs);
         }
 
         protected virtual void SendPropertyChanged(string propertyName)
         {
-
+            if (this.propertyChangedHandler != null)
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]

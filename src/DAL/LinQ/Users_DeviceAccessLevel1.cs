@@ -38,11 +38,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._User_DeviceAccessLevelID;
 			}
 			set
 			{
-				
+				if (this._User_DeviceAccessLevelID != value)
+				{
+					this.SendPropertyChanging();
+					this._User_DeviceAccessLevelID = value;
+					this.SendPropertyChanged("User_DeviceAccessLevelID");
+				}
 			}
 		}
 		
@@ -51,11 +56,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._UserID;
 			}
 			set
 			{
-
+				if (this._UserID != value)
+				{
+					this.SendPropertyChanging();
+					this._UserID = value;
+					this.SendPropertyChanged("UserID");
+				}
 			}
 		}
 		
@@ -64,11 +74,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(int);
+				return this._DeviceID;
 			}
 			set
 			{
-
+				if (this._DeviceID != value)
+				{
+					this.SendPropertyChanging();
+					this._DeviceID = value;
+					this.SendPropertyChanged("DeviceID");
+				}
 			}
 		}
 		
@@ -80,11 +95,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return true;
+				return this._IsGroup;
 			}
 			set
 			{
-
+				if (this._IsGroup != value)
+				{
+					this.SendPropertyChanging();
+					this._IsGroup = value;
+					this.SendPropertyChanged("IsGroup");
+				}
 			}
 		}
 		
@@ -97,11 +117,16 @@ namespace TorvoVel.DAL.LinQ
 		{
 			get
 			{
-				return default(string);
+				return this._UserName;
 			}
 			set
 			{
-
+				if (this._UserName != value)
+				{
+					this.SendPropertyChanging();
+					this._UserName = value;
+					this.SendPropertyChanged("UserName");
+				}
 			}
 		}
 		
@@ -128,10 +153,12 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId="1")]
 			add
 			{
+				this.propertyChangingHandler += value;
 			}
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId="1")]
 			remove
 			{
+				this.propertyChangingHandler -= value;
 			}
 		}
 
@@ -140,19 +167,25 @@ namespace TorvoVel.DAL.LinQ
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId="1")]
 			add
 			{
+				this.propertyChangedHandler += value;
 			}
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId="1")]
 			remove
 			{
+				this.propertyChangedHandler -= value;
 			}
 		}
 
 		protected virtual void SendPropertyChanging()
 		{
+			if (this.propertyChangingHandler != null)
+				this.propertyChangingHandler(this, emptyChangingEventArgs);
 		}
 
         protected virtual void SendPropertyChanged(String propertyName)
         {
+            if (this.propertyChangedHandler != null)
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
 	}
 
