@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using TorvoVel.UI.Forms;
 using Xunit;
@@ -42,6 +43,20 @@ namespace TorvoVel.Tests
                 Application.DoEvents();
                 File.Delete(Path.Combine(dir, "TorvoVel.CFG"));
             }
+        }
+
+        [Fact]
+        public void AnExceptionLeftByAScreenIsShownAndLogged()
+        {
+            string log = Path.Combine(Application.StartupPath, "ErrorLog.Log");
+            File.Delete(log);
+            MethodInfo handler = typeof(Program).GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                Assert.Single(Dialogs.Run(() => handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException("no device chosen")) })));
+                Assert.Contains("InvalidOperationException: no device chosen", File.ReadAllText(log));
+            }
+            finally { File.Delete(log); }
         }
     }
 }

@@ -204,6 +204,19 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void AssigningAMemberAgainAddsHimOnce()
+        {
+            SelectGroup("admin");
+            foreach (TreeNode user in C<TreeView>("trv_groups").Nodes[0].Nodes)
+                user.Checked = true;
+            Assert.Empty(Click("btnAssignUserToGroup_Click"));
+            SelectGroup("admin");
+            Assert.Empty(Click("btnAssignUserToGroup_Click"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroupMembers WHERE UserGroupsID = 1 AND Users_Define_ID = 1"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroupMembers WHERE UserGroupsID = 1 AND Users_Define_ID = 2"));
+        }
+
+        [Fact]
         public void GrantsAndRevokesAUsersMenuAction()
         {
             SelectUser("ali");

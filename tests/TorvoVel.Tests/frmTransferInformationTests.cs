@@ -252,7 +252,7 @@ namespace TorvoVel.Tests
             Assert.Equal("Mission", titles.Single().Text);
             Assert.Equal((7, "Staff"), (groups.Single().GroupNo, groups.Single().Name));
             Assert.Equal(new uint[] { 101, 102 }, cards);
-            Assert.Equal((420, 150), (actives.Single().Start, actives.Single().Length));
+            Assert.Equal((3, 420, 150), (actives.Single().DayOfWeek, actives.Single().Start, actives.Single().Length));
             Assert.Equal(5, Details().Count(d => d.OperationStatus == 1));
 
             Run(new[] { 1 }, ClsEnum.Comannds.ClearAllowed, ClsEnum.Comannds.ClearActives);
