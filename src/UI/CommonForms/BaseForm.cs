@@ -46,10 +46,10 @@ namespace TorvoVel.UI.CommonForms
             new LogClass().Save_To_File_Log(source + ": " + message + Environment.NewLine + stackTrace, Application.StartupPath, "ErrorLog");
         }
 
-        protected void DisableControlsArr(Control[] controls, bool enabled)
+        protected void DisableControlsArr(Control[] controls, bool disable)
         {
             foreach (Control control in controls)
-                control.Enabled = enabled;
+                control.Enabled = !disable;
         }
     }
 }

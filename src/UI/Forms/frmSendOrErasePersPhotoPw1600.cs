@@ -197,8 +197,8 @@ namespace TorvoVel.UI.Forms
         /// <summary>Runs the job in status on the background worker; the buttons wait until it ends.</summary>
         private void startWork(object argument = null)
         {
-            DisableControlsArr(new Control[] { btnSendPic, btnErasePhoto, btnGetDeviceLogFileAndSave, btnReadLogFiles, btnGetPhotoLogs, btnGetPicLog, btnSendSetting, singleDeviceSelector1 }, false);
-            DisableControlsArr(new Control[] { btnCancelSendPic, btnCancelErase, btnCancelGetLog, btnCancelPhotoLog }, true);
+            DisableControlsArr(new Control[] { btnSendPic, btnErasePhoto, btnGetDeviceLogFileAndSave, btnReadLogFiles, btnGetPhotoLogs, btnGetPicLog, btnSendSetting, singleDeviceSelector1 }, true);
+            DisableControlsArr(new Control[] { btnCancelSendPic, btnCancelErase, btnCancelGetLog, btnCancelPhotoLog }, false);
             prgBarSendPic.Value = 0;
             bw = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             bw.DoWork += bw_DoWork;
@@ -209,8 +209,8 @@ namespace TorvoVel.UI.Forms
 
         private void endWork()
         {
-            DisableControlsArr(new Control[] { btnSendPic, btnErasePhoto, btnGetDeviceLogFileAndSave, btnReadLogFiles, btnGetPhotoLogs, btnGetPicLog, btnSendSetting, singleDeviceSelector1 }, true);
-            DisableControlsArr(new Control[] { btnCancelSendPic, btnCancelErase, btnCancelGetLog, btnCancelPhotoLog }, false);
+            DisableControlsArr(new Control[] { btnSendPic, btnErasePhoto, btnGetDeviceLogFileAndSave, btnReadLogFiles, btnGetPhotoLogs, btnGetPicLog, btnSendSetting, singleDeviceSelector1 }, false);
+            DisableControlsArr(new Control[] { btnCancelSendPic, btnCancelErase, btnCancelGetLog, btnCancelPhotoLog }, true);
         }
 
         /// <summary>Shows log records in the results grid.</summary>
