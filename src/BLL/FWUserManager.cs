@@ -312,6 +312,7 @@ namespace TorvoVel.BLL
         public int EntityId { get; set; }
         public string EntityName { get; set; }
         public string SerialNumber { get; set; }
+        public string DeviceName { get; set; }
     }
 
     public class vwUserAccessRestaurant

@@ -339,14 +339,10 @@ namespace TorvoVel.UI.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showGroupAccess()
         {
+            if (groupCustomGridEX.GetValue("GroupName") == null) return;
             FWUserManager fwUserManager = new FWUserManager(DataCashing.FrameworklinqDataContext);
 
             List<GroupAllowedAction> groupAccessEnumerable = fwUserManager.GetGroupsAccessLevel(groupCustomGridEX.GetValue("GroupName").ToString());
-
-            if (groupAccessEnumerable.Count <= 0)
-            {
-                return;
-            }
 
             List<vwGroupAccess> data = groupAccessEnumerable.Select(l => new vwGroupAccess
 
@@ -374,14 +370,10 @@ namespace TorvoVel.UI.Forms
         private void showGroupAccessDevice()
         {
             List<vwGroupDeviceAccess> data = null;
+            if (groupCustomGridEX.GetValue("GroupName") == null) return;
 
             FWUserManager fwUserManager = new FWUserManager(DataCashing.FrameworklinqDataContext);
             List<EntityDevice> groupDeviceAccessEnumerable = fwUserManager.GetGroupsDeviceAccessLevel(groupCustomGridEX.GetValue("GroupName").ToString());
-
-            if (groupDeviceAccessEnumerable.Count <= 0)
-            {
-                return;
-            }
 
 
 
@@ -397,6 +389,7 @@ namespace TorvoVel.UI.Forms
 
     
                 SerialNumber=l.SerialNumber,
+                DeviceName = l.DeviceName,
 
 
             })
@@ -404,8 +397,8 @@ namespace TorvoVel.UI.Forms
             .Select(x => x.FirstOrDefault())
             .ToList();
 
-            userCustomGridEX.DataSource = data;
-            userCustomGridEX.Refresh();
+            cGrdDevice.DataSource = data;
+            cGrdDevice.Refresh();
 
 
             return;
@@ -534,6 +527,7 @@ namespace TorvoVel.UI.Forms
             else
             {
                 showGroupAccess();
+                showGroupAccessDevice();
                 showGroupAccessRestaurant();
 
                 foreach (GridEXRow row in groupCustomGridEX.GetRows())
@@ -546,6 +540,8 @@ namespace TorvoVel.UI.Forms
                 }
 
                 setUIGroupAfterSave();
+                accessLevelCustomGridEX.Visible = true;
+                accessLevelCustomGridEX.BringToFront();
             }
            
         
@@ -784,12 +780,10 @@ namespace TorvoVel.UI.Forms
         {
             using (PWComLinqDataContext db = DataCashing.FrameworklinqDataContext)
             {
-                Users_BaseMenuListBox.Items.Clear();
-                foreach (int menuCode in db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode"))
-                    Users_BaseMenuListBox.Items.Add(menuCode.ToString());
-                Users_DeviceListBox.Items.Clear();
-                foreach (int deviceNo in db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo"))
-                    Users_DeviceListBox.Items.Add(deviceNo.ToString());
+                Users_BaseMenuListBox.DataSource = db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode").Select(n => n.ToString()).ToList();
+                Users_BaseMenuListBox.ClearSelected();
+                Users_DeviceListBox.DataSource = db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo").Select(n => n.ToString()).ToList();
+                Users_DeviceListBox.ClearSelected();
             }
             refreshUserTbl();
             refreshUserGroupTbl();
@@ -1194,7 +1188,7 @@ namespace TorvoVel.UI.Forms
                 return;
             }
 
-            if (fwUserManager.UpdateEntity(fwUserManager.GetEntityByIdAndType(groupCustomGridEX.GetValue("Groups_Define_ID").ToString(), Common.PwEnums.EnumEntityTypes.Groups.ToString()).EntityId, groupCustomGridEX.GetValue("GroupName").ToString())==false)
+            if (group.EditGroupName(fwUserManager.GetEntityByIdAndType(groupCustomGridEX.GetValue("Groups_Define_ID").ToString(), Common.PwEnums.EnumEntityTypes.Groups.ToString()).EntityId, GroupNameTextBox.Text) != string.Empty)
                     MessageBox.Show("خطا در ویرایش گروه", Messages.ATTENTION);
 
             groupCustomGridEX.Visible = true;
@@ -1286,6 +1280,8 @@ namespace TorvoVel.UI.Forms
             {
                 try
                 {
+                    string message = group.disableGroup(Convert.ToInt32(groupCustomGridEX.GetValue("Groups_Define_ID")));
+                    if (message != string.Empty) objmessage.showMessage(message);
                     refreshUserGroupTbl();
                     groupCustomGridEX.Visible = true;
                     accessLevelCustomGridEX.Visible = false;
@@ -1399,6 +1395,7 @@ namespace TorvoVel.UI.Forms
                 tabPageUsers.Parent = null;
                 grpUsers.Visible = true;
                 grpUsers.BringToFront();               
+                accessLevelCustomGridEX.Visible = false;
                 comboBoxUserName_SelectedIndexChanged(null, null);
 
             }
@@ -1437,6 +1434,7 @@ namespace TorvoVel.UI.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsm_removeallaccesses_Click(object sender, EventArgs e)
         {
+            removeallaccesses();
         }
 
         #region macanism to group/user membership assignment
@@ -1607,9 +1605,9 @@ namespace TorvoVel.UI.Forms
         {
             List<int> lstUsers_Delete_Access = new List<int>();
 
-            foreach (GridEXSelectedItem dchild in accessLevelCustomGridEX.SelectedItems)
+            foreach (GridEXSelectedItem dchild in cGrdDevice.SelectedItems)
             {
-                lstUsers_Delete_Access.Add(int.Parse(dchild.GetRow().Cells[3].Value.ToString()));
+                lstUsers_Delete_Access.Add(int.Parse(dchild.GetRow().Cells["DeviceAccessLevelId"].Value.ToString()));
             }
 
             if (lstUsers_Delete_Access.Count == 0)
@@ -1626,7 +1624,7 @@ namespace TorvoVel.UI.Forms
                         fwUserManager.DeleteActionDevice(item);
                     }
 
-                    accessLevelCustomGridEX.Refresh();
+                    showGroupAccessDevice();
                 return;
 
             }
@@ -1639,7 +1637,7 @@ namespace TorvoVel.UI.Forms
 
             foreach (GridEXSelectedItem dchild in accessLevelCustomGridEX.SelectedItems)
             {
-                lstUsers_Delete_Access.Add(int.Parse(dchild.GetRow().Cells[6].Value.ToString()));
+                lstUsers_Delete_Access.Add(int.Parse(dchild.GetRow().Cells[0].Value.ToString()));
             }
 
             if (lstUsers_Delete_Access.Count == 0)
@@ -1656,6 +1654,7 @@ namespace TorvoVel.UI.Forms
 
                         fwUserManager.DeleteAction(int.Parse(item.ToString()));
                     }
+                    showGroupAccess();
                 return;
 
             }
@@ -1722,7 +1721,13 @@ namespace TorvoVel.UI.Forms
             {
                 try
                 {
-                    userCustomGridEX.Refresh();
+                    FWUserManager fwUserManager = new FWUserManager(DataCashing.FrameworklinqDataContext);
+                    foreach (GridEXRow row in accessLevelCustomGridEX.GetRows())
+                        fwUserManager.DeleteGroupAction(Convert.ToInt32(row.Cells["AccessLevel_ID"].Value));
+                    foreach (GridEXRow row in cGrdDevice.GetRows())
+                        fwUserManager.DeleteActionDevice(Convert.ToInt32(row.Cells["DeviceAccessLevelId"].Value));
+                    showGroupAccess();
+                    showGroupAccessDevice();
                 }
                 catch (Exception e1)
                 {
@@ -2030,15 +2035,15 @@ namespace TorvoVel.UI.Forms
 
             if (rbGroup.Checked)
             {
-                foreach (GridEXRow row in accessLevelCustomGridEX.GetRows())
+                foreach (GridEXRow row in cGrdDevice.GetRows())
                 {
-                    if (comboBoxUserName.SelectedValue.ToString().Equals(row.Cells["GroupName"].Value.ToString()))
+                    if (comboBoxUserName.SelectedValue.ToString().Equals(row.Cells["EntityName"].Value.ToString()))
                     {
                         foreach (String S in Users_DeviceListBox.SelectedItems)
                         {
-                            foreach (GridEXRow row1 in accessLevelCustomGridEX.GetRows())
+                            foreach (GridEXRow row1 in cGrdDevice.GetRows())
                             {
-                                if (comboBoxUserName.SelectedValue.ToString().Equals(row1.Cells["GroupName"].Value.ToString()))
+                                if (comboBoxUserName.SelectedValue.ToString().Equals(row1.Cells["EntityName"].Value.ToString()))
                                 {
                                     if (S.ToString().Trim() == row1.Cells["DeviceName"].Value.ToString().Trim())
                                     {
@@ -2055,19 +2060,19 @@ namespace TorvoVel.UI.Forms
 
                 fwUserManager.SubmitAccessDevice(comboBoxUserName.SelectedValue.ToString(), Users_DeviceListBox.SelectedValue.ToString(), (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, (int)EnumEntityTypes.Groups);
 
-                accessLevelCustomGridEX.Refresh();
+                showGroupAccessDevice();
 
 
             }
             else
             {
-                foreach (GridEXRow row in userCustomGridEX.GetRows())
+                foreach (GridEXRow row in cGrdDevice.GetRows())
                 {
                     if (comboBoxUserName.SelectedValue.ToString().Equals(row.Cells["UserName"].Value.ToString()))
                     {
                         foreach (String S in Users_DeviceListBox.SelectedItems)
                         {
-                            foreach (GridEXRow row1 in userCustomGridEX.GetRows())
+                            foreach (GridEXRow row1 in cGrdDevice.GetRows())
                             {
                                 if (comboBoxUserName.SelectedValue.ToString().Equals(row1.Cells["UserName"].Value.ToString()))
                                 {
@@ -2098,6 +2103,7 @@ namespace TorvoVel.UI.Forms
         {
             if (rbGroup.Checked)
             {
+                removeGroupAccessDevice();
                 return;
             }
 
