@@ -48,14 +48,14 @@ namespace TorvoVel.Tests
             return Dialogs.Run(() => Call(handler, form, EventArgs.Empty));
         }
 
-        /// <summary>Runs a handler and answers Yes to the question it asks.</summary>
-        private void ClickYes(string handler)
+        /// <summary>Runs a handler and answers Yes (or the given button) to the question it asks.</summary>
+        private void ClickYes(string handler, string answer = "Yes")
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
             };
             timer.Start();
             try { Call(handler, form, EventArgs.Empty); }
@@ -104,6 +104,7 @@ namespace TorvoVel.Tests
         [Fact]
         public void AddsAUser()
         {
+            Assert.True(new Control[] { C<Button>("butnAddUser"), C<Button>("btnSaveUser"), C<TextBox>("txtPassword"), C<TextBox>("txtConfirmPass") }.All(c => c.Enabled));
             Click("butnAddUser_Click");
             SaveUser("sara", "abcd", "abcd");
             Assert.Contains("sara", C<ComboBox>("comboBoxUserName").Items.Cast<User1>().Select(u => u.UserName));
@@ -126,7 +127,9 @@ namespace TorvoVel.Tests
         [Fact]
         public void ChangesThePassword()
         {
+            SelectUser("ali");
             SelectUser("admin");
+            Assert.True(new Control[] { C<Button>("btnChangeUserPass"), C<Button>("btnSaveUser"), C<TextBox>("txtPassword"), C<TextBox>("txtConfirmPass") }.All(c => c.Enabled));
             ClickYes("btnChangeUserPass_Click");
             Assert.True(C<Button>("btnSaveUser").Visible);
             var shown = new List<string>();
@@ -166,7 +169,7 @@ namespace TorvoVel.Tests
 
             SelectGroup("clerks");
             Assert.Empty(Click("btnEditGroup_Click"));
-            C<CustomGridEX>("groupCustomGridEX").SetValue("GroupName", "tellers");
+            C<TextBox>("GroupNameTextBox").Text = "tellers";
             Assert.Empty(Click("btnSaveGroup_Click"));
             Assert.Equal(new[] { "admin", "tellers" }, Column("groupCustomGridEX", "GroupName"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroups WHERE GroupsName = 'tellers'"));
@@ -182,6 +185,21 @@ namespace TorvoVel.Tests
             Assert.Single(Click("btnSaveGroup_Click"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroups"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroups WHERE GroupsName = 'admin'"));
+        }
+
+        [Fact]
+        public void DisablesAGroupButNotTheAdminGroup()
+        {
+            C<TextBox>("GroupNameTextBox").Text = "clerks";
+            Assert.Empty(Click("btnAdd_Click"));
+            SelectGroup("clerks");
+            ClickYes("btnDisableGroup_Click");
+            Assert.Equal(new[] { "admin" }, Column("groupCustomGridEX", "GroupName"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroups WHERE GroupsName = 'clerks' AND IsActive = 0"));
+
+            SelectGroup("admin");
+            Assert.Single(Click("btnDisableGroup_Click"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM UserGroups WHERE GroupsName = 'admin' AND IsActive = 1"));
         }
 
         [Fact]
@@ -263,6 +281,76 @@ namespace TorvoVel.Tests
             SelectUser("ali");
             Assert.Empty(Column("cGrdDevice", "DeviceName"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel"));
+        }
+
+        [Fact]
+        public void AUserWithMenuRightsIsGrantedADeviceOnceAndLosesIt()
+        {
+            SelectUser("ali");
+            C<ListBox>("Users_BaseMenuListBox").SelectedItem = "101";
+            Assert.Empty(Click("Add_Users_AccessLevelButton_Click"));
+            C<ListBox>("Users_BaseMenuListBox").ClearSelected();
+            C<ListBox>("Users_DeviceListBox").SelectedItem = "1001";
+            Assert.Empty(Click("AccessToSelectedDevice_Click"));
+            Assert.Equal(new[] { "1001" }, Column("cGrdDevice", "DeviceName"));
+            Assert.Single(Click("AccessToSelectedDevice_Click"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE UserName = 'ali' AND DeviceID = 1"));
+
+            C<CustomGridEX>("cGrdDevice").Rows[0].Selected = true;
+            ClickYes("delDevice_Click", "OK");
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel"));
+        }
+
+        [Fact]
+        public void AGroupIsGrantedADeviceOnceShownAndRemoved()
+        {
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectUser("admin");
+            SelectGroup("admin");
+            C<ListBox>("Users_DeviceListBox").SelectedItem = "1002";
+            Assert.Empty(Click("AccessToSelectedDevice_Click"));
+            Assert.Equal(new[] { "1002" }, Column("cGrdDevice", "DeviceName"));
+            Assert.Single(Click("AccessToSelectedDevice_Click"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE UserName = 'admin' AND DeviceID = 2 AND IsGroup = 1"));
+
+            C<CustomGridEX>("cGrdDevice").Rows[0].Selected = true;
+            ClickYes("delDevice_Click", "OK");
+            Assert.Empty(Column("cGrdDevice", "DeviceName"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel"));
+        }
+
+        [Fact]
+        public void AGroupsMenuRightsShowAndAreRemovedOneOrAll()
+        {
+            FWUserManager fw = new FWUserManager(DataCashing.FrameworklinqDataContext);
+            foreach (short menuCode in new short[] { 101, 102, 103 })
+                fw.SubmitAccessAllowedAction("admin", (int)EnumEntityTypes.Groups, menuCode, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, null);
+            fw.SubmitAccessDevice("admin", "1001", (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, (int)EnumEntityTypes.Groups);
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectGroup("admin");
+            CustomGridEX rights = C<CustomGridEX>("accessLevelCustomGridEX");
+            Assert.True(rights.Visible);
+            Assert.Equal(new[] { "101", "102", "103" }, Column("accessLevelCustomGridEX", "MenuCode_"));
+
+            rights.Rows[1].Selected = true;
+            rights.Rows[0].Selected = false;
+            ClickYes("tsm_accessremove_Click", "OK");
+            Assert.Equal(new[] { "101", "103" }, Column("accessLevelCustomGridEX", "MenuCode_"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_AccessLevel WHERE MenuCode = 102"));
+
+            ClickYes("tsm_removeallaccesses_Click");
+            Assert.Empty(Column("accessLevelCustomGridEX", "MenuCode_"));
+            Assert.Empty(Column("cGrdDevice", "DeviceName"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_AccessLevel") + Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel"));
+        }
+
+        [Fact]
+        public void RebindingTheGroupsInGroupModeShowsNoError()
+        {
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectGroup("admin");
+            Assert.Empty(Click("btnAssignUserToGroup_Click"));
+            Assert.Empty(Dialogs.Run(() => C<TabControl>("tabControl1").SelectedTab = C<TabPage>("tabPageAccess")));
         }
 
         [Fact]
