@@ -780,8 +780,9 @@ namespace TorvoVel.UI.Forms
         {
             using (PWComLinqDataContext db = DataCashing.FrameworklinqDataContext)
             {
-                Users_BaseMenuListBox.DataSource = db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode").Select(n => n.ToString()).ToList();
-                Users_BaseMenuListBox.ClearSelected();
+                Users_BaseMenuListBox.Items.Clear();
+                foreach (int menuCode in db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode"))
+                    Users_BaseMenuListBox.Items.Add(menuCode.ToString());
                 Users_DeviceListBox.DataSource = db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo").Select(n => n.ToString()).ToList();
                 Users_DeviceListBox.ClearSelected();
             }
