@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.UI.Forms;
+using TorvoVel.UI.UserControls.CustomGridEX;
 using xLink.NetTypes;
 using Xunit;
 using static TorvoVel.Tests.GroupsTests;
@@ -42,6 +44,27 @@ namespace TorvoVel.Tests
                 var saved = db.KeyCards.Single(k => k.DeviceID == 1 && k.KeyNo == 2);
                 Assert.Equal((6002, true), (saved.CardNo, saved.CardPsw));
             }
+        }
+
+        [Fact]
+        public void AnEditAfterSwitchingToADeviceWithFewerCardsIsSaved()
+        {
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+                db.ExecuteCommand("INSERT INTO KeyCards (DeviceID, KeyNo, CardNo, KeyAct, KeyPsw, CardPsw, GateID, Name) VALUES (2, 1, 7001, 1, 0, 0, 1, 'Entry'), (2, 2, 7002, 1, 0, 0, 1, 'Exit')");
+            var form = new frmKeyCardsPW();
+            form.Show();
+            var grid = Field<CustomGridEX>(form, "cGrdKeyCards");
+            Pick(form, 1);
+            grid.MoveTo(2, "CardNo");
+            Pick(form, 2);
+            grid.MoveTo(0, "CardNo");
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "7101";
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+            Assert.Equal(new[] { form.Text + "|OK" }, Click(form, "btnSave_Click"));
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+                Assert.Equal(new[] { 7101, 7002 }, db.KeyCards.Where(k => k.DeviceID == 2).OrderBy(k => k.KeyNo).Select(k => k.CardNo).ToArray());
+            form.Close();
         }
 
         [Fact]

@@ -72,6 +72,8 @@ namespace TorvoVel.UI.Forms
         {
             lstKeyCards = KeyCardsPWCtrl.SelectKeyCards(DeviceSelected.DeviceID);
             lstKeyCardsBackUp = KeyCardsPWCtrl.SelectKeyCards(DeviceSelected.DeviceID);
+            // The grid lets go of BS first, so its current row follows the new list.
+            cGrdKeyCards.DataSource = null;
             BS.DataSource = lstKeyCards;
             cGrdKeyCards.DataSource = BS;
             cGrdKeyCards.Refresh();
