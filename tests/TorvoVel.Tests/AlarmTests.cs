@@ -9,6 +9,7 @@ using TorvoVel.Common;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.UI.Forms;
+using TorvoVel.UI.UserControls.CustomGridEX;
 using TorvoVel.UI.UserControls.Filter;
 using xLink.NetTypes;
 using Xunit;
@@ -189,6 +190,21 @@ namespace TorvoVel.Tests
             Assert.Equal("عملیات با موفقیت انجام شد", Label(form));
             Assert.Equal("13:15", Field<MaskedTextBox>(form, "txtStartTime").Text);
             Assert.Equal("14:00", Field<MaskedTextBox>(form, "txtEndTime").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void AGridEditAfterGettingTheDisablingTimeIsSaved()
+        {
+            var form = Open(2);
+            Click(form, "btnGetDisabling_Click");
+            Assert.Equal("عملیات با موفقیت انجام شد", Label(form));
+            var grid = Field<CustomGridEX>(form, "cGrdAlarmTimes");
+            grid.MoveTo(0, "StartTime");
+            grid.SetValue("StartTime", "07:40");
+            Assert.Single(Dialogs.Run(() => Click(form, "btnSave_Click"), form));
+            Assert.Equal("07:40", Rows(2)[0].StartTime);
+            Assert.Equal("07:40", grid.GetValue("StartTime"));
             form.Close();
         }
 

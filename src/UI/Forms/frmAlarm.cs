@@ -293,9 +293,10 @@ namespace TorvoVel.UI.Forms
                                     where n.DeviceID == deviceSelected.DeviceID
                                     select n).ToList();
                 }
-                // From here on, the grid is bound to the list itself rather than through bs.
-                cGrdAlarmTimes.CustomBindingSource = null;
-                cGrdAlarmTimes.DataSource = lstAlarmTime;
+                // The grid stays bound through bs, so edits reach the rows that Save reads.
+                bs.DataSource = lstAlarmTime;
+                cGrdAlarmTimes.CustomBindingSource = bs;
+                cGrdAlarmTimes.DataSource = bs;
                 cGrdAlarmTimes.Refresh();
                 // The device's disabling time shows in the time boxes.
                 txtStartTime.Text = startTime;
