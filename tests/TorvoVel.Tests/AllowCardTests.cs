@@ -134,6 +134,19 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void AllowAllThenTakeBackAllThenAllowAllAgainActOnEveryone()
+        {
+            Pick("devicesGridEX", "DeviceNumber", 1001);
+            Call("btnSelectAllPersonnels_Click");
+            Assert.Equal(new long[] { 101, 102, 103 }, Cards(1001));
+            Call("btnNoneSelectPersonnels_Click");
+            Assert.Empty(Cards(1001));
+            Call("btnSelectAllPersonnels_Click");
+            Assert.Equal(new long[] { 101, 102, 103 }, Cards(1001));
+            Assert.All(Get<CustomGridEX>("personnelGridEX").GetRows(), r => Assert.True((bool)r.Cells["IsAllowed"].Value));
+        }
+
+        [Fact]
         public void SectionAndCutChoicesFilterThePeople()
         {
             Pick("devicesGridEX", "DeviceNumber", 1001);
@@ -190,6 +203,8 @@ namespace TorvoVel.Tests
             Pick("devicesGridEX", "DeviceNumber", 3000);
             Call("btnFillPersonnels_Click");
             Assert.Equal(new long[] { 101, 102, 103 }, Cards(3000));
+            Assert.Equal(new object[] { 101.0, 102.0, 103.0 }, Get<CustomGridEX>("allowedCardGridEX").GetRows().Select(r => r.Cells["EmpNo"].Value));
+            Assert.Equal("3", Get<Label>("lblAllowedCardsCount").Text);
         }
 
         [Fact]

@@ -610,8 +610,8 @@ namespace TorvoVel.UI.Forms
                             }
 
 
-                            this.personnelGridEX.SetValue("IsAllowed", true);
-                            this.personnelGridEX.GetRow().Selected = true;
+                            row.Cells["IsAllowed"].Value = true;
+                            row.Selected = true;
                         }
                     }
                     UpdateToDevicesTable(DeviceNumberDevices, 0);
@@ -661,8 +661,8 @@ namespace TorvoVel.UI.Forms
                                 new AllowedCards_Fetch().Delete(DeviceNumberDevices, GateIDDevices, empNo, BaseClient.ClinetSetting.EnumGateIDDetectMethod);
 
                             }
-                            this.personnelGridEX.SetValue("IsAllowed", false);
-                            this.personnelGridEX.GetRow().Selected = true;
+                            row.Cells["IsAllowed"].Value = false;
+                            row.Selected = true;
                         }
                     }
                     UpdateToDevicesTable(DeviceNumberDevices, 0);
@@ -1249,7 +1249,9 @@ namespace TorvoVel.UI.Forms
                     // The grids and section combos are reloaded after the procedure, so they show
                     // its result. The procedure's return rows are discarded.
                     Initialization_personnelGridEX();
+                    RefreshPersonnelsGrid(DeviceNumberDevices, GateIDDevices, rbAllowed.Checked, 0);
                     Initialization_allowedCardGridEX();
+                    RefreshAllowedCardsGrid(DeviceNumberDevices, GateIDDevices);
                     InitializationCaptions();
                     objCommon_F.FillSeccionsComboNew(cbSectionsSec_No, cbSectionsTitle);
                 }
