@@ -22,7 +22,7 @@ namespace TorvoVel
             t.Columns.Add("WorkCode", typeof(int));
             t.Columns.Add("IOTYpe", typeof(int));
             t.Columns.Add("EventTime", typeof(DateTime));
-            t.Columns.Add("InsertDate", typeof(DateTime));
+            t.Columns.Add("dtServer", typeof(DateTime));
             t.Columns.Add("Status", typeof(string));
             Tables.Add(t);
         }

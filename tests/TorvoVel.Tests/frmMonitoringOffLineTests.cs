@@ -184,6 +184,12 @@ namespace TorvoVel.Tests
         private static List<int> ShownPins(frmMonitoringOffLine form)
         {
             Call(form, "button2_Click", form, EventArgs.Empty);
+            return Pins(form);
+        }
+
+        /// <summary>The PINs of the records grid as it stands, without Refresh.</summary>
+        private static List<int> Pins(frmMonitoringOffLine form)
+        {
             var grid = Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult");
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(((System.Data.DataRowView)r.DataBoundItem)["PIN"])).ToList();
         }
@@ -233,6 +239,41 @@ namespace TorvoVel.Tests
             Call(form, "btnClear_Click", form, EventArgs.Empty);
             Assert.Empty(Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult").Rows);
             Assert.Empty(Log());
+            Close(form);
+        }
+
+        [Fact]
+        public void RecordsSavedByOfflineAreShownWithoutRefresh()
+        {
+            var form = Open();
+            Select(form, 1001);
+            Run(form, "GoOnline");
+            xLink.xLinkClass.AddPunch("127.0.0.1:2001", 101, DateTime.Now, 1);
+            Assert.Empty(Pins(form));
+
+            Run(form, "GoOffline");
+            Assert.Equal(new[] { 101 }, Pins(form));
+            Close(form);
+        }
+
+        [Fact]
+        public void GroupingShowsTheRecordsAndFollowsRefreshAndOffline()
+        {
+            var form = Open();
+            Select(form, 1002);
+            Run(form, "GoOnline");
+            zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "102", DateTime.Now, port: 4370);
+            Assert.Equal(new[] { 102 }, ShownPins(form));
+
+            Call(form, "button1_Click", form, EventArgs.Empty);
+            var grid = Get<TorvoVel.UI.UserControls.CustomGridEX.CustomGridEX>(form, "cGrdResult");
+            Assert.False(grid.RootTable.Columns["dtServer"].Visible);
+            Assert.Equal(new[] { 102 }, Pins(form));
+            zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "103", DateTime.Now.AddSeconds(1), port: 4370);
+            Assert.Equal(new[] { 102, 103 }, ShownPins(form));
+            zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "101", DateTime.Now.AddSeconds(2), port: 4370);
+            Run(form, "GoOffline");
+            Assert.Equal(new[] { 102, 103, 101 }, Pins(form));
             Close(form);
         }
 

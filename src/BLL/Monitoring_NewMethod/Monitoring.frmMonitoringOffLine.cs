@@ -108,7 +108,8 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
             MethodInvoker load = () =>
             {
                 // The grid's own records table is refilled; an unbound grid gets a new one.
-                var table = (grid == null ? null : System.Windows.Forms.ListBindingHelper.GetList(grid.DataSource, grid.DataMember) as DataView)?.Table ?? new DataTable();
+                object shown = grid == null ? null : System.Windows.Forms.ListBindingHelper.GetList(grid.DataSource, grid.DataMember);
+                var table = (((shown as BindingSource)?.List ?? shown) as DataView)?.Table ?? new DataTable();
                 new TorvoVel.TorvoVelDataSetTableAdapters.spGetRecsInMonitoringTableAdapter().Fill(table, DateTime.Now);
                 lstMonitoring = table.Rows.Cast<DataRow>().ToList();
                 if (grid != null && grid.DataSource == null) grid.DataSource = table;

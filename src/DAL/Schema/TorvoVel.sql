@@ -820,7 +820,7 @@ CREATE TABLE IF NOT EXISTS `AppRegistry` (`Name` VARCHAR(100) NOT NULL PRIMARY K
 DELIMITER //
 CREATE OR REPLACE PROCEDURE `spGetRecsInMonitoring`(IN `date` DATETIME)
 BEGIN
-  SELECT e.`LogServerRecord_ID`, e.`DeviceID`, d.`DeviceNo`, d.`InstallPlace` AS `DeviceName`, e.`PIN`, e.`AttState`, e.`VerifyType`, e.`WorkCode`, e.`IOTYpe`, e.`EventTime`, e.`InsertDate`, e.`Status`
+  SELECT e.`LogServerRecord_ID`, e.`DeviceID`, d.`DeviceNo`, d.`InstallPlace` AS `DeviceName`, e.`PIN`, e.`AttState`, e.`VerifyType`, e.`WorkCode`, e.`IOTYpe`, e.`EventTime`, e.`InsertDate` AS `dtServer`, e.`Status`
   FROM `tblEventLog` e LEFT JOIN `Devices` d ON d.`DeviceID` = e.`DeviceID`
   WHERE `date` IS NULL OR DATE(e.`EventTime`) = DATE(`date`)
   ORDER BY e.`EventTime`, e.`LogServerRecord_ID`;
@@ -865,7 +865,7 @@ CREATE TABLE IF NOT EXISTS `Log` (
   PRIMARY KEY (`id`)
 );
 
--- J14 core14: MonitoringDAL's last-count monitoring records (same columns as spGetRecsInMonitoring)
+-- J14 core14: MonitoringDAL's last-count monitoring records (the columns of spGetRecsInMonitoring, InsertDate under its own name)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE `spGetRecordsInMonitoring`(IN `count` INT)
 BEGIN

@@ -128,6 +128,7 @@ namespace TorvoVel.UI.Forms
                 lstDevice = AllDevicesThatUserHasAllowedForMonitoring();
                 cGridDevices.DataSource = lstDevice;
                 cGrdResult.DataSource = spGetRecsInMonitoringBindingSource;
+                bsMonitoring.DataSource = this.torvoVelDataSet.spGetRecsInMonitoring;
                 this.spGetRecsInMonitoringTableAdapter.Fill(this.torvoVelDataSet.spGetRecsInMonitoring, UtilityDAL.GetServerDateTime());
             }
             catch (Exception ex)
