@@ -407,6 +407,9 @@ namespace Janus.Windows.GridEX
         {
             base.OnCellValueChanged(e);
             if (editing) editChanged = true;
+            // A check box column is the row's check: its new value is the row's new check state.
+            if (e.RowIndex >= 0 && ColumnAt(e.ColumnIndex)?.ColumnType == ColumnType.CheckBox)
+                RowCheckStateChanged?.Invoke(this, new RowCheckStateChangeEventArgs(new GridEXRow(this, e.RowIndex)));
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)

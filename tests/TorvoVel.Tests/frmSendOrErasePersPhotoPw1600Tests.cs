@@ -175,6 +175,83 @@ namespace TorvoVel.Tests
             Assert.NotNull(PhotoOnDevice(Pw1600(6108), 102));
         }
 
+        /// <summary>The screen with the device chosen in its selector.</summary>
+        private static frmSendOrErasePersPhotoPw1600 Screen(vwDevice device)
+        {
+            var form = new frmSendOrErasePersPhotoPw1600();
+            Press(form, "frmSendOrGetPhotoPw1600_Load");
+            Choose(form, device);
+            return form;
+        }
+
+        private static void Choose(frmSendOrErasePersPhotoPw1600 form, vwDevice device)
+        {
+            Dialogs.OnUiThread(() => typeof(frmSendOrErasePersPhotoPw1600).GetMethod("singleDeviceSelector1_SingleDeviceSelected", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new TorvoVel.UI.UserControls.Filter.SingleDeviceSelectedEventArgs(device) }));
+        }
+
+        /// <summary>Runs a handler of the screen and pumps until the job it started has reported back; returns the boxes shown.</summary>
+        private static List<string> Press(frmSendOrErasePersPhotoPw1600 form, string handler)
+        {
+            Type t = typeof(frmSendOrErasePersPhotoPw1600);
+            return Dialogs.Run(() =>
+            {
+                Dialogs.OnUiThread(() => t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                var worker = (BackgroundWorker)t.GetField("bw", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                while (worker != null && worker.IsBusy)
+                    Dialogs.DoEvents();
+            });
+        }
+
+        private static System.Windows.Forms.DataGridView Results(frmSendOrErasePersPhotoPw1600 form)
+        {
+            return (System.Windows.Forms.DataGridView)form.Controls.Find("cGrdEXResult", true).Single();
+        }
+
+        private static string[] Columns(frmSendOrErasePersPhotoPw1600 form)
+        {
+            return Results(form).Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray();
+        }
+
+        [Fact]
+        public void TheResultsGridTakesTheColumnsOfEachListItShows()
+        {
+            vwDevice device = Pw1600(6109);
+            device.SavePath = Path.Combine(Path.GetTempPath(), "pw1600logs_" + Guid.NewGuid().ToString("N"));
+            cntrl.SendPic(device, PhotoFolder(101, 102), out _, ref bw, ref e);
+            var form = Screen(device);
+            Assert.Equal(new[] { "Time", "Text" }, Columns(form));
+
+            Press(form, "btnGetPhotoLogs_Click");
+            Assert.Equal(new[] { "EmpNo", "PhotoName", "Date", "Time" }, Columns(form));
+            Press(form, "btnGetDeviceLogFileAndSave_Click");
+            Assert.Equal(new[] { "Date", "Time", "UserNumber", "LogType", "LogCode", "Detail" }, Columns(form));
+            Assert.Equal(2, Results(form).Rows.Count);
+        }
+
+        [Fact]
+        public void GetLogOfADeviceThatDoesNotAnswerShowsTheFailureNotTheLastLog()
+        {
+            vwDevice device = Pw1600(6110);
+            device.SavePath = Path.Combine(Path.GetTempPath(), "pw1600logs_" + Guid.NewGuid().ToString("N"));
+            cntrl.SendPic(device, PhotoFolder(101, 102), out _, ref bw, ref e);
+            var form = Screen(device);
+            Press(form, "btnGetDeviceLogFileAndSave_Click");
+            var logFile = form.Controls.Find("txtLogFile", true).Single();
+            Assert.True(File.Exists(logFile.Text));
+
+            vwDevice away = Pw1600(6111);
+            away.IPEthernet = "192.0.2.1";
+            Choose(form, away);
+            logFile.Text = "";
+            Assert.Single(Press(form, "btnGetDeviceLogFileAndSave_Click"));
+            var lines = Assert.IsType<List<frmSendOrErasePersPhotoPw1600.Message>>(Results(form).DataSource);
+            Assert.StartsWith("Device 1001: ", lines.Last().Text);
+            Assert.Equal("", logFile.Text);
+            var shown = (SendOrErasePhotoPw1600Cntrl)typeof(frmSendOrErasePersPhotoPw1600).GetField("oSendOrErasePhotoPw1600Cntrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Null(shown.LogRecords);
+        }
+
         [Fact]
         public void SendSettingFromTheScreenGoesToAPw1600Only()
         {

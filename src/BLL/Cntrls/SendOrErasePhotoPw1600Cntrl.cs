@@ -140,6 +140,8 @@ namespace TorvoVel.BLL.Cntrls
         /// </summary>
         public ClsEnum.Result GetLogFromDevice(vwDevice deviceSelected, out string msg, ref BackgroundWorker bw, ref DoWorkEventArgs e)
         {
+            LogFileName = null;
+            LogRecords = null;
             if (!open(deviceSelected, out msg)) return ClsEnum.Result.Connection;
             short rc = Object_DLL_xLink.GetLogFile(out byte[] file);
             if (rc >= DLL_xLink.FRAME_ACCEPT) rc = Object_DLL_xLink.GetLogRecords(out logRecords);

@@ -100,6 +100,7 @@ namespace TorvoVel.UI.Forms
                 messages.Add(new Message { Time = DateTime.Now.ToString("HH:mm:ss"), Text = line });
             cGrdEXResult.DataSource = null;
             cGrdEXResult.DataSource = messages;
+            cGrdEXResult.RetrieveStructure();
             cGrdEXResult_SetGridExStyle(cGrdEXResult, EventArgs.Empty);
         }
 
@@ -125,7 +126,7 @@ namespace TorvoVel.UI.Forms
                 EndingResponse(e.Error.Message, SystemMessageBoxKind.Warning);
                 return;
             }
-            if (status == GetLog && oSendOrErasePhotoPw1600Cntrl.LogRecords != null)
+            if (status == GetLog && workResult == PwEnums.ClsEnum.Result.OK)
             {
                 txtLogFile.Text = oSendOrErasePhotoPw1600Cntrl.LogFileName;
                 showLog(oSendOrErasePhotoPw1600Cntrl.LogRecords);
@@ -133,6 +134,7 @@ namespace TorvoVel.UI.Forms
             else if (status == GetPhotoLogList && lstPhotoNames != null)
             {
                 cGrdEXResult.DataSource = lstPhotoNames.Select(p => new { p.EmpNo, p.PhotoName, Date = p.lastmodified, p.Time }).ToList();
+                cGrdEXResult.RetrieveStructure();
                 cGrdEXResult_SetGridExStyle(cGrdEXResult, EventArgs.Empty);
             }
             else
@@ -217,6 +219,7 @@ namespace TorvoVel.UI.Forms
         private void showLog(List<log1600> logs)
         {
             cGrdEXResult.DataSource = logs.Select(l => new { l.Date, l.Time, l.UserNumber, l.LogType, l.LogCode, l.Detail }).ToList();
+            cGrdEXResult.RetrieveStructure();
             cGrdEXResult_SetGridExStyle(cGrdEXResult, EventArgs.Empty);
         }
 
