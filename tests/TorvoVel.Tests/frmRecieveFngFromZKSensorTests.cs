@@ -122,6 +122,30 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void ADestinationUncheckedAfterAFailedSendIsNotSentToAgain()
+        {
+            using (var db = new PWComLinqDataContext())
+                db.ExecuteCommand(@"INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
+                    VALUES (4, 1004, 1, 'PW1600 away', '192.0.2.1', 2001, 7, 0, 0, 1, 1, 1, 0)");
+            var form = Open(103);
+            Finger(form, "index of 103", 3);
+            var destinations = Field<CheckedListBox>(form, "tlbSaveLocation");
+            destinations.SetItemChecked(0, true);
+            destinations.SetItemChecked(2, true);
+            Assert.Equal(1004, ((vwDevice)destinations.Items[2]).DeviceNo);
+
+            var shown = Click(form, "btnSendToDestination_Click");
+            Assert.Single(shown);
+            Assert.StartsWith("PW1600 away", shown[0]);
+            Assert.False(form.IsDisposed);
+
+            destinations.SetItemChecked(2, false);
+            shown = Click(form, "btnSendToDestination_Click");
+            Assert.Contains("با موفقیت", shown.Single());
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void SendWithNoDestinationOrNoTemplateIsReported()
         {
             var form = Open(101);

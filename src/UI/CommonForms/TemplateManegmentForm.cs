@@ -34,7 +34,7 @@ namespace TorvoVel.UI.CommonForms
 
         /// <summary>Captures counted by the screen.</summary>
         protected int FCounter;
-        /// <summary>The devices the templates go to (the checked destinations are added on sending).</summary>
+        /// <summary>The devices the templates go to (the destinations checked when sending).</summary>
         protected List<vwDevice> DevicesList = new List<vwDevice>();
         /// <summary>The people whose templates are sent; empty means the screen's own person.</summary>
         protected List<LightPersonelDto> PersonnelList = new List<LightPersonelDto>();
@@ -143,14 +143,13 @@ namespace TorvoVel.UI.CommonForms
 
         /// <summary>
         /// Sends the templates of each person in PersonnelList to each device in DevicesList (the
-        /// checked destinations are added to it). A person with no template, or a device that
+        /// destinations checked now). A person with no template, or a device that
         /// refuses, is reported; the result is true only when everything was sent.
         /// </summary>
         protected bool SendFngOnIFace()
         {
-            foreach (vwDevice device in tlbSaveLocation.CheckedItems)
-                if (!DevicesList.Any(d => d.DeviceID == device.DeviceID))
-                    DevicesList.Add(device);
+            DevicesList.Clear();
+            DevicesList.AddRange(tlbSaveLocation.CheckedItems.Cast<vwDevice>());
 
             bool sent = true;
             using (PWComLinqDataContext db = new PWComLinqDataContext())
