@@ -78,14 +78,7 @@ namespace TorvoVel.Tests
         /// <summary>Lets the worker and the posted label updates finish; returns the label.</summary>
         private static string Label(frmAlarm form)
         {
-            var bw = Field<System.ComponentModel.BackgroundWorker>(form, "bw");
-            var label = Field<Label>(form, "lblText");
-            for (int i = 0; i < 1000 && (i < 5 || (bw != null && bw.IsBusy) || label.Text.StartsWith("در حال ارسال")); i++)
-            {
-                Dialogs.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Dialogs.DoEvents();
+            Dialogs.DoEventsUntilWorkersEnd(form);
             return Field<Label>(form, "lblText").Text;
         }
 

@@ -34,6 +34,19 @@ namespace TorvoVel.Tests
                 post.Item1(post.Item2);
         }
 
+        /// <summary>
+        /// Runs DoEvents until every BackgroundWorker of the form has ended (its completion has run
+        /// here), however long that takes, then once more for what the completion posted.
+        /// </summary>
+        public static void DoEventsUntilWorkersEnd(Form form)
+        {
+            var workers = form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Where(f => typeof(System.ComponentModel.BackgroundWorker).IsAssignableFrom(f.FieldType)).ToList();
+            while (workers.Any(f => (f.GetValue(form) as System.ComponentModel.BackgroundWorker)?.IsBusy == true))
+                DoEvents();
+            DoEvents();
+        }
+
         private static readonly UiContext Ui = new UiContext();
 
         private class UiContext : System.Threading.SynchronizationContext

@@ -40,17 +40,11 @@ namespace TorvoVel.Tests
             form.GetType().GetMethod("singleDeviceSelector1_SingleDeviceSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new SingleDeviceSelectedEventArgs(device) });
         }
 
-        /// <summary>Pumps messages until the label leaves "sending..." and returns its text.</summary>
+        /// <summary>Pumps messages until the send's worker has ended and returns the label's text.</summary>
         internal static string WaitForSend(Form form)
         {
-            Label label = Field<Label>(form, "lblText");
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while ((label.Text == "" || label.Text.StartsWith("در حال ارسال")) && DateTime.Now < end)
-            {
-                Dialogs.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            return label.Text;
+            Dialogs.DoEventsUntilWorkersEnd(form);
+            return Field<Label>(form, "lblText").Text;
         }
 
         internal static T[] OnDevice<T>(string address, Func<xLinkClass, int, T[]> read)

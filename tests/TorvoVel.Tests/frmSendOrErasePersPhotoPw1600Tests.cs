@@ -164,8 +164,7 @@ namespace TorvoVel.Tests
             var shown = Dialogs.Run(() =>
             {
                 call("btnSendPic_Click", new object[] { form, EventArgs.Empty });
-                for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !(grid.DataSource is List<frmSendOrErasePersPhotoPw1600.Message> m && m.Count > 1); )
-                    Dialogs.DoEvents();
+                Dialogs.DoEventsUntilWorkersEnd(form);
             });
             Assert.Single(shown);
             var lines = ((List<frmSendOrErasePersPhotoPw1600.Message>)grid.DataSource).Select(m => m.Text).ToList();

@@ -83,8 +83,8 @@ namespace TorvoVel.Tests
             grid.Rows[0].Selected = true;
             Field<System.ComponentModel.BindingList<frmTransferInformation.OperationItem>>(form, "operationItems").First(o => o.CMD_Code == ClsEnum.Comannds.SendDateTime).Selected = true;
             var button = Field<Button>(form, "btnExecuteInstruction");
-            button.PerformClick();
-            for (int i = 0; i < 200 && !button.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Dialogs.OnUiThread(button.PerformClick);
+            Dialogs.DoEventsUntilWorkersEnd(form);
 
             link.GetDateTime(out DateTime clock);
             link.Close();
