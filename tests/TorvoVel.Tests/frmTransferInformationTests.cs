@@ -184,15 +184,17 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
-        public void AlarmsAreSentFromTheAlarmTableAndCleared()
+        public void AlarmsAreTheActiveSlotsOfTheAlarmTimesScreenAndAreCleared()
         {
-            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, AzhTm1, AzhL1, AzhTm2, AzhL2) VALUES (1, 2, '08:00', '10', '12:30', '5')");
-            Run(new[] { 1 }, ClsEnum.Comannds.SendAlarms);
+            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, ListNumber, StartTime, EndTime, Active) VALUES (1, 2, 4, '17:00', '17:10', 1)");
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.SendAlarms);
+            Assert.Contains("Done. 3 alarm times", text);
             var link = new DLL_xLink();
             link.Open(Pw);
             link.GetAlarms(out var alarms);
-            Assert.Equal(new ushort[] { 480, 750 }, alarms.Select(a => a.Start).ToArray());
-            Assert.Equal(new ushort[] { 10, 5 }, alarms.Select(a => a.Length).ToArray());
+            Assert.Equal(new ushort[] { 480, 720, 1020 }, alarms.Select(a => a.Start).ToArray());
+            Assert.Equal(new ushort[] { 5, 30, 10 }, alarms.Select(a => a.Length).ToArray());
+            Assert.Equal(new byte[] { 0, 0, 2 }, alarms.Select(a => a.DayOfWeek).ToArray());
 
             Run(new[] { 1 }, ClsEnum.Comannds.ClearAlarms);
             link.GetAlarms(out alarms);

@@ -615,23 +615,23 @@ namespace TorvoVel.UI.Forms
             RefreshGrid(grdDevices, deviceBindingSource, Name);
         }
 
-        /// <summary>The device's alarm times (Alarm rows: AzhTmN "HH:mm", AzhLN seconds); none when clearing.</summary>
+        /// <summary>
+        /// The device's active alarm slots as the alarm-times screen keeps them (one Alarm row per slot,
+        /// by ListNumber): day of week, start and length in minutes; none when clearing. A slot whose
+        /// times are not a start before an end is left out.
+        /// </summary>
         static void createListOfAlarms (ref xLink.NetTypes.ALARM_RECORD_TYPE[] alarms, TorvoVel.DAL.LinQ.vwDevice deviceSelected, bool clearAlarmTimes)
         {
             var list = new List<xLink.NetTypes.ALARM_RECORD_TYPE>();
             if (!clearAlarmTimes)
-                using (var db = new PWComLinqDataContext())
-                    foreach (var a in db.Alarms.Where(x => x.DeviceID == deviceSelected.DeviceID).ToList())
-                        for (int i = 1; i <= 15; i++)
-                        {
-                            string tm = (string)typeof(Alarm).GetProperty("AzhTm" + i).GetValue(a);
-                            string len = (string)typeof(Alarm).GetProperty("AzhL" + i).GetValue(a);
-                            if (!TimeSpan.TryParse(tm, out TimeSpan t)) continue;
-                            ushort.TryParse(len, out ushort l);
-                            var alarm = new xLink.NetTypes.ALARM_RECORD_TYPE();
-                            put_ALARM(ref alarm, (byte)a.DayOfWeek, (ushort)t.TotalMinutes, l);
-                            list.Add(alarm);
-                        }
+                foreach (var a in TorvoVel.BLL.Cntrls.AlarmCntrl.GetAlarmTimesFromDB(deviceSelected).Where(x => x.Active && MaskedTextBoxC.CheckCondition(x.StartTime, x.EndTime)).OrderBy(x => x.ListNumber))
+                {
+                    MaskedTextBoxC.ToTime(a.StartTime, out TimeSpan start);
+                    MaskedTextBoxC.ToTime(a.EndTime, out TimeSpan end);
+                    var alarm = new xLink.NetTypes.ALARM_RECORD_TYPE();
+                    put_ALARM(ref alarm, (byte)a.DayOfWeek, (ushort)start.TotalMinutes, (ushort)(end - start).TotalMinutes);
+                    list.Add(alarm);
+                }
             alarms = list.ToArray();
         }
 
