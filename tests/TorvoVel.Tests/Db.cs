@@ -16,6 +16,7 @@ namespace TorvoVel.Tests
 
         public static readonly string TorvoVel = "Server=127.0.0.1;Database=TorvoVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
         public static readonly string ZaltaVel = "Server=127.0.0.1;Database=ZaltaVelTest" + Suffix + ";User ID=torvo;Password=torvo;";
+        public static readonly string Oracle = "Server=127.0.0.1;Database=OracleTest" + Suffix + ";User ID=torvo;Password=torvo;";
 
         public static void Reset()
         {
@@ -24,8 +25,10 @@ namespace TorvoVel.Tests
             System.Threading.ThreadPool.SetMinThreads(64, 64);
             Settings.Default.ConnectionStringTorvoVel = TorvoVel;
             Settings.Default.ConnectionStringZaltaVel = ZaltaVel;
+            Settings.Default.ConnectionStringOracle = Oracle;
             Load("TorvoVelTest" + Suffix, "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
             Load("ZaltaVelTest" + Suffix, "src/DAL/Schema/ZaltaVel.sql");
+            Load("OracleTest" + Suffix, "src/DAL/Schema/Oracle.sql");
         }
 
         private static void Load(string db, params string[] scripts)

@@ -283,6 +283,25 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void RecordsGoToTheOracleOutputWithSolarDatesAndWithoutRepeats()
+        {
+            Exec("INSERT INTO GeneralCommParameters (OutputType, AppendIOxFile, checkPersonControlsOnMonitoring, TextFileHasPWFormat) VALUES (4, 0, 0, 0)");
+            xLinkClass.AddPunch(Pw, 101, Day, 1);
+            xLinkClass.AddPunch(Pw, 102, Day.AddMinutes(30), 2);
+
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+            Assert.Contains("2 already saved, 0 saved to Oracle", Run(new[] { 1 }, ClsEnum.Comannds.GetRecords));
+
+            Assert.Contains("Done. 2 records received, 0 repeated, 0 already saved, 2 saved to Oracle", text);
+            Assert.Empty(DataFile());
+            var pc = new System.Globalization.PersianCalendar();
+            string solar = $"{pc.GetYear(Day)} {pc.GetMonth(Day)} {pc.GetDayOfMonth(Day)}";
+            using (var db = new PWComLinqDataContext(Db.Oracle))
+                Assert.Equal(new[] { $"101 1001 {solar} 8 0 1", $"102 1001 {solar} 8 30 2" },
+                    db.ExecuteQuery<string>("SELECT CONCAT_WS(' ', CARD_NO, DEVICE_NO, PERSIAN_YEAR, PERSIAN_MONTH, PERSIAN_DAY, ATT_HOUR, ATT_MINUTE, IO_TYPE) FROM PW_ATTENDANCE ORDER BY CARD_NO").ToArray());
+        }
+
+        [Fact]
         public void AZkDeviceIsDeactivatedActivatedAndGetsItsPassword()
         {
             string text = Run(new[] { 2 }, ClsEnum.Comannds.SendInactivatedIface, ClsEnum.Comannds.SendActivatedIface, ClsEnum.Comannds.SendPassword);

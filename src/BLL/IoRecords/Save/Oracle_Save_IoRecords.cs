@@ -5,6 +5,7 @@ namespace TorvoVel.BLL.IOrecords.Save
     using TorvoVelOracle;
     using System.Collections.Generic;
     using System.Data;
+    using System.Linq;
 
     /// <summary>
     /// Counts and SaveStatus are get-only overrides, so code outside the class cannot set them.
@@ -47,7 +48,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountSaved;
             }
         }
 
@@ -55,7 +56,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountTimeError;
             }
         }
 
@@ -63,7 +64,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountDateError;
             }
         }
 
@@ -71,7 +72,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountRepeated;
             }
         }
 
@@ -79,7 +80,7 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return default(int);
+                return _CountRecived;
             }
         }
 
@@ -87,22 +88,48 @@ namespace TorvoVel.BLL.IOrecords.Save
         {
             get
             {
-                return true;
+                return _SaveStatus;
             }
         }
 
+        /// <summary>Saves the records to the Oracle output (Settings.ConnectionStringOracle); the counts say how it went.</summary>
         public Oracle_Save_IoRecords(List<IoRecordModel> records)
         {
+            _ioRecordModels = records;
+            _CountRecived = records.Count;
+            _SaveStatus = insertIntoOracle();
         }
 
+        /// <summary>Leaves out the records with a bad date (as ZaltaVel's DataFile does) or time, and saves the rest.</summary>
         private bool insertIntoOracle()
         {
-            return true;
+            _CountDateError = _ioRecordModels.Count(r => r.dDate <= 0);
+            _CountTimeError = _ioRecordModels.Count(r => r.dDate > 0 && (r.HH > 23 || r.MM > 59));
+            return BulkInsert(_ioRecordModels.Where(r => r.dDate > 0 && r.HH <= 23 && r.MM <= 59).ToList());
         }
 
+        /// <summary>Inserts each record the table does not hold yet (same card, date and minute) through PwOracleDAL.</summary>
         private bool BulkInsert(List<IoRecordModel> records)
         {
-            return true;
+            try
+            {
+                using (pwOracleDal = new PwOracleDAL(GetConnectionString()))
+                    foreach (var r in records)
+                    {
+                        if (pwOracleDal.existsAttendance((int)r.EmpNumber, r.Year, r.Months, r.Day, r.HH, r.MM))
+                        {
+                            _CountRepeated++;
+                            continue;
+                        }
+                        pwOracleDal.insertAttendance((int)r.EmpNumber, r.DeviceNumber, r.Year, r.Months, r.Day, r.HH, r.MM, r.IoType);
+                        _CountSaved++;
+                    }
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
         }
 
         public static object GetDBValue(object o)
@@ -117,7 +144,7 @@ namespace TorvoVel.BLL.IOrecords.Save
 
         private string GetConnectionString()
         {
-            return null;
+            return TorvoVel.Properties.Settings.Default.ConnectionStringOracle;
         }
 
         /// <summary>

@@ -26,6 +26,9 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
                 case TorvoVel.Common.PwEnums.OutputType.SQL:
                     _saveIoRecords = new SQL_SaveFactory(param.Records);
                     break;
+                case TorvoVel.Common.PwEnums.OutputType.Oracle:
+                    _saveIoRecords = new Oracle_SaveFactory(param.Records);
+                    break;
                 case TorvoVel.Common.PwEnums.OutputType.SQL_Va_ZaltaVel:
                     // No factory builds this saver.
                     _result = new ZaltaVelAndSQL_Save_IoRecords(param.Records);

@@ -17,7 +17,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         #region
         public Oracle_SaveFactory(List<IoRecordModel> ioRecordModels)
         {
-
+            _ioRecordModels = ioRecordModels;
         }
 
         #endregion
@@ -25,7 +25,7 @@ namespace TorvoVel.BLL.IOrecords.Save.Factories
         #region overrides
         public override SaveIoRecords SaveIoRecordsInOutputFactory()
         {
-            return default(SaveIoRecords);
+            return new Oracle_Save_IoRecords(_ioRecordModels);
         }
 
         #endregion
