@@ -26,6 +26,9 @@ INSERT INTO KeyTitlePW (ID, BaseName, Name, MiddleName, Active, Code) VALUES (1,
 
 
 -- J10 frmMonitoringOffLine
+-- A Uniubi terminal: the console program stubs/UniubiTerminal started on port 8090 (see README).
+INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
+VALUES (5, 1005, 1, 'PW1880 terminal', '127.0.0.1', 8090, 100, 0, 0, 1, 1, 1, 0);
 
 
 -- J11 frmSendOrErasePersPhotoPw1600

@@ -27,6 +27,8 @@ namespace TorvoVel.Tests
             Settings.Default.ConnectionStringZaltaVel = ZaltaVel;
             Settings.Default.ConnectionStringOracle = Oracle;
             Load("TorvoVelTest" + Suffix, "src/DAL/Schema/TorvoVel.sql", "tests/Data.sql");
+            // The sample data's Uniubi terminal is for runs by hand (README); the tests start their own.
+            using (var db = new TorvoVel.DAL.LinQ.PWComLinqDataContext()) db.ExecuteCommand("DELETE FROM Devices WHERE DeviceID = 5");
             Load("ZaltaVelTest" + Suffix, "src/DAL/Schema/ZaltaVel.sql");
             Load("OracleTest" + Suffix, "src/DAL/Schema/Oracle.sql");
         }
