@@ -83,8 +83,8 @@ namespace TorvoVel.Tests
             grid.Rows[0].Selected = true;
             Field<System.ComponentModel.BindingList<frmTransferInformation.OperationItem>>(form, "operationItems").First(o => o.CMD_Code == ClsEnum.Comannds.SendDateTime).Selected = true;
             var button = Field<Button>(form, "btnExecuteInstruction");
-            button.PerformClick();
-            for (int i = 0; i < 200 && !button.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Dialogs.OnUiThread(button.PerformClick);
+            Dialogs.DoEventsUntilWorkersEnd(form);
 
             link.GetDateTime(out DateTime clock);
             link.Close();
@@ -184,15 +184,17 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
-        public void AlarmsAreSentFromTheAlarmTableAndCleared()
+        public void AlarmsAreTheActiveSlotsOfTheAlarmTimesScreenAndAreCleared()
         {
-            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, AzhTm1, AzhL1, AzhTm2, AzhL2) VALUES (1, 2, '08:00', '10', '12:30', '5')");
-            Run(new[] { 1 }, ClsEnum.Comannds.SendAlarms);
+            Exec("INSERT INTO Alarm (DeviceID, DayOfWeek, ListNumber, StartTime, EndTime, Active) VALUES (1, 2, 4, '17:00', '17:10', 1)");
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.SendAlarms);
+            Assert.Contains("Done. 3 alarm times", text);
             var link = new DLL_xLink();
             link.Open(Pw);
             link.GetAlarms(out var alarms);
-            Assert.Equal(new ushort[] { 480, 750 }, alarms.Select(a => a.Start).ToArray());
-            Assert.Equal(new ushort[] { 10, 5 }, alarms.Select(a => a.Length).ToArray());
+            Assert.Equal(new ushort[] { 480, 720, 1020 }, alarms.Select(a => a.Start).ToArray());
+            Assert.Equal(new ushort[] { 5, 30, 10 }, alarms.Select(a => a.Length).ToArray());
+            Assert.Equal(new byte[] { 0, 0, 2 }, alarms.Select(a => a.DayOfWeek).ToArray());
 
             Run(new[] { 1 }, ClsEnum.Comannds.ClearAlarms);
             link.GetAlarms(out alarms);
@@ -278,6 +280,25 @@ namespace TorvoVel.Tests
             Assert.Equal(101.0, DataFile().Single().EMP_NO);
             using (var db = new PWComLinqDataContext())
                 Assert.Equal(Day.ToString("yyyy-MM-dd") + " 08:05 101 2 1001", db.ExecuteQuery<string>("SELECT CONCAT_WS(' ', D, T, E, S, N) FROM IoOut").Single());
+        }
+
+        [Fact]
+        public void RecordsGoToTheOracleOutputWithSolarDatesAndWithoutRepeats()
+        {
+            Exec("INSERT INTO GeneralCommParameters (OutputType, AppendIOxFile, checkPersonControlsOnMonitoring, TextFileHasPWFormat) VALUES (4, 0, 0, 0)");
+            xLinkClass.AddPunch(Pw, 101, Day, 1);
+            xLinkClass.AddPunch(Pw, 102, Day.AddMinutes(30), 2);
+
+            string text = Run(new[] { 1 }, ClsEnum.Comannds.GetRecords);
+            Assert.Contains("2 already saved, 0 saved to Oracle", Run(new[] { 1 }, ClsEnum.Comannds.GetRecords));
+
+            Assert.Contains("Done. 2 records received, 0 repeated, 0 already saved, 2 saved to Oracle", text);
+            Assert.Empty(DataFile());
+            var pc = new System.Globalization.PersianCalendar();
+            string solar = $"{pc.GetYear(Day)} {pc.GetMonth(Day)} {pc.GetDayOfMonth(Day)}";
+            using (var db = new PWComLinqDataContext(Db.Oracle))
+                Assert.Equal(new[] { $"101 1001 {solar} 8 0 1", $"102 1001 {solar} 8 30 2" },
+                    db.ExecuteQuery<string>("SELECT CONCAT_WS(' ', CARD_NO, DEVICE_NO, PERSIAN_YEAR, PERSIAN_MONTH, PERSIAN_DAY, ATT_HOUR, ATT_MINUTE, IO_TYPE) FROM PW_ATTENDANCE ORDER BY CARD_NO").ToArray());
         }
 
         [Fact]
