@@ -19,7 +19,7 @@ using Result = TorvoVel.Common.PwEnums.ClsEnum.Result;
 
 namespace TorvoVel.BLL
 {
-    public partial class GeneralOperationBll
+    public class GeneralOperationBll
     {
         /// <summary>
         /// Static, so one instance is shared by every GeneralOperationBll in the process.
@@ -268,6 +268,18 @@ namespace TorvoVel.BLL
         public static List<Title> SelectTitleFromTorvoVel(string strTableName,string strFieldName)
         {
             return null;
+        }
+
+        /// <summary>
+        /// The punches of this card at this time and date already kept, up to the given day.
+        /// </summary>
+        public List<TorvoVel.BLL.Monitoring.ZKLogs> GetZKLogs(double cardNo, short time, double date, double today)
+        {
+            using (ZaltaVelLinqDataContext db = new ZaltaVelLinqDataContext())
+            {
+                return db.Monitorings.Where(m => m.EMP_NO == cardNo && m.TIME_ == time && m.DATE_ == date && m.DATE_ <= today)
+                    .Select(m => new TorvoVel.BLL.Monitoring.ZKLogs { EmpNo = m.EMP_NO, Time = m.TIME_, Date = m.DATE_ }).ToList();
+            }
         }
     }
 }

@@ -33,6 +33,9 @@ using TorvoVel.BLL.API.APIModels.FaceModels.Delete;
 using System.Net.WebSockets;
 using System.Web.UI;
 using System.Runtime.Versioning;
+using System.Security.Cryptography;
+using Newtonsoft.Json.Linq;
+using TorvoVel.DAL.LinQ;
 
 namespace TorvoVel.BLL.API
 {
@@ -2632,5 +2635,155 @@ namespace TorvoVel.BLL.API
         }
 
         #endregion
+
+        // The constructors, the log and the small helpers ApiConnect's calls use.
+        public ApiConnect() { }
+
+        /// <summary>A terminal at ip:port; Dto holds its base address for the calls that take no dto.</summary>
+        public ApiConnect(string ip, string port)
+        {
+            Dto = new APIModels.UniubiBaseParamDto { IP = (ip ?? "").Trim(), BaseApiUrl = "http://" + (ip ?? "").Trim() + ":" + port + "/" };
+        }
+
+        /// <summary>The terminal given to the constructor.</summary>
+        public APIModels.UniubiBaseParamDto Dto { get; }
+
+        /// <summary>A test link to the constructor's terminal, signed with the device's password.</summary>
+        public System.Threading.Tasks.Task<APIModels.TestLinkResultDto> TestLink(APIModels.UniubiBaseParamDto dto)
+        {
+            if (string.IsNullOrEmpty(dto.BaseApiUrl)) dto.BaseApiUrl = Dto?.BaseApiUrl;
+            if (string.IsNullOrEmpty(dto.IP)) dto.IP = Dto?.IP;
+            if (dto.uniubiBaseApiKey == null) dto.uniubiBaseApiKey = dto.Password ?? "";
+            return GetTestLink(dto);
+        }
+
+        /// <summary>Writes a log line: the template with its {names} followed by the values.</summary>
+        private void Log(string template, params object[] values)
+        {
+            System.Diagnostics.Trace.WriteLine(nameof(ApiConnect) + ": " + template + (values.Length > 0 ? " | " + string.Join(" | ", values) : ""));
+        }
+
+        private void Log(Exception ex, string text) => Log(text, ex);
+
+        private void LogError(string template, params object[] values) => Log("Error: " + template, values);
+
+        /// <summary>1 and the body for a success status, 0 and the status with the body otherwise.</summary>
+        private static Tuple<byte, string> GetResponsMessage(HttpStatusCode status, string body)
+        {
+            int code = (int)status;
+            return code >= 200 && code < 300 ? Tuple.Create((byte)1, body) : Tuple.Create((byte)0, code + " " + status + ": " + body);
+        }
+
+        /// <summary>The terminal's records carry no in/out; a numeric type is taken as the io type, else 0.</summary>
+        private static byte ConvertIoTypeToByte(UniubiRecord record) => byte.TryParse(record.type, out byte b) ? b : (byte)0;
+
+        /// <summary>A record is valid when it names a card and a real date and time.</summary>
+        private static bool is_ValueCheck(AttendanceLog log)
+        {
+            if (log.cardNo == 0 || log.y < 1 || log.m < 1 || log.m > 12 || log.d < 1 || log.hh > 23 || log.mn > 59 || log.ss > 59) return false;
+            return log.d <= DateTime.DaysInMonth(log.y, log.m);
+        }
+
+        private static bool IsExistExcelFile(string path) => !string.IsNullOrWhiteSpace(path) && File.Exists(path);
+
+        /// <summary>Only xls/xlsx files are read as a flash export.</summary>
+        private static bool FilterToExcelFileMemory(FlashExcelRecordsFilterDto dto)
+        {
+            string ext = Path.GetExtension(dto.ExcelFile ?? "").ToLowerInvariant();
+            return ext == ".xls" || ext == ".xlsx";
+        }
+
+        /// <summary>The program's communication settings.</summary>
+        public GeneralCommParameter CommParamDto { get; set; }
+
+        /// <summary>ErrorCode 0 = done.</summary>
+        public class ConnectOutputDto
+        {
+            public int ErrorCode { get; set; }
+            public string ErrorMessage { get; set; }
+        }
+
+        /// <summary>
+        /// Puts a Uniubi terminal online: after a test link, its identify callback is pointed at
+        /// this machine (the local IP saved by the monitoring screen), so it reports each pass.
+        /// </summary>
+        public Task<ConnectOutputDto> ConnectToUnubiZkDevice(UniubiBaseParamDto dto)
+        {
+            return SetCallback(dto, true);
+        }
+
+        /// <summary>Takes a Uniubi terminal offline: its identify callback is cleared.</summary>
+        public Task<ConnectOutputDto> DisconnectFromUnubiZkDevice(UniubiBaseParamDto dto)
+        {
+            return SetCallback(dto, false);
+        }
+
+        private async Task<ConnectOutputDto> SetCallback(UniubiBaseParamDto dto, bool online)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(dto.BaseApiUrl))
+                {
+                    int no = int.Parse(dto.SerialNumber);
+                    using (var db = new PWComLinqDataContext())
+                    {
+                        vwDevice d = db.vwDevices.First(x => x.DeviceNo == no);
+                        dto.BaseApiUrl = "http://" + (d.IPEthernet ?? "").Trim() + (d.PwPort > 0 ? ":" + d.PwPort : "") + "/";
+                    }
+                }
+                string localIP = null;
+                UtilityDAL.GetRegistry().TryGetValue("localIP", out localIP);
+                var body = new JObject
+                {
+                    ["pass"] = dto.uniubiBaseApiKey,
+                    ["serviceType"] = online ? 1 : 0,
+                    ["monitoringCallBackUrl"] = online ? "http://" + (string.IsNullOrEmpty(localIP) ? "127.0.0.1" : localIP.Trim()) + ":9710/Identify" : ""
+                };
+                using (var http = new HttpClient { BaseAddress = new Uri(dto.BaseApiUrl), Timeout = TimeSpan.FromSeconds(dto.TimeoutSeconds > 0 ? dto.TimeoutSeconds : 40) })
+                {
+                    JObject test = JObject.Parse(await http.GetStringAsync("api/v1.1/Accesspass/"));
+                    if (!(bool?)test["success"] ?? true)
+                        return new ConnectOutputDto { ErrorCode = 1, ErrorMessage = (string)test["msg"] };
+                    var resp = await http.PostAsync("api/v1.1/Monitoring/v2/identify/callback", new StringContent(body.ToString(Formatting.None), Encoding.UTF8, "application/json"));
+                    JObject r = JObject.Parse(await resp.Content.ReadAsStringAsync());
+                    bool ok = (bool?)r["success"] ?? false;
+                    return new ConnectOutputDto { ErrorCode = ok ? 0 : 1, ErrorMessage = ok ? "" : (string)r["msg"] };
+                }
+            }
+            catch (Exception ex)
+            {
+                return new ConnectOutputDto { ErrorCode = 1, ErrorMessage = ex.Message };
+            }
+        }
+    }
+
+    public static class Helpers
+    {
+        private static readonly RandomNumberGenerator rng = RandomNumberGenerator.Create();
+
+        /// <summary>n random bytes as lower-case hex (the request's nonce).</summary>
+        public static string GenerateRandomNumberWithNBytes(int n)
+        {
+            var b = new byte[n];
+            lock (rng) rng.GetBytes(b);
+            return ToHex(b);
+        }
+
+        internal static string ToHex(byte[] b)
+        {
+            var sb = new StringBuilder(b.Length * 2);
+            foreach (byte x in b) sb.Append(x.ToString("x2"));
+            return sb.ToString();
+        }
+    }
+
+    public static class Md5CryptoService
+    {
+        /// <summary>MD5 of the UTF-8 text as lower-case hex (the request's signature).</summary>
+        public static string ComputeHash(string text)
+        {
+            using (var md5 = MD5.Create())
+                return Helpers.ToHex(md5.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")));
+        }
     }
 }

@@ -6,6 +6,8 @@ using TorvoVel.BLL.IOrecords.Convert.Model;
 using TorvoVel.DAL.LinQ;
 using xLink;
 using xLink.NetTypes;
+using System.Threading.Tasks;
+using TorvoVel.BLL.Monitoring_NewMethod;
 
 namespace TorvoVel.BLL.Communications
 {
@@ -14,7 +16,7 @@ namespace TorvoVel.BLL.Communications
     /// address), send or get, then Close. Every device call returns a short: FRAME_ACCEPT (0) or
     /// more is done, less is an error whose text RetrunErrorMessage gives.
     /// </summary>
-    public partial class DLL_xLink : IDisposable
+    public class DLL_xLink : IDisposable
     {
         public const short FRAME_ACCEPT = 0;
 
@@ -334,5 +336,93 @@ namespace TorvoVel.BLL.Communications
         }
 
         #endregion
+
+        /// <summary>Puts the device in online mode: it reports each record as it is made.</summary>
+        public short SetOnlineMode() => xlink.SetMode(Comm, (int)Modes.DM_GET_ONLINE_RECORD);
+
+        /// <summary>The device's mode (Modes), from its test-link answer.</summary>
+        public short GetMode(out int mode)
+        {
+            short rc = xlink.TestLink(Comm, out DEVICE_INFO_TYPE info);
+            mode = info.Mode;
+            return rc;
+        }
+
+        /// <summary>Removes the oldest count records (those already read and saved).</summary>
+        public short DeleteRecords(int count) => xlink.DeleteRecords(Comm, count);
+
+        /// <summary>
+        /// Opens the device at address for the monitoring code ("TCPIP": ip[:port]; "COM": the
+        /// port name, which this link cannot open, so CommNumber stays -1).
+        /// </summary>
+        public DLL_xLink(object settings, DeviceModel model, string connectionType, string address, int deviceNo, DeviceRecordMode recordMode) : this()
+        {
+            Device.DeviceNo = deviceNo;
+            if (connectionType == "TCPIP") Open(address);
+            else Device.Address = address;
+        }
+
+        /// <summary>Every record the device holds.</summary>
+        public Task<Monitoring_NewMethod.OperationResult<Monitoring_NewMethod.GetRecordResult>> GetAllLogRecordsAsync1()
+        {
+            return Task.Run(() =>
+            {
+                short rc = GetRecords(out AttendanceLog[] records);
+                return new Monitoring_NewMethod.OperationResult<Monitoring_NewMethod.GetRecordResult>
+                {
+                    ResultType = rc >= FRAME_ACCEPT ? OperationResult.Success : OperationResult.Error,
+                    value = new Monitoring_NewMethod.GetRecordResult { records = records ?? new AttendanceLog[0], NumRead = records?.Length ?? 0 }
+                };
+            });
+        }
+
+        /// <summary>Saves the records to the monitoring log and removes them from the device; how many were saved.</summary>
+        public Task<int> SaveRecordLogAsync(AttendanceLog[] records)
+        {
+            return Task.Run(() =>
+            {
+                int deviceID;
+                using (var db = new TorvoVel.DAL.LinQ.PWComLinqDataContext())
+                    deviceID = System.Linq.Queryable.First(db.vwDevices, d => d.DeviceNo == Device.DeviceNo).DeviceID;
+                foreach (AttendanceLog r in records)
+                    TorvoVel.BLL.Monitoring.Record.AddRecord(new System.DateTime(r.y, r.m, r.d, r.hh, r.mn, r.ss), 0, (int)r.cardNo, 0, r.ioType, deviceID);
+                if (records.Length > 0 && DeleteRecords(records.Length) < FRAME_ACCEPT) return 0;
+                return records.Length;
+            });
+        }
+
+        /// <summary>
+        /// Writes fingers (the template of finger i at index i, null where none) as the fingers of
+        /// the person userId; a person the device lacks is added with that name and card number.
+        /// </summary>
+        public short UserSetFingers(uint userId, string name, byte[][] fingers)
+        {
+            short rc = xlink.GetUsers(Comm, out USER_RECORD_TYPE[] users);
+            if (rc < FRAME_ACCEPT) return rc;
+            USER_RECORD_TYPE u = users.FirstOrDefault(x => x.UserId == userId);
+            if (!users.Any(x => x.UserId == userId))
+            {
+                u.UserId = userId;
+                u.CardNo = userId;
+                u.Name = name;
+            }
+            u.Fingers = fingers;
+            return xlink.SetUser(Comm, u);
+        }
+
+        public short SendPassword(string password) => xlink.SetPassword(Comm, password);
+
+        /// <summary>The in/out mode the device gives records (GeneralCommParameters.IOModeIndex).</summary>
+        public short SendIOMode(byte mode) => xlink.SetIOMode(Comm, mode);
+
+        /// <summary>The daylight saving period, from and to as "MM/dd".</summary>
+        public short SendDayLight(string from, string to) => xlink.SetDayLight(Comm, from, to);
+
+        public short SendWoFingerCards(WOFNG_RECORD_TYPE[] cards) => xlink.SetWoFingerCards(Comm, cards);
+        public short GetWoFingerCards(out WOFNG_RECORD_TYPE[] cards) => xlink.GetWoFingerCards(Comm, out cards);
+        public short ClearWoFingerCards() => xlink.SetWoFingerCards(Comm, new WOFNG_RECORD_TYPE[0]);
+
+        /// <summary>Takes the device out of use until EnableDevice.</summary>
+        public short DisableDevice() => xlink.SetMode(Comm, (int)Modes.DM_DISABLED);
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace TorvoVel.BLL.Communications
 {
     /// <summary>
@@ -5,7 +7,7 @@ namespace TorvoVel.BLL.Communications
     /// the same names as the byte command fields of Log_TransferInfo_Fetch, so a new command has to
     /// be added to both structs.
     /// </summary>
-    public partial struct GeneralCommParameters_Fetch
+    public struct GeneralCommParameters_Fetch
     {
         /// <summary>
         /// The struct itself does not enforce that DateFromRecovery falls on or before
@@ -91,5 +93,23 @@ namespace TorvoVel.BLL.Communications
         public int Max_GetRecord_Handy;
         public int PortNumber;
         public bool SendSettings;
+
+        // The GeneralCommParameter columns GeneralOperationDAL.GetGeneralCommParameters reads: who
+        // made and last changed the row and when, the computer's number and name, its TCP port,
+        // connection and wait times, the screen reset time, how often personnel are sent, and
+        // whether and where files are saved by hand.
+        public DateTime crDt;
+        public string crNam;
+        public DateTime LMdDt;
+        public string LMdNam;
+        public byte Nr;
+        public string Nam;
+        public int TCPPort;
+        public short ConTim;
+        public byte WTimC;
+        public int aMScrResetT;
+        public byte PersSenFreq;
+        public bool ManualSaving;
+        public string SavingPath;
     }
 }

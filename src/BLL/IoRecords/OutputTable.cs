@@ -4,7 +4,7 @@ namespace TorvoVel.BLL.IOrecords
     /// Every member is an unchecked string property, so null or empty values are kept exactly as
     /// set.
     /// </summary>
-    public partial class OutputTable
+    public class OutputTable
     {
         public string FieldNameDate { get; set; }
 
@@ -21,5 +21,18 @@ namespace TorvoVel.BLL.IOrecords
         public string DateForma { get; set; }
 
         public string TableName { get; set; }
+
+        // The output layouts: the ZaltaVel DataFile table and its fields.
+        public static OutputTable Output_Zaltavel_TableAttributes(int deviceNumber) => new OutputTable
+        {
+            TableName = "DataFile", FieldNameDate = "DATE_", FieldNameTime = "TIME_", FieldNameEmpNumber = "EMP_NO",
+            FieldNameStatus = "STATUS", FieldNameDeviceNumber = "Clock_No", FieldNameWorkCode = "SR_Type", DateForma = "yyyy/MM/dd"
+        };
+
+        public static OutputTable Output_Sql_ZK_TableAttributes(int deviceNumber, string tableName) => Output_Zaltavel_TableAttributes(deviceNumber);
+
+        public static OutputTable OutputRfid_SerialTableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);
+        public static OutputTable Output_Rfid_Splited_TableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);
+        public static OutputTable OutputRfid_Splited_TableAttributes(int deviceNumber) => Output_Zaltavel_TableAttributes(deviceNumber);
     }
 }

@@ -14,7 +14,7 @@ namespace TorvoVel.BLL.Monitoring
     /// Watches one time clock through the zkemkeeper COM object, either live through its events or
     /// by fetching stored logs, and matches card numbers to employees in lstEmpolyee.
     /// </summary>
-    public partial class ZKMonitoring 
+    public class ZKMonitoring 
     {
         /// <summary>
         /// This is the Windows Forms timer, so Tick runs on the thread that owns the message loop,
@@ -186,5 +186,8 @@ namespace TorvoVel.BLL.Monitoring
            
             return true;
         }
+
+        /// <summary>The colour the device's row shows in the monitoring grid.</summary>
+        public System.Drawing.Color DisplayColor { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace TorvoVel.BLL.API.APIModels
     /// <summary>
     /// Sent with each request; derived request types inherit both fields.
     /// </summary>
-    public partial class UniubiBaseParamDto
+    public class UniubiBaseParamDto
     {
         /// <summary>The device's password, the API key of a test link.</summary>
         public string Password { get; set; }
@@ -27,5 +27,21 @@ namespace TorvoVel.BLL.API.APIModels
         /// رمز پنل - اگر خالی باشد با مقدار پیش فرض حتما تست بگیرید
         /// </summary>
         public string pass { get; set; }
+
+        public UniubiBaseParamDto() { }
+
+        /// <summary>A terminal named by its device number, with the API key and the request timeout in seconds.</summary>
+        public UniubiBaseParamDto(int timeoutSeconds, string serialNumber, string apiKey)
+        {
+            TimeoutSeconds = timeoutSeconds;
+            SerialNumber = serialNumber;
+            uniubiBaseApiKey = apiKey;
+        }
+
+        public int TimeoutSeconds { get; set; }
+        public string SerialNumber { get; set; }
+        public string uniubiBaseApiKey { get; set; }
+        public string BaseApiUrl { get; set; }
+        public string extraData { get; set; }
     }
 }
