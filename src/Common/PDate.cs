@@ -17,15 +17,4 @@ namespace TorvoVel.Common
             return new TimeSpan(hour, minute, second);
         }
     }
-
-    partial class Utilities
-    {
-        /// <summary>
-        /// A Gregorian date as the number yyyyMMdd.
-        /// </summary>
-        public double ConvertMiTyped(DateTime date)
-        {
-            return date.Year * 10000 + date.Month * 100 + date.Day;
-        }
-    }
 }

@@ -6,6 +6,7 @@ using TorvoVel.BLL;
 using TorvoVel.Common.PwEnums;
 using TorvoVel.DAL.LinQ;
 using TorvoVel.UI.UserControls.CustomGridEX;
+using System.Globalization;
 
 namespace TorvoVel.Common
 {
@@ -13,7 +14,7 @@ namespace TorvoVel.Common
     /// With no access modifier this class is internal to its assembly, so the public nested
     /// BinaryCodec is reachable only from inside the assembly too.
     /// </summary>
-    partial class Utilities
+    class Utilities
     {
         /// <summary>
         /// NoInlining keeps the JIT from folding this method into its callers, so it shows up as
@@ -586,12 +587,77 @@ namespace TorvoVel.Common
         private void getBonesFormat(PwEnums.EnumClass.enumSystemType deviceType, ref Dictionary<BonesFieldNames, BonesFormat> bonesFieldsFormat, ref int recordsLen)
         {
         }
+
+        /// <summary>Hands a text to a control's thread (Control.Invoke).</summary>
+        public delegate void del(string text);
+
+        private readonly bool withMessages;
+
+        public Utilities()
+        {
+        }
+
+        /// <summary>withMessages: the screen shows this helper's messages.</summary>
+        public Utilities(bool withMessages)
+        {
+            this.withMessages = withMessages;
+        }
+
+        /// <summary>
+        /// The number between the index-th open and the following close character of text; for
+        /// "12<3> 45<6>" with '&lt;', '&gt;' and 2 it gives 6. 0 when there is none.
+        /// </summary>
+        public int GetSpliteIndex(string text, char open, char close, int index)
+        {
+            int at = -1;
+            for (int i = 0; i < index; i++)
+            {
+                at = text.IndexOf(open, at + 1);
+                if (at < 0) return 0;
+            }
+            int end = text.IndexOf(close, at + 1);
+            int value;
+            return end > at && int.TryParse(text.Substring(at + 1, end - at - 1), out value) ? value : 0;
+        }
+
+        /// <summary>The Persian (solar) date of a Gregorian date as yyyy/MM/dd; format 0 only.</summary>
+        public string miladiToShamsi(DateTime date, int format)
+        {
+            var pc = new PersianCalendar();
+            return string.Format("{0:0000}/{1:00}/{2:00}", pc.GetYear(date), pc.GetMonth(date), pc.GetDayOfMonth(date));
+        }
+
+        private MessageUtils messageUtils;
+
+        public MessageUtils MessageUtils
+        {
+            get { return messageUtils ?? (messageUtils = new MessageUtils()); }
+        }
+
+        /// <summary>
+        /// Lets only digits and control keys (backspace and the like) into the box.
+        /// </summary>
+        public static void DigitsOnly(MaskedTextBox box, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+                e.Handled = true;
+        }
+
+        public void LogError(Exception ex) => System.Diagnostics.Trace.WriteLine(ex.ToString());
+
+        /// <summary>
+        /// A Gregorian date as the number yyyyMMdd.
+        /// </summary>
+        public double ConvertMiTyped(DateTime date)
+        {
+            return date.Year * 10000 + date.Month * 100 + date.Day;
+        }
     }
 }
 
 namespace TorvoVel.Common.PwEnums
 {
-    public partial class ClsEnum
+    public class ClsEnum
     {
         /// <summary>
         /// Only ZK is numbered explicitly, so SupremaI is 26 and SupremaV is 27. Inserting a member
@@ -988,6 +1054,13 @@ namespace TorvoVel.Common.PwEnums
             takhsis=0x06,
             get=0x07
             
+        }
+
+        /// <summary>Whether a record received from a device has been taken into the attendance data yet.</summary>
+        public enum DataStatus : byte
+        {
+            UnDownload = 0,
+            Downloaded = 1
         }
     }
 }

@@ -5,10 +5,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Threading.Tasks;
+using System.Linq;
+using TorvoVel.BLL.API.APIModels.ExcelModel;
 
 namespace TorvoVel.Common.Excel
 {
-    public partial class ReadExcelFile
+    public class ReadExcelFile
     {
         /// <summary>
         /// Runs on a thread-pool thread. File.Open with FileAccess.Read and no share argument asks
@@ -44,6 +46,56 @@ namespace TorvoVel.Common.Excel
                     }
                 }
             });
+        }
+
+        // Reads a device's flash export: an Excel file of record rows, or a Uface3 CSV.
+        private readonly string filePath;
+
+        public ReadExcelFile() { }
+
+        public ReadExcelFile(string filePath) { this.filePath = filePath; }
+
+        /// <summary>Every non-empty row of every sheet, its cells joined by single spaces.</summary>
+        public async Task<List<Recs>> ReturnRecords()
+        {
+            return await Task.Run(() =>
+            {
+                var list = new List<Recs>();
+                foreach (DataTable t in Read(false).Tables)
+                    foreach (DataRow r in t.Rows)
+                    {
+                        string[] cells = r.ItemArray.Select(c => Convert.ToString(c)).ToArray();
+                        if (cells.Length == 0 || cells[0] == "") continue;
+                        list.Add(new Recs { ALLRecords = string.Join(" ", cells), index = list.Count + 1 });
+                    }
+                return list;
+            });
+        }
+
+        /// <summary>The CSV's rows by its header names (User_ID, Name, Identify_Time ...; directType when present).</summary>
+        public async Task<List<Uface3_Recs>> ReturnRecords_CSV()
+        {
+            return await Task.Run(() =>
+            {
+                var list = new List<Uface3_Recs>();
+                var props = typeof(Uface3_Recs).GetProperties().Where(p => p.CanWrite && p.PropertyType == typeof(string)).ToList();
+                foreach (DataTable t in Read(true).Tables)
+                    foreach (DataRow r in t.Rows)
+                    {
+                        var rec = new Uface3_Recs();
+                        foreach (var p in props)
+                            if (t.Columns.Contains(p.Name) && r[p.Name] != DBNull.Value) p.SetValue(rec, Convert.ToString(r[p.Name]).Trim());
+                        if (!string.IsNullOrWhiteSpace(rec.User_ID)) list.Add(rec);
+                    }
+                return list;
+            });
+        }
+
+        private DataSet Read(bool csv)
+        {
+            using (var stream = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = csv ? ExcelReaderFactory.CreateCsvReader(stream) : ExcelReaderFactory.CreateReader(stream))
+                return reader.AsDataSet(new ExcelDataSetConfiguration { ConfigureDataTable = _ => new ExcelDataTableConfiguration { UseHeaderRow = csv } });
         }
     }
 }
