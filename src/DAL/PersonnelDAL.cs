@@ -7,10 +7,11 @@ using System.Collections.Generic;
 using TorvoVel.BLL;
 using TorvoVel.Model;
 using Newtonsoft.Json;
+using System.Linq;
 
 namespace TorvoVel.DAL
 {
-    public partial class PersonnelDAL
+    public class PersonnelDAL
     {
 
         static LogBLL _logBll = null;
@@ -210,5 +211,12 @@ namespace TorvoVel.DAL
             return true;
         }
         #endregion
+
+        /// <summary>The personnel of TorvoVel with the ZaltaVel employees (the view joining them).</summary>
+        public List<vwTorvoVelPersonnelAndZaltavelEmployeIn> GetTorvoVelAndZaltaVelPersonnels_DAL()
+        {
+            using (var db = new PWComLinqDataContext())
+                return db.vwTorvoVelPersonnelAndZaltavelEmployeIns.ToList();
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace TorvoVel.DAL.LinQ
 	/// a change conflict.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.EMPLOYEE")]
-	public partial class EMPLOYEE : INotifyPropertyChanging, INotifyPropertyChanged
+	public class EMPLOYEE : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
 		/// One shared instance serves every raise from every EMPLOYEE. The empty name is enough
@@ -3085,6 +3085,11 @@ namespace TorvoVel.DAL.LinQ
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Whether the person's card is allowed on the device a screen shows (not a column).
+		/// </summary>
+		public bool IsAllowed { get; set; }
 	}
 }
 #pragma warning restore 1591

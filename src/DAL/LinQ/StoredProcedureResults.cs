@@ -1,4 +1,5 @@
 using System;
+using System.Data.Linq.Mapping;
 
 namespace TorvoVel.DAL.LinQ
 {
@@ -61,5 +62,25 @@ namespace TorvoVel.DAL.LinQ
         public string Token { get; set; }
         [System.Data.Linq.Mapping.Column(DbType = "DateTime")]
         public DateTime? DateTime { get; set; }
+    }
+
+    public partial class InsertLog_DevicesResult
+    {
+        [Column(Storage="_ID", DbType="BigInt NOT NULL")]
+        public long ID { get { return _ID; } set { _ID = value; } }
+        private long _ID;
+    }
+
+    /// <summary>One saved grid style row of a user's screen.</summary>
+    public partial class rpt_GetGridSettingResult
+    {
+        [Column(Storage="_Layout", DbType="NVarChar(MAX)")]
+        public string Layout
+        {
+            get { return this._Layout; }
+            set { this._Layout = value; }
+        }
+
+        private string _Layout;
     }
 }

@@ -10,7 +10,7 @@ namespace TorvoVel.DAL.LinQ
     /// without keeping a copy of each entity.
     /// </summary>
     [Table(Name="dbo.Users_Define")]
-    public partial class Users_Define : INotifyPropertyChanging, INotifyPropertyChanged
+    public class Users_Define : INotifyPropertyChanging, INotifyPropertyChanged
     {
         /// <summary>
         /// One shared instance whose empty name means the whole entity is about to change. It saves
@@ -181,5 +181,14 @@ namespace TorvoVel.DAL.LinQ
                 this.PropertyChanging(this, emptyChangingEventArgs);
             }
         }
+
+        // The user's id under the name the screens use, and the user's role (UserRoleCommands).
+        public int UserID
+        {
+            get { return this.Users_Define_ID; }
+        }
+
+        [Column(Name="UserRoleID", DbType="Int")]
+        public int? UserRoleID { get; set; }
     }
 }

@@ -229,5 +229,10 @@ namespace TorvoVel.DAL.LinQ
 		{
 			return null;
 		}
+
+		public System.Data.Linq.Table<vwFIDsEmployee> vwFIDsEmployees
+		{
+			get { return this.GetTable<vwFIDsEmployee>(); }
+		}
 	}
 }

@@ -5,7 +5,7 @@ namespace TorvoVel.DAL.LinQ;
 /// this type as read-only and SubmitChanges refuses inserts, updates and deletes on it.
 /// </summary>
 [global::System.Data.Linq.Mapping.TableAttribute(Name ="dbo.vwDevices")]
-public partial class vwDevice
+public class vwDevice
 {
 	/// <summary>
 	/// LINQ to SQL reads and writes these fields by the names given in each Storage setting, not
@@ -694,4 +694,78 @@ public partial class vwDevice
 	public string BaudAdjustName { get; }
 	public string ModemTypeName { get; }
 	public string CameraTypeName { get; }
+
+	// What JalroviaFunctions reads of a device row.
+	/// <summary>
+	/// The device's active flag as the Jalrovia side writes it ("am_yes" / "am_no"). The view has no
+	/// such column, so it is null until the program sets it.
+	/// </summary>
+	public string IsActive { get; set; }
+
+	// Device columns the alarm-times screen and AlarmDAL read: the KeyPw mode, the device's name and
+	// its use type (EnumClass.FkDeviceType).
+	[global::System.Data.Linq.Mapping.ColumnAttribute(Name ="Mode", DbType="Int")]
+	public int? Mode { get; set; }
+
+	[global::System.Data.Linq.Mapping.ColumnAttribute(Name ="DeviceName", DbType="NVarChar(50)")]
+	public string DeviceName { get; set; }
+
+	[global::System.Data.Linq.Mapping.ColumnAttribute(Name ="FkDeviceTypeID", DbType="Int")]
+	public int? FkDeviceTypeID { get; set; }
+
+	// What the monitoring screen reads of a device row: how it goes online (by its system type),
+	// its address under the names the ZK code uses, and the screen's own marks.
+	/// <summary>0 = PW (xLink), 3 = Uniubi/PW18xx (HTTP), 4 = ZK (zkemkeeper).</summary>
+	public int OnlineMethodType
+	{
+		get
+		{
+			int t = SystemType ?? 0;
+			if (t >= 100) return 3;
+			if (t >= 55 && t <= 62) return 4;
+			return 0;
+		}
+	}
+
+	public string ExportServiceTypeCaption
+	{
+		get { return OnlineMethodType == 3 ? "Uniubi" : OnlineMethodType == 4 ? "ZK" : "PW"; }
+	}
+
+	public string Description { get { return InstallPlace; } }
+
+	public string DeviceIP { get { return IPEthernet; } set { IPEthernet = value; } }
+
+	public int? DevicePort { get { return PwPort; } set { PwPort = value; } }
+
+	/// <summary>The devices of this program are reached over the network.</summary>
+	public string CommType { get { return "TCP/IP"; } }
+
+	/// <summary>Ticked in the device grid.</summary>
+	public bool? Selected { get; set; }
+
+	/// <summary>True while the device is online (its records are being received).</summary>
+	public bool? IsDownLoad { get; set; }
+
+	// The names the PW monitoring code (BLL/Monitoring_NewMethod) reads a device row by.
+	public class ConnectionKind
+	{
+		public string DeviceType { get; set; }
+	}
+
+	public int deviceNo { get { return DeviceNo; } }
+	public string deviceName { get { return InstallPlace; } }
+	public int deviceModel { get { return SystemType ?? 0; } }
+
+	/// <summary>The address the device is reached at over the LAN or a VPN: ip[:port].</summary>
+	public string deviceIP { get { return (IPEthernet ?? "").Trim() + (PwPort > 0 ? ":" + PwPort : ""); } }
+	public string LocalIP { get { return deviceIP; } }
+
+	/// <summary>0 = LAN (ConnectionType).</summary>
+	public string VPN { get { return "0"; } }
+	public string COM { get { return ComPort?.ToString(); } }
+	public ConnectionKind deviceConnectionType { get { return new ConnectionKind { DeviceType = "TCPIP" }; } }
+
+	/// <summary>True while the device is online.</summary>
+	public bool deviceState { get { return IsDownLoad == true; } set { IsDownLoad = value; } }
 }
