@@ -1,17 +1,17 @@
 namespace TorvoVel
 {
     /// <summary>Screen captions per language (none are kept: the screens show their own texts).</summary>
-    internal partial class Language_enGB
+    internal class Language_enGB
     {
         internal static string frmMonitoring { get { return ""; } }
     }
 
-    internal partial class Language_faIR
+    internal class Language_faIR
     {
         internal static string frmMonitoring { get { return ""; } }
     }
 
-    internal partial class Language_frFR
+    internal class Language_frFR
     {
         internal static string frmMonitoring { get { return ""; } }
     }

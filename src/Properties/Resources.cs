@@ -11,5 +11,13 @@ namespace TorvoVel.Properties
         internal static global::System.Drawing.Bitmap start_button_export { get { return GetBitmap("start_button_export"); } }
 
         internal static global::System.Drawing.Bitmap Close_16x16 { get { return GetBitmap("Close_16x16"); } }
+
+        // The project holds no image files for these buttons, so they show no image.
+        internal static global::System.Drawing.Bitmap Deactive_user16x16 { get { return null; } }
+
+        internal static global::System.Drawing.Bitmap Active_user16x16 { get { return null; } }
+
+        // Message texts the Cntrls name.
+        internal static string msg_SuccessfullyDone { get { return "Successfully done."; } }
     }
 }

@@ -1,8 +1,0 @@
-namespace TorvoVel.Properties
-{
-    // Message texts the Cntrls name.
-    internal partial class Resources
-    {
-        internal static string msg_SuccessfullyDone { get { return "Successfully done."; } }
-    }
-}
