@@ -155,4 +155,14 @@ namespace xLink.NetTypes
         public int Photos;
         public int Mode;
     }
+
+    /// <summary>A card that opens without a finger: card, its password, slot index, flags and the person's number.</summary>
+    public struct WOFNG_RECORD_TYPE
+    {
+        public uint CardNo;
+        public int Password;
+        public short Index;
+        public short Flags;
+        public uint EmpNo;
+    }
 }

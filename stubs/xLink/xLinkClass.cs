@@ -13,7 +13,7 @@ using NT = xLink.NetTypes;
 
 namespace xLink
 {
-    public partial class xLinkClass
+    public class xLinkClass
     {
         public struct COMM_PARAM { }
 
@@ -25,7 +25,7 @@ namespace xLink
             public enum EmRcc : short { EM_RECODE_NEW = 0 }
         }
 
-        private partial class Device
+        private class Device
         {
             public string Serial;
             public TimeSpan ClockOffset;
@@ -45,6 +45,11 @@ namespace xLink
             public readonly List<NT.LOG_RECORD_TYPE> Log = new List<NT.LOG_RECORD_TYPE>();
             public readonly List<NT.IN_OUT_RECORD_TYPE> Records = new List<NT.IN_OUT_RECORD_TYPE>();
             public DateTime Now => DateTime.Now + ClockOffset;
+
+            public string Password = "";
+            public byte IOMode;
+            public string DayLightFrom = "", DayLightTo = "";
+            public NT.WOFNG_RECORD_TYPE[] WoFingerCards = new NT.WOFNG_RECORD_TYPE[0];
         }
 
         private static readonly object sync = new object();
@@ -339,5 +344,18 @@ namespace xLink
             catch (NetworkInformationException) { return false; }
         }
         #endregion
+
+        public short SetPassword(int commNo, string password) => Put(commNo, null, d => d.Password = password ?? "");
+        public short GetPassword(int commNo, out string password) => Get(commNo, d => d.Password, out password);
+
+        public short SetIOMode(int commNo, byte mode) => Put(commNo, null, d => d.IOMode = mode);
+        public short GetIOMode(int commNo, out byte mode) => Get(commNo, d => d.IOMode, out mode);
+
+        /// <summary>The daylight saving period, from and to as "MM/dd".</summary>
+        public short SetDayLight(int commNo, string from, string to) => Put(commNo, null, d => { d.DayLightFrom = from ?? ""; d.DayLightTo = to ?? ""; });
+        public short GetDayLight(int commNo, out string[] fromTo) => Get(commNo, d => new[] { d.DayLightFrom, d.DayLightTo }, out fromTo);
+
+        public short SetWoFingerCards(int commNo, NT.WOFNG_RECORD_TYPE[] cards) => Put(commNo, null, d => d.WoFingerCards = Copy(cards));
+        public short GetWoFingerCards(int commNo, out NT.WOFNG_RECORD_TYPE[] cards) => Get(commNo, d => Copy(d.WoFingerCards), out cards);
     }
 }
