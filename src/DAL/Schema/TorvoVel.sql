@@ -733,7 +733,7 @@ CREATE OR REPLACE FUNCTION Constants_GetNameByID(id TINYINT UNSIGNED, kind VARCH
 CREATE OR REPLACE FUNCTION Gate_GetNameByID(id INT) RETURNS VARCHAR(50) RETURN (SELECT GateName FROM Gates WHERE GateID = id);
 CREATE OR REPLACE FUNCTION Gate_GetGateNumberByID(id INT) RETURNS INT RETURN (SELECT GateNumber FROM Gates WHERE GateID = id);
 
--- J4 Users_DefineForm
+-- Users and access rights
 ALTER TABLE `UserGroups` ADD COLUMN IF NOT EXISTS `CreationDateTime` DATETIME NULL;
 
 CREATE TABLE IF NOT EXISTS `WindowsSettings` (
@@ -751,7 +751,7 @@ CREATE TABLE IF NOT EXISTS `UserAccessRestaurants` (
 );
 
 
--- J5 frmAlarm
+-- Alarm times
 ALTER TABLE `Alarm` ADD COLUMN IF NOT EXISTS `ListNumber` INT NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS `StartTime` VARCHAR(5) NULL, ADD COLUMN IF NOT EXISTS `EndTime` VARCHAR(5) NULL, ADD COLUMN IF NOT EXISTS `Active` BOOLEAN NOT NULL DEFAULT 0;
 ALTER TABLE `Devices` ADD COLUMN IF NOT EXISTS `Mode` INT NULL, ADD COLUMN IF NOT EXISTS `DeviceName` VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS `FkDeviceTypeID` INT NULL;
 CREATE OR REPLACE VIEW `vwDevices` AS SELECT `GateID`, CAST(NULL AS SIGNED) AS `GateNo`, `DeviceID`, `DeviceNo`, `InstallPlace`, `IPEthernet`, `ChannelType`, `Baudrate`, `SavePath`, `BlockLength`, `MaxRetry`, `TimeOut`, `DeviceType`, `ComPort`, `SystemType`, `IsSaveImgInDB`, `IsViaMaster`, `ModemType`, `PhoneNumber`, `ClearDataInGetIOs`, `PortNumber`, `HasCamera`, `CameraType`, `IPCamera`, `UserNameCamera`, `ServerModelType`, `PasswordCamera`, `ExistTextFile`, `FormatTextFile`, `BaudAdjust`, `FngTaker`, `FaceTaker`, `ViewInAutomatic`, `IsPush`, `IsMonitoring`, `Password`, `SerialNumber`, CAST(NULL AS CHAR) AS `GateName`, `PwPort`, `OldDeviceKeyID`, `OldDeviceKeyCreation`, `OldDeviceKey`, CAST(NULL AS CHAR) AS `DeviceKey`, CAST(NULL AS CHAR) AS `DeviceKeyCreationDate`, CAST(NULL AS UNSIGNED) AS `DeviceKeyID`, `Mode`, `DeviceName`, `FkDeviceTypeID` FROM `Devices`;
@@ -775,7 +775,7 @@ END //
 DELIMITER ;
 
 
--- J6 frmAllowCard
+-- Allowed cards
 -- Allowed cards of the first device set with their device number and gate (the people's names are in ZaltaVel's EMPLOYEE).
 CREATE OR REPLACE VIEW `vwFIDsEmployee` AS SELECT CAST(a.`EmpNo` AS DOUBLE) AS `CARDNO`, CAST(NULL AS DOUBLE) AS `PERS_NO`, CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, d.`DeviceNo` AS `DEVICENO`, d.`GateID` AS `GateID`, CAST(NULL AS DOUBLE) AS `SEC_NO`, CAST(NULL AS UNSIGNED) AS `IsCut`, CAST(NULL AS SIGNED) AS `ALMOSANNA` FROM `AllowedCards` a JOIN `Devices` d ON d.`DeviceID` = a.`DeviceID`;
 
@@ -805,10 +805,10 @@ END //
 DELIMITER ;
 
 
--- J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+-- Device groups, key cards and title keys
 
 
--- J10 frmMonitoringOffLine
+-- Monitoring
 CREATE TABLE IF NOT EXISTS `tblEventLog` (
   `LogServerRecord_ID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   `DeviceID` INT NOT NULL, `PIN` INT NOT NULL, `AttState` INT NOT NULL DEFAULT 0, `VerifyType` INT NOT NULL DEFAULT 0,
@@ -828,7 +828,7 @@ END //
 DELIMITER ;
 
 
--- J11 frmSendOrErasePersPhotoPw1600
+-- PW1600 staff photos and device logs
 DELIMITER //
 CREATE OR REPLACE PROCEDURE `spMO_SaveNewPhotoLog`(IN p_DeviceNo INT, IN p_PIN BIGINT, IN p_month TINYINT UNSIGNED, IN p_year SMALLINT, IN p_ImageType INT, IN p_lastmodified VARCHAR(10), IN p_Image LONGBLOB, IN p_Time VARCHAR(8))
 BEGIN
@@ -848,15 +848,15 @@ END //
 DELIMITER ;
 
 
--- J12 frmTransferInformation
+-- Transfer information
 -- The card a person's devices send is his EmpNo (no card column in Personnels); END_DATE (not null in the entity) is open.
 CREATE OR REPLACE VIEW `vwTorvoVelPersonnelAndZaltavelEmployeIn` AS SELECT CAST(NULL AS CHAR) AS `NAME`, CAST(NULL AS CHAR) AS `FAMILY`, `EmpNo`, CAST(NULL AS DOUBLE) AS `PersNo`, `Password`, `Privilege`, `StatusType`, `Enabled`, CAST(NULL AS DOUBLE) AS `SecNo`, CAST(NULL AS CHAR) AS `SectionTitle`, `Acs0`, `Acs01`, `Acs02`, `Acs03`, `Acs04`, `Acs05`, `Acs06`, `Acs07`, `AccessLevel`, `Acs08`, `Acs09`, `Acs10`, `Acs11`, CAST('9999-12-31' AS DATETIME) AS `END_DATE`, CAST(`EmpNo` AS DOUBLE) AS `Window_Card_Number`, CAST(NULL AS DATETIME) AS `CreateDate` FROM `Personnels`;
 
 
--- J13 frmRecieveFngFromZKSensor
+-- Fingerprints from the ZK sensor
 
 
--- J14 misc14
+-- The RabbitMQ receivers' log (LogBLL.SaveLog)
 CREATE TABLE IF NOT EXISTS `Log` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `description` LONGTEXT NULL,
@@ -865,7 +865,7 @@ CREATE TABLE IF NOT EXISTS `Log` (
   PRIMARY KEY (`id`)
 );
 
--- J14 core14: MonitoringDAL's last-count monitoring records (the columns of spGetRecsInMonitoring, InsertDate under its own name)
+-- MonitoringDAL's last-count monitoring records (the columns of spGetRecsInMonitoring, InsertDate under its own name)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE `spGetRecordsInMonitoring`(IN `count` INT)
 BEGIN

@@ -790,13 +790,13 @@ CREATE TABLE IF NOT EXISTS `PARMFILE` (
 
 CREATE OR REPLACE VIEW `vwDevicesSelected` AS SELECT CAST(NULL AS SIGNED) AS `DEVICENUM`, CAST(NULL AS CHAR) AS `USERS_ID`, `GateID`, CAST(NULL AS CHAR) AS `IPEthernet`, CAST(NULL AS SIGNED) AS `CHANNELTYPE`, CAST(NULL AS SIGNED) AS `Echo` FROM `Gates`;
 
--- J4 Users_DefineForm
+-- Users and access rights
 
 
--- J5 frmAlarm
+-- Alarm times
 
 
--- J6 frmAllowCard
+-- Allowed cards
 -- Allowed cards of the second device set with their people.
 CREATE OR REPLACE VIEW `vwFIDsEmployee` AS SELECT f.`CARDNO`, e.`PERS_NO`, e.`NAME`, e.`FAMILY`, f.`DEVICENO`, f.`GateID`, e.`SEC_NO`, e.`IsCut`, f.`Almosanna` AS `ALMOSANNA` FROM `FIDS` f LEFT JOIN `EMPLOYEE` e ON e.`EMP_NO` = f.`Emp_No`;
 
@@ -810,17 +810,17 @@ INSERT IGNORE INTO `EMPLOYEE` (`EMP_NO`, `PERS_NO`, `NAME`, `FAMILY`, `SEC_NO`, 
 SET SESSION sql_mode = @j6_mode;
 
 
--- J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+-- Device groups, key cards and title keys
 
 
--- J10 frmMonitoringOffLine
+-- Monitoring
 
 
--- J11 frmSendOrErasePersPhotoPw1600
+-- PW1600 staff photos and device logs
 
 
--- J12 frmTransferInformation
+-- Transfer information
 
 
--- J13 frmRecieveFngFromZKSensor
+-- Fingerprints from the ZK sensor
 

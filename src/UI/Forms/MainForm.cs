@@ -22,30 +22,30 @@ namespace TorvoVel.UI.Forms
             MainMenuStrip = menuStrip1;
             Controls.Add(menuStrip1);
 
-            // J4 Users_DefineForm
+            // Users and access rights
             AddScreen("Users and access rights", () => new Users_DefineForm());
 
-            // J5 frmAlarm
+            // Alarm times
             AddScreen("Alarm times", () => new frmAlarm());
 
-            // J6 frmAllowCard
+            // Allowed cards
             AddScreen("Allowed cards", () => new frmAllowCard());
 
-            // J7-J9 frmGroups, frmKeyCardsPW, frmTitle
+            // Device groups, key cards and title keys
             AddScreen("Groups", () => new frmGroups());
             AddScreen("Key cards", () => new frmKeyCardsPW());
             AddScreen("Title keys", () => new frmTitle());
 
-            // J10 frmMonitoringOffLine
+            // Monitoring
             AddScreen("Monitoring", () => new frmMonitoringOffLine());
 
-            // J11 frmSendOrErasePersPhotoPw1600
+            // PW1600 staff photos and device logs
             AddScreen("PW1600 photos", () => new frmSendOrErasePersPhotoPw1600());
 
-            // J12 frmTransferInformation
+            // Transfer information
             AddScreen("Transfer information", () => new frmTransferInformation());
 
-            // J13 frmRecieveFngFromZKSensor
+            // Fingerprints from the ZK sensor
             AddScreen("Fingerprint from the ZK sensor", () => new TorvoVel.UI.frmRecieveFngFromZKSensor());
         }
 
