@@ -752,7 +752,7 @@ namespace TorvoVel.Common.PwEnums
             Execute = 0x02
         }
         /// <summary>
-        /// Declaration order is not numeric order: Start = 0 and Terminate = 1 come last. The run
+        /// Declaration order is not numeric order: Start = 0 and Terminate = 1 sit among 16 to 20. The run
         /// 16, 17, 18, 20 leaves 19 unnamed, so casting 19 gives a value that Enum.IsDefined
         /// rejects.
         /// </summary>
@@ -871,7 +871,7 @@ namespace TorvoVel.Common.PwEnums
         }
 
         /// <summary>
-        /// Numbered 0 to 3 in the order noAccess, view, edit, admin. Stored as byte, so casting a
+        /// Numbered 0 to 4 in the order noAccess, view, edit, admin, UserDefine. Stored as byte, so casting a
         /// wider integer above 255 wraps instead of failing.
         /// </summary>
         public enum AccessUserToForm : byte

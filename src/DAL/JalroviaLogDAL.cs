@@ -38,7 +38,7 @@ namespace TorvoVel.DAL
 		}
 
 		/// <summary>
-		/// Builds the DTO with 1 as its first argument and the JSON as its last. Returns false if
+		/// Builds the DTO from the status, type, message and JSON, stamped now. Returns false if
 		/// any step fails.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -59,7 +59,7 @@ this.InsertLogLogJalrovia(new Model.JalroviaEventsLogDto { Status = (int)eventSt
 
 
 		/// <summary>
-		/// Copies the DTO onto the LINQ entity, narrowing status and type to short. Returns null if
+		/// Copies the DTO onto the LINQ entity, each field as it is. Returns null if
 		/// the copy throws.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

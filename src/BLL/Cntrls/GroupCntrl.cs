@@ -25,7 +25,7 @@ namespace TorvoVel.BLL.Cntrls
         }
 
         /// <summary>
-        /// Writes GroupCode and Title for each group, matched by ID. An empty list returns true
+        /// Writes Grp1..Grp5 and Name1..Name5 for each group, matched by ID. An empty list returns true
         /// with no writes.
         /// </summary>
         public static bool UpdateGroupCode(List<Group> lstGroup, out string msg)

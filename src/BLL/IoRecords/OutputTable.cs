@@ -1,8 +1,8 @@
 namespace TorvoVel.BLL.IOrecords
 {
     /// <summary>
-    /// Every member is an unchecked string property, so null or empty values are kept exactly as
-    /// set.
+    /// An output table's name and field names as unchecked strings, kept exactly as set; the static
+    /// methods give the fixed layouts.
     /// </summary>
     public class OutputTable
     {

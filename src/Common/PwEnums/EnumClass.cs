@@ -422,8 +422,8 @@ namespace TorvoVel.Common.PwEnums
         public enum E4Button : byte
         {
             /// <summary>
-            /// The member order matches EnumCommon, so equal values line up (New/IsNewMode = 0 …
-            /// UserNotAccess/IsUserNotAccess = 6). Keep the two in step.
+            /// The first seven members match EnumCommon, so equal values line up (New/IsNewMode = 0 …
+            /// UserNotAccess/IsUserNotAccess = 6). First and the later members have no match there.
             /// </summary>
             New,
             Edit,

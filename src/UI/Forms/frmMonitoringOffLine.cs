@@ -117,8 +117,7 @@ namespace TorvoVel.UI.Forms
 
             #endregion 
 
-            // If any step throws, lstDevice stays null and the error appears only in the message
-            // box text.
+            // An error shows only in the message box; lstDevice stays null if one comes before it is set.
             try
             {
                 appConfig = UtilityDAL.GetRegistry();

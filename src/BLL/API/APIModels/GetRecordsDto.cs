@@ -1,8 +1,8 @@
 namespace TorvoVel.BLL.API.APIModels
 {
     /// <summary>
-    /// Inherits IP and pass from UniubiBaseParamDto. Every filter here, including length and index,
-    /// is a string, so numbers must be set as text. An unset property stays null.
+    /// Inherits IP and pass from UniubiBaseParamDto. fromDate, toDate and page are typed; the other
+    /// filters, including length and index, are strings, so their numbers are set as text.
     /// </summary>
     public class GetRecordsDto: UniubiBaseParamDto
     {

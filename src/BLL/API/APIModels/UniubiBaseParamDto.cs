@@ -1,7 +1,7 @@
 namespace TorvoVel.BLL.API.APIModels
 {
     /// <summary>
-    /// Sent with each request; derived request types inherit both fields.
+    /// Sent with each request; derived request types inherit its members.
     /// </summary>
     public class UniubiBaseParamDto
     {

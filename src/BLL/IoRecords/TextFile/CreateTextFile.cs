@@ -26,8 +26,8 @@ namespace TorvoVel.BLL.IOrecords.TextFile
         private static string TextFileName;
 
         /// <summary>
-        /// The constructor sets no fields, so the writer, paths, utilities and parameters all start
-        /// as null.
+        /// Reads the first GeneralCommParameters row (or a blank one) and takes the output path and
+        /// text file name from it.
         /// </summary>
         public CreateTextFile()
         {
@@ -38,10 +38,10 @@ namespace TorvoVel.BLL.IOrecords.TextFile
         }
 
         /// <summary>
-        /// The public entry returns a bool, while the private file helpers report through
-        /// EnumClass.fileOperations values.
+        /// Appends one line a record to the output text file; FormatTextFile picks the line layout
+        /// (8- or 12-digit employee number, else a plain one). Returns false if the folder or file
+        /// cannot be made, while the private file helpers report through EnumClass.fileOperations.
         /// </summary>
-        /// <summary>Appends one line a record to the output text file; FormatTextFile picks the line layout (8- or 12-digit employee number, else a plain one).</summary>
         public bool DoCreateTextFile(List<IoRecordModel> records, int gateID, int deviceNo, EnumClass.deviceFactoryType deviceType)
         {
             if (string.IsNullOrEmpty(pathTextFileOutput) || CreateDirectory(pathTextFileOutput) == EnumClass.fileOperations.DirectionCanNotCreate)

@@ -1,7 +1,7 @@
 namespace TorvoVel.BLL.API.APIModels.DeleteRecordsModels
 {
     /// <summary>
-    /// Delete filter. Every field is a string, and the time bounds are passed as text.
+    /// Delete filter. index and identifiedTime are typed; personId, model and the time bounds are text.
     /// </summary>
     public class DeleteRecordsDto: UniubiBaseParamDto
     {

@@ -21,7 +21,7 @@ namespace TorvoVel.BLL.API.APIModels.ExcelModel
     }
 
     /// <summary>
-    /// One spreadsheet row; every field is a string, nothing is validated or converted here.
+    /// One spreadsheet row; the cells are kept as strings, index is the row number, nothing is converted here.
     /// </summary>
     public class Recs
     {

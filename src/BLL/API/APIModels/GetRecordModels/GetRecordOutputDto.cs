@@ -1,7 +1,7 @@
 namespace TorvoVel.BLL.API.APIModels.GetRecordModels
 {
     /// <summary>
-    /// The records and paging sit inside data, not on this object.
+    /// The records sit in _embedded and their count in AllRecord, on this object.
     /// </summary>
     public class GetRecordOutputDto:UniubiBaseOutputDto
     {

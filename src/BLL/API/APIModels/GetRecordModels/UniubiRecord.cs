@@ -1,7 +1,7 @@
 namespace TorvoVel.BLL.API.APIModels.GetRecordModels
 {
     /// <summary>
-    /// Gate pass record as received, with every field kept as a string. That includes the numeric
+    /// Gate pass record as received, with every field but isAuthenticated kept as a string. That includes the numeric
     /// codes listed below (isPass, state, type and so on), so callers must parse them and handle
     /// null or unexpected values themselves. This class does no checking or conversion.
     /// </summary>

@@ -3,7 +3,7 @@ using System;
 namespace TorvoVel.BLL.IOrecords.Convert.Model
 {
     /// <summary>
-    /// One device log entry held in fixed-width public fields.
+    /// One device log entry held in public fields.
     /// </summary>
     public class AttendanceLog
     {
