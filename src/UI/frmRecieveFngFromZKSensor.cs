@@ -333,13 +333,11 @@ namespace TorvoVel.UI
                         return;
                     }
 
-                    // With an empty list, only the form's own person is sent, together with their
-                    // card id.
-                    if (PersonnelList.Count == 0)
-                    {
-                        PersonnelList.Add(new LightPersonelDto { PersonelID = PersonelID, PersonelName = PersonelName });
-                        PersonelCardID.Add(PersonelID, PersonelCodeMelli.ToSingleString());
-                    }
+                    // Only the person picked now is sent, together with their card id.
+                    PersonnelList.Clear();
+                    PersonelCardID.Clear();
+                    PersonnelList.Add(new LightPersonelDto { PersonelID = PersonelID, PersonelName = PersonelName });
+                    PersonelCardID.Add(PersonelID, PersonelCodeMelli.ToSingleString());
 
                     if (SendFngOnIFace())
                     {

@@ -122,12 +122,14 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
-        public void ADestinationUncheckedAfterAFailedSendIsNotSentToAgain()
+        public void ASecondSendGoesToThePersonAndDestinationsPickedThen()
         {
             using (var db = new PWComLinqDataContext())
                 db.ExecuteCommand(@"INSERT INTO Devices (DeviceID, DeviceNo, GateID, InstallPlace, IPEthernet, PwPort, SystemType, DeviceType, ChannelType, IsAllowed, ViewInAutomatic, IsMonitoring, IsPush)
                     VALUES (4, 1004, 1, 'PW1600 away', '192.0.2.1', 2001, 7, 0, 0, 1, 1, 1, 0)");
-            var form = Open(103);
+            var form = Open(101);
+            Finger(form, "index of 101", 3);
+            Field<ComboBox>(form, "cmbPersonel").SelectedItem = 103L;
             Finger(form, "index of 103", 3);
             var destinations = Field<CheckedListBox>(form, "tlbSaveLocation");
             destinations.SetItemChecked(0, true);
@@ -140,9 +142,16 @@ namespace TorvoVel.Tests
             Assert.False(form.IsDisposed);
 
             destinations.SetItemChecked(2, false);
+            Field<ComboBox>(form, "cmbPersonel").SelectedItem = 101L;
             shown = Click(form, "btnSendToDestination_Click");
             Assert.Contains("با موفقیت", shown.Single());
             Assert.True(form.IsDisposed);
+            using (var link = new DLL_xLink())
+            {
+                link.Open("127.0.0.1:2001");
+                link.GetUsers(out USER_RECORD_TYPE[] users);
+                Assert.All(new uint[] { 101, 103 }, id => Assert.NotNull(users.Single(u => u.UserId == id).Fingers[0]));
+            }
         }
 
         [Fact]
