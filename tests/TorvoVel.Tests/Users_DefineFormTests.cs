@@ -373,6 +373,70 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void AMenuGrantedAgainIsRefusedAfterAGroupsRightsWereShown()
+        {
+            new FWUserManager(DataCashing.FrameworklinqDataContext).SubmitAccessAllowedAction("admin", (int)EnumEntityTypes.Groups, 101, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, null);
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectGroup("admin");
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbUser").Checked = true));
+            SelectUser("ali");
+            C<ListBox>("Users_BaseMenuListBox").SelectedItem = "103";
+            Assert.Empty(Click("Add_Users_AccessLevelButton_Click"));
+            Assert.Single(Click("Add_Users_AccessLevelButton_Click"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_AccessLevel WHERE UserName = 'ali' AND MenuCode = 103"));
+        }
+
+        [Fact]
+        public void InGroupModeDeviceAndAddGrantTheChosenGroup()
+        {
+            C<TextBox>("GroupNameTextBox").Text = "guards";
+            Assert.Empty(Click("btnAdd_Click"));
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectUser("admin");
+            SelectGroup("guards");
+            C<ListBox>("Users_DeviceListBox").SelectedItem = "1001";
+            Assert.Empty(Click("AccessToSelectedDevice_Click"));
+            C<ListBox>("Users_DeviceListBox").ClearSelected();
+            C<ListBox>("Users_BaseMenuListBox").SelectedItem = "103";
+            Assert.Empty(Click("Add_Users_AccessLevelButton_Click"));
+
+            Assert.Equal(new[] { "1001" }, Column("cGrdDevice", "DeviceName"));
+            Assert.Equal(new[] { "103" }, Column("accessLevelCustomGridEX", "MenuCode_"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE UserName = 'guards' AND IsGroup = 1"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Users_AccessLevel WHERE UserName = 'guards' AND MenuCode = 103 AND IsGroup = 1"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel") + Count("SELECT COUNT(*) FROM Users_AccessLevel"));
+        }
+
+        [Fact]
+        public void RemoveAllDevicesInGroupModeRemovesTheGroupsDevices()
+        {
+            FWUserManager fw = new FWUserManager(DataCashing.FrameworklinqDataContext);
+            foreach (string deviceNo in new[] { "1001", "1002" })
+                fw.SubmitAccessDevice("admin", deviceNo, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, (int)EnumEntityTypes.Groups);
+            Assert.Empty(Dialogs.Run(() => C<RadioButton>("rbGroup").Checked = true));
+            SelectGroup("admin");
+            Assert.Equal(new[] { "1001", "1002" }, Column("cGrdDevice", "DeviceName"));
+
+            Assert.Empty(Click("delAllDevices_Click"));
+            Assert.Empty(Column("cGrdDevice", "DeviceName"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel"));
+        }
+
+        [Fact]
+        public void TheDeviceListKeepsNoSelectionOnceDeselectedAndAllDevicesGrantsEach()
+        {
+            SelectUser("ali");
+            ListBox devices = C<ListBox>("Users_DeviceListBox");
+            int last = devices.Items.Count - 1;
+            devices.SetSelected(last, true);
+            devices.SetSelected(last, false);
+            Assert.Empty(devices.SelectedItems);
+
+            Assert.Empty(Click("AccessToAllDevice_Click"));
+            Assert.Equal(Count("SELECT COUNT(*) FROM Devices"), Count("SELECT COUNT(*) FROM Users_DeviceAccessLevel WHERE UserName = 'ali'"));
+        }
+
+        [Fact]
         public void OnlyGrantedUsersMayTakeAnAction()
         {
             FWUserManager fw = new FWUserManager(DataCashing.FrameworklinqDataContext);

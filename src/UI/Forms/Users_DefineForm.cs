@@ -183,28 +183,28 @@ namespace TorvoVel.UI.Forms
                 bool _exists = false;
                 string _Message = string.Empty;
 
-                foreach (GridEXRow row in accessLevelCustomGridEX.GetRows())
+                foreach (GridEXRow row in userCustomGridEX.GetRows())
                 {
 
 
 
-                    if (comboBoxUserName.SelectedItem.ToString() == row.Cells["userName"].Value.ToString())
+                    if (comboBoxUserName.SelectedValue.ToString() == row.Cells["UserName"].Value.ToString())
                     {
-                        if (comboBoxMenuStatus.SelectedValue.ToString() == row.Cells["menuStatus_"].Value.ToString())
+                        if (comboBoxMenuStatus.SelectedValue.ToString() == row.Cells["MenuStatus_"].Value.ToString())
                         {
                             foreach (String S in Users_BaseMenuListBox.SelectedItems)
                             {
-                                foreach (GridEXRow row1 in accessLevelCustomGridEX.GetRows())
+                                foreach (GridEXRow row1 in userCustomGridEX.GetRows())
                                 {
-                                    if (comboBoxUserName.SelectedItem.ToString() == row1.Cells["userName"].Value.ToString())
+                                    if (comboBoxUserName.SelectedValue.ToString() == row1.Cells["UserName"].Value.ToString())
                                     {
-                                        if (S.ToString().Trim() == row1.Cells["menuCode"].Value.ToString().Trim())
+                                        if (S.ToString().Trim() == row1.Cells["MenuCode_"].Value.ToString().Trim())
                                         {
-                                            if (Users_Define_ID_G.ToString().Trim() == row1.Cells["usersDefine"].Value.ToString().Trim())
+                                            if (Users_Define_ID_G.ToString().Trim() == row1.Cells["Users_Define_ID"].Value.ToString().Trim())
                                             {
                                                 _exists = true;
 
-                                                _Message += "'" + row1.Cells["menuCode"].Text + "'" + Environment.NewLine;
+                                                _Message += "'" + row1.Cells["MenuCode_"].Text + "'" + Environment.NewLine;
                                             }
                                         }
                                     }
@@ -469,6 +469,7 @@ namespace TorvoVel.UI.Forms
                 //disable user
                 btnDisableUser.Visible = true;
                 User1 _user = fwUserManager.GetUserInfo(txtUserName.Text) ?? new User1();
+                Users_Define_ID_G = _user.UsersDefineID;
 
 
 
@@ -606,7 +607,8 @@ namespace TorvoVel.UI.Forms
         {
 
             FWUserManager fwUserManager = new FWUserManager(DataCashing.FrameworklinqDataContext);
-
+            int entityType = rbGroup.Checked ? (int)EnumEntityTypes.Groups : (int)EnumEntityTypes.Users;
+            if (rbGroup.Checked) UserName1 = groupCustomGridEX.GetValue("GroupName").ToString();
 
 
 
@@ -618,7 +620,7 @@ namespace TorvoVel.UI.Forms
                 {
                     try
                     {
-                        fwUserManager.SubmitAccessDevice(UserName1, S, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant);
+                        fwUserManager.SubmitAccessDevice(UserName1, S, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, entityType);
                     }
                     catch
                     {
@@ -638,7 +640,7 @@ namespace TorvoVel.UI.Forms
                 {
 
                     S = S1;
-                    fwUserManager.SubmitAccessRestaurant(UserName1, (int)EnumEntityTypes.Users, Convert.ToInt32(S), "System.Int32");
+                    fwUserManager.SubmitAccessRestaurant(UserName1, entityType, Convert.ToInt32(S), "System.Int32");
 
                 }
 
@@ -656,11 +658,12 @@ namespace TorvoVel.UI.Forms
                 {
 
                     short.TryParse(S1, out menuCode);
-                    fwUserManager.SubmitAccessAllowedAction(UserName1, (int)EnumEntityTypes.Users, menuCode, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, null);
+                    fwUserManager.SubmitAccessAllowedAction(UserName1, entityType, menuCode, (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, null);
                 }
             }
 
-            showUserAccess();
+            if (rbGroup.Checked) { showGroupAccess(); showGroupAccessDevice(); }
+            else showUserAccess();
 
 
 
@@ -783,8 +786,9 @@ namespace TorvoVel.UI.Forms
                 Users_BaseMenuListBox.Items.Clear();
                 foreach (int menuCode in db.ExecuteQuery<int>("SELECT DISTINCT MenuCode FROM Users_BaseMenu ORDER BY MenuCode"))
                     Users_BaseMenuListBox.Items.Add(menuCode.ToString());
-                Users_DeviceListBox.DataSource = db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo").Select(n => n.ToString()).ToList();
-                Users_DeviceListBox.ClearSelected();
+                Users_DeviceListBox.Items.Clear();
+                foreach (int deviceNo in db.ExecuteQuery<int>("SELECT DeviceNo FROM Devices ORDER BY DeviceNo"))
+                    Users_DeviceListBox.Items.Add(deviceNo.ToString());
             }
             refreshUserTbl();
             refreshUserGroupTbl();
@@ -1772,7 +1776,7 @@ namespace TorvoVel.UI.Forms
                 try
                 {
 
-                    fwUserManager.DeleteActionDevice(Convert.ToInt32(row.Cells["AccessLevel_ID"].Value));
+                    fwUserManager.DeleteActionDevice(Convert.ToInt32(row.Cells[rbGroup.Checked ? "DeviceAccessLevelId" : "AccessLevel_ID"].Value));
                  
                    
                 }
@@ -1783,6 +1787,8 @@ namespace TorvoVel.UI.Forms
                 }
 
             }
+            if (rbGroup.Checked) showGroupAccessDevice();
+            else showUserAccess();
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2036,15 +2042,16 @@ namespace TorvoVel.UI.Forms
 
             if (rbGroup.Checked)
             {
+                string groupName = groupCustomGridEX.GetValue("GroupName").ToString();
                 foreach (GridEXRow row in cGrdDevice.GetRows())
                 {
-                    if (comboBoxUserName.SelectedValue.ToString().Equals(row.Cells["EntityName"].Value.ToString()))
+                    if (groupName.Equals(row.Cells["EntityName"].Value.ToString()))
                     {
                         foreach (String S in Users_DeviceListBox.SelectedItems)
                         {
                             foreach (GridEXRow row1 in cGrdDevice.GetRows())
                             {
-                                if (comboBoxUserName.SelectedValue.ToString().Equals(row1.Cells["EntityName"].Value.ToString()))
+                                if (groupName.Equals(row1.Cells["EntityName"].Value.ToString()))
                                 {
                                     if (S.ToString().Trim() == row1.Cells["DeviceName"].Value.ToString().Trim())
                                     {
@@ -2059,7 +2066,7 @@ namespace TorvoVel.UI.Forms
 
 
 
-                fwUserManager.SubmitAccessDevice(comboBoxUserName.SelectedValue.ToString(), Users_DeviceListBox.SelectedValue.ToString(), (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, (int)EnumEntityTypes.Groups);
+                fwUserManager.SubmitAccessDevice(groupName, Users_DeviceListBox.SelectedItem.ToString(), (int)EnumActionIds.Permited, (int)EnumActionIds.AccessRestaurant, (int)EnumEntityTypes.Groups);
 
                 showGroupAccessDevice();
 
