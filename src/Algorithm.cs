@@ -172,7 +172,7 @@ internal static class Algorithm
                 if (year < LOWER_PERSIAN_YEAR_IN_GREGORIAN_YEAR ||
                     year > UPPER_PERSIAN_YEAR_IN_GREGORIAN_YEAR)
                     throw new Exception("This Year Is Not Supported");
-                jd = jalali_jd0(year);
+                jd = jalali_jd0(year) - JUL_GREG_CALENDAR_EPOCH + month_data[month - 1] + day - 1;
                 break;
             case CalendarType.Gregorian:
                 // year is decremented so the block counts cover only the complete years before
@@ -182,11 +182,11 @@ internal static class Algorithm
                 // Calculate the Julian day of this date
                 int quadricenn = (int)(year / 400.0);
                 int remaincent = (int)Math.Floor((year % 400) / 100.0);
-                int remaindquad = ((year % 400) % 100) % 4;
+                int remaindquad = ((year % 400) % 100) / 4;
                 jd = quadricenn * 146097 + remaincent * 36524 + remaindquad * 1461 + ((year % 400) % 100) % 4 * 365 + day - jb + (int)(month_data[month - 1]);
 
                 // Check if this year is a Leap year
-                if (((year % 100 == 0 && year % 400 == 0) || (year % 100 != 0 && year % 4 == 0)) && 2 < month) jd++;
+                if ((((year + 1) % 100 == 0 && (year + 1) % 400 == 0) || ((year + 1) % 100 != 0 && (year + 1) % 4 == 0)) && 2 < month) jd++;
                 break;
             case CalendarType.Julian:
                 // Moves BC-style numbering, which has no year 0, onto a continuous count: -1
