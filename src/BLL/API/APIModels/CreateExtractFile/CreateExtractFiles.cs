@@ -442,7 +442,7 @@ namespace TorvoVel.BLL.API.APIModels.CreateExtractFile
                     B_Buffer[15] = (byte)LogRec.isOnSchedule;        //未在班表上
 
                     // Stored as tenths above 12.2, truncated. For example, 36.6 gives 244, written
-                    // F4 00. Below 12.2, byte 16 is zero.
+                    // F4 00. Below 12.2, bytes 16 and 17 are zero.
                     if (Convert.ToDouble(LogRec.Temperature) >= 12.2)
                     {
                         xVar = (ushort)((Convert.ToDouble(LogRec.Temperature) - 12.2) * 10);
@@ -454,6 +454,7 @@ namespace TorvoVel.BLL.API.APIModels.CreateExtractFile
                     else
                     {
                         B_Buffer[16] = 0x00;
+                        B_Buffer[17] = 0x00;
                     }
                     
                     // Written order differs from buffer index order: id and type, bytes 12 to 15,
@@ -566,6 +567,7 @@ namespace TorvoVel.BLL.API.APIModels.CreateExtractFile
             }
             catch(Exception ex) 
             {
+                if (_FileStream != null) _FileStream.Dispose();
                 LogBll.WriteLogFile(ex.Message, "create_extract_file", 2);
                 Res_Var = false;
             }
