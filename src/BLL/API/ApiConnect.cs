@@ -261,17 +261,16 @@ namespace TorvoVel.BLL.API
                     // Day i's window starts one tick before midnight of fromDate plus i days, so a
                     // record stamped exactly at that midnight falls inside it.
                     DateTime tempfromDate = getRecordsDto.fromDate.Date.AddDays(i).Date.AddTicks(-1);
-                    // The window ends at noon of the following day, so consecutive windows overlap
-                    // by twelve hours and one tick. Records from every window are appended in the
-                    // order they are fetched.
-                    DateTime temptoDate = getRecordsDto.fromDate.Date.AddDays(i + 1).AddHours(12);
+                    // The window ends one tick before the following midnight, where the next
+                    // window starts, so consecutive windows do not overlap. Records from every
+                    // window are appended in the order they are fetched.
+                    DateTime temptoDate = getRecordsDto.fromDate.Date.AddDays(i + 1).AddTicks(-1);
 
-                    // Only the window that contains toDate is shortened. Its end becomes one
-                    // second after the start of toDate's day, and earlier windows keep their noon
-                    // end.
-                    if (tempfromDate <= getRecordsDto.toDate && getRecordsDto.toDate <= temptoDate)
+                    // Only the last window is changed. Its end becomes toDate itself, and earlier
+                    // windows keep their end-of-day end.
+                    if (i == diffDays)
                     {
-                        temptoDate = getRecordsDto.toDate.Date.AddSeconds(1);
+                        temptoDate = getRecordsDto.toDate;
                     }
 
                     GetRecordsDto getRecords = new GetRecordsDto
@@ -470,8 +469,8 @@ namespace TorvoVel.BLL.API
 
         /// <summary>
         /// Fetches the whole range through GetAllRecord and maps each access record to an
-        /// AttendanceLog for device deviceNo. Null comes back only if GetAllRecord or the wrapper
-        /// constructor throws.
+        /// AttendanceLog for device deviceNo. Null comes back if GetAllRecord, the wrapper
+        /// constructor or the conversion of any record throws.
         /// </summary>
         public async Task<GetRecordXlinkFormatOutputDto> GetRecordXlinkFormat(GetRecordsDto getRecordsDto, int deviceNo)
         {
@@ -659,9 +658,10 @@ namespace TorvoVel.BLL.API
             }
             catch (Exception ex)
             {
-                // Only logs the error. The partly built list is not assigned, so AttendanceLogs
-                // stays as the constructor left it.
+                // Logs the error and returns null, so a partly converted result is not taken
+                // for a complete one.
                 this.Log(ex, $"{System.Reflection.MethodInfo.GetCurrentMethod().Name}");
+                result = null;
             }
 
             return result;
@@ -1028,10 +1028,7 @@ namespace TorvoVel.BLL.API
                         client.DefaultRequestHeaders.Add("TimeStamp", timestamp);
 
 
-                        var request = new HttpRequestMessage(HttpMethod.Get, uri)
-                        {
-                            Content = content
-                        };
+                        var request = new HttpRequestMessage(HttpMethod.Get, uri);
 
                         this.Log("Request Detail –Id:{key} , uri:{uri}, request: {@request},Content: {@content},Nonce:{Nonce},TimeStamp:{TimeStamp},Ip&SerialNumber:{ip}&{SerialNumber}", key, uri, request, content, Nonce, timestamp, uniubiBaseParamDto.ip, uniubiBaseParamDto.SerialNumber);
 
@@ -1644,8 +1641,7 @@ namespace TorvoVel.BLL.API
                             }
                             catch (WebException ex)
                             {
-                                // An FTP failure is only logged, and execution still reaches
-                                // Success = true below with no Data.
+                                // An FTP failure is only logged, and the next face is tried.
                                 if (uniubiBaseParamDto.isLogrequestedAndResponsed != true)
                                     this.Log(ex, $"Response  {key1} ApiConnect.txt FTP  Communication Problem – method DownloadFace => File{fileName} =>");
 
@@ -1658,11 +1654,13 @@ namespace TorvoVel.BLL.API
 
                         }
 
-                        // The return sits inside the inner loop, so only the first face of the
-                        // first entry that has any faces is examined. If that face is neither
-                        // Backup1 nor Backup2, the method returns Success true with no Data.
-                        result.Success = true;
-                        return result;
+                        // Returns as soon as a Backup1 or Backup2 face has been downloaded.
+                        // Otherwise the next face is examined.
+                        if (result.Data != null)
+                        {
+                            result.Success = true;
+                            return result;
+                        }
 
                     }
                 }
@@ -1675,7 +1673,7 @@ namespace TorvoVel.BLL.API
 
             }
 
-            // Reached only when no entry had any face. Success is left unset here.
+            // Reached when no backup face could be downloaded. Success is left unset here.
             return result;
         }
         #endregion
@@ -2225,7 +2223,7 @@ namespace TorvoVel.BLL.API
                     var current_Workbook_Worksheet = wb.ActiveSheet;
                     var ColumnCount = current_Workbook_Worksheet.UsedRange.Columns.Count;
 
-                    var LastColumnExcel = ConvertAsciiCodeToChar((byte)ColumnCount);
+                    var LastColumnExcel = ConvertAsciiCodeToChar((byte)(ColumnCount + 64));
 
                     var range = worksheet.Range[$"A:{LastColumnExcel}"];
 
@@ -2235,7 +2233,7 @@ namespace TorvoVel.BLL.API
                         System.Array array1 = (System.Array)row.Cells.Value2;
                         // A row counts as empty only when its first cell is blank. Later cells are
                         // not checked.
-                        IsEmpty_Row = array1.GetValue(1, 1).ToString() == "" ? true : false;
+                        IsEmpty_Row = Convert.ToString(array1.GetValue(1, 1)) == "" ? true : false;
 
                         if (IsEmpty_Row == false)
                         {
