@@ -40,6 +40,7 @@ namespace TorvoVel.BLL.Cntrls {
             // returns canccelBw if cancelling was already asked for.
             var resultCheck = changePersIntoDevice(deviceSelected, ref bw);
             if (resultCheck == ClsEnum.Result.canccelBw) { bw.CancelAsync(); return ClsEnum.Result.canccelBw; }
+            if (resultCheck != ClsEnum.Result.OK) { return resultCheck; }
             //processBarCheck
             List<List<vwTorvoVelPersonnelAndZaltavelEmployeIn>> divIDs = lstPeople.DivideIntoChunks(200).ToList();
             // Integer share of 80 per chunk, e.g. 3 chunks give 26 and 100 chunks give 0. When the
@@ -77,7 +78,7 @@ namespace TorvoVel.BLL.Cntrls {
                     return resultBusinessLogic;
                 }
             }
-            bw.ReportProgress((int)processBarCheck * 15);//15% چک میکنم 
+            bw.ReportProgress(15);//15% چک میکنم 
             // On success callers get null in msg, not an empty string.
             msg = null;
             return ClsEnum.Result.OK;
@@ -122,6 +123,7 @@ namespace TorvoVel.BLL.Cntrls {
             // object, so this only checks cancelling.
             var resultCheck = changePersIntoDevice(deviceSelected, ref bw);
             if (resultCheck == ClsEnum.Result.canccelBw) { bw.CancelAsync(); return ClsEnum.Result.canccelBw; }
+            if (resultCheck != ClsEnum.Result.OK) { return resultCheck; }
 
             string calledAPIType;
             API.ApiConnect api;
