@@ -29,7 +29,7 @@ namespace TorvoVel.BLL.Cntrls {
             // Records not yet marked as received from the registration system are grouped by
             // MSG_NO, and each group's key is passed on as the CrudeQueriesStatus.
             foreach (var lst in repairLstInfoPersonnel.GroupBy(m => m.MSG_NO)) {
-                var lstConvertor = lstOldInfoPrsnl.Where(m => m.EMP_ID == lst.Key).ToList();
+                var lstConvertor = lstOldInfoPrsnl.Where(m => lst.Any(p => p.EMP_ID == m.EMP_ID)).ToList();
                 if (lstConvertor.Count > 0) {
                     if (!new MessagingCntrl().UpdateEmployeeData(lstConvertor.Select(m => m.EMP_ID).ToList(), (PwConstants.CrudeQueriesStatus) lst.Key)) {
                         msg = "خطا در ارتباط با دیتابیس ایجاد کنندهی سیستم ثبت اطلاعات";
