@@ -85,6 +85,9 @@ namespace TorvoVel.BLL.Cntrls
         {
             LogBll.InsertLog("UpdateToFaceTemplatesTable started.", new { enrollNumber, deviceNumber, faceIndex, TemplateData, length, changeCardNrToEmployeeNr }, changeCardNrToEmployeeNr);
 
+            try
+            {
+
             DataQueryManager dqm = new DataQueryManager();
             var dmqEmpNo = dqm.GetEmpNoFromPersonnelsTable(changeCardNrToEmployeeNr, enrollNumber.ToString());
             FaceTemplate ft = new FaceTemplate { EmpNo = Convert.ToInt64(dmqEmpNo.EmpNo), EnrollNumber = enrollNumber, FaceIndex = faceIndex, TemplateData = TemplateData, Length = length, DeviceNo = deviceNumber, CreatedDate = DateUtil.GetDateTimeWithFormat(true), UpdatedDate = DateUtil.GetDateTimeWithFormat(true) };
@@ -98,10 +101,8 @@ namespace TorvoVel.BLL.Cntrls
 
             var entityName = "FaceTemplate Table";
 
-            try
-            {
-                // Only the mapping and upload are inside this try. A failure in the lookup or
-                // insert above is not caught here.
+                // The lookup and insert above are inside this try as well, so a failure there
+                // is caught and logged here.
                 var faceTemplateDto = Mapper<FaceTemplate, FaceTemplateDto>.Map(ft);
 
                 // The upload is attempted only when SAConfig.GetHandler accepts this DTO.
@@ -166,9 +167,9 @@ namespace TorvoVel.BLL.Cntrls
             FaceTemplate ft = new FaceTemplate { EmpNo = Convert.ToInt64(dmqEmpNo.EmpNo), EnrollNumber = enrollNumber, FaceIndex = faceIndex, TemplateData = TemplateData, Length = length, FaceId = FaceId, CreatedDate = DateUtil.GetDateTimeWithFormat(true), UpdatedDate = DateUtil.GetDateTimeWithFormat(true) };
 
             if (FaceType == EnumClass.FaceType.Uniubi)
-                return dqm.InsertToFaceTemplatesTable(ft);
+                return dqm.InsertToFaceTemplatesTable(ft) == TorvoVel.Common.PwEnums.ClsEnum.Result.SuccessStoredTorvoVelDatabase;
             else
-                return dqm.InsertToFaceTemplatesTable(ft);
+                return dqm.InsertToFaceTemplatesTable(ft) == TorvoVel.Common.PwEnums.ClsEnum.Result.SuccessStoredTorvoVelDatabase;
         }
         /// <summary>
         /// As the overload above, and also records fileName as FileUri.
@@ -181,9 +182,9 @@ namespace TorvoVel.BLL.Cntrls
             FaceTemplate ft = new FaceTemplate { EmpNo = Convert.ToInt64(dmqEmpNo.EmpNo), EnrollNumber = enrollNumber, FaceIndex = faceIndex, TemplateData = TemplateData, Length = length, FaceId = FaceId, CreatedDate = DateUtil.GetDateTimeWithFormat(true), UpdatedDate = DateUtil.GetDateTimeWithFormat(true), FileUri = fileName };
 
             if (FaceType == EnumClass.FaceType.Uniubi)
-                return dqm.InsertToFaceTemplatesTable(ft);
+                return dqm.InsertToFaceTemplatesTable(ft) == TorvoVel.Common.PwEnums.ClsEnum.Result.SuccessStoredTorvoVelDatabase;
             else
-                return dqm.InsertToFaceTemplatesTable(ft);
+                return dqm.InsertToFaceTemplatesTable(ft) == TorvoVel.Common.PwEnums.ClsEnum.Result.SuccessStoredTorvoVelDatabase;
         }
         public bool DeleteFaceFromDb(string cardNo, EnumClass.FaceType faceType)
         {
