@@ -215,6 +215,7 @@ namespace TorvoVel.BLL.Cntrls
                             // name and MAC.
                             filePath = string.Format(@"{0}\..لگ دستگاهها\{1}\{2}\{3}.txt", System.Environment.CurrentDirectory, deviceSelected.IdDevice, deviceSelected.NameF, deviceSelected.MacAddress);
                             SharedFNs.createDirectoryWithFileName(filePath);
+                            System.IO.File.WriteAllText(filePath, inText, Encoding.UTF8);
                         }
 
                         // The alert is shown on every pass through this branch, whether or not a
