@@ -420,6 +420,7 @@ namespace TorvoVel.BLL.Cntrls
 
                 PwIFaceliability.IFaceSetupNew.PwIFaceSetup ds = new PwIFaceliability.IFaceSetupNew.PwIFaceSetup();
                 result = ds.CheckSoftwareVersion(out strVer);
+                ucntrl.Free_iFace202_Class();
 
                 // Only a NotGood result gets a message; any other non-Good result returns with msg
                 // empty.
@@ -491,6 +492,7 @@ namespace TorvoVel.BLL.Cntrls
                 // Unlike GetdPic, e is passed by value here while bw is passed by ref.
                 result = iface.GetdPhoto(sTime, eTime, timeFlag, typePic,
                     path, ref bw, e, out PwIFaceliability.IFaceManageUser.Result.ResultFunction resultFunction);
+                cntrl.Free_iFace202_Class();
 
                 //نمایش پیغام های خروجی
 
@@ -567,6 +569,7 @@ namespace TorvoVel.BLL.Cntrls
                 // With a Good result msg stays empty and photoCount holds the library's count.
                 result = iface.GetCountPhotoWithoutTime(typePic, out photoCount,
                     ref bw, e);
+                cntrl.Free_iFace202_Class();
 
                 //نمایش پیغام های خروجی
 
@@ -634,6 +637,7 @@ namespace TorvoVel.BLL.Cntrls
                 PwIFaceliability.IFaceManageUser.IFaceManageUser iface = new PwIFaceliability.IFaceManageUser.IFaceManageUser();
                 result = iface.GetCountPhotoWithoutTime(typePic, out photoCount,
                     null, null);
+                cntrl.Free_iFace202_Class();
 
 
             }
@@ -676,6 +680,7 @@ namespace TorvoVel.BLL.Cntrls
                 PwIFaceliability.IFaceSetupNew.PwIFaceSetup data = new PwIFaceliability.IFaceSetupNew.PwIFaceSetup();
                 // The size is returned as a string; SetTCPDataSize parses it back to an int.
                 result = data.GetTCPDataSize(out value);
+                cntrl.Free_iFace202_Class();
                 //نمایش پیغام های خروجی
 
 
@@ -737,7 +742,14 @@ namespace TorvoVel.BLL.Cntrls
                 PwIFaceliability.IFaceSetupNew.PwIFaceSetup data = new PwIFaceliability.IFaceSetupNew.PwIFaceSetup();
                 // Convert.ToInt32 throws FormatException for non-numeric text such as "abc" and
                 // OverflowException beyond the Int32 range; a null value becomes 0.
-                result = data.SetTCPDataSize(Convert.ToInt32(value));
+                try
+                {
+                    result = data.SetTCPDataSize(Convert.ToInt32(value));
+                }
+                finally
+                {
+                    cntrl.Free_iFace202_Class();
+                }
                 //نمایش پیغام های خروجی
 
 
