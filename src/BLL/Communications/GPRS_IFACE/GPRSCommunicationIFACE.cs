@@ -676,6 +676,10 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
                 SendResp(response, 200, responseStr);
                 stData.Close();
             }
+            else
+            {
+                SendResp(response, 200, "");
+            }
         }
 
         private bool isSessionIDInRequest(string _sessionId)
@@ -900,6 +904,7 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
                     }
                 }
             }
+            this.iFaceAttlogs.AddRange(IFaceAttlogs);
         }
 
         /// <summary>
