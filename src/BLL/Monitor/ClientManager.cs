@@ -291,7 +291,7 @@ namespace TorvoVel.BLL.Monitor
             }
             catch (Exception ex)
             {
-
+                onShowStatus(ex.Message);
             }
         }
         private double ConvertDate(byte[] date)
@@ -387,9 +387,9 @@ namespace TorvoVel.BLL.Monitor
             }
             catch (Exception ex)
             {
-
+                onShowStatus(ex.Message);
             }
-            return true;
+            return false;
         }
 
         protected void Display(string cardNr, Image tempPic, string strTime, string status, string strDate)
@@ -410,7 +410,7 @@ namespace TorvoVel.BLL.Monitor
             }
             catch (Exception ex)
             {
-
+                onShowStatus(ex.Message);
             }
             return true;
         }
@@ -435,9 +435,9 @@ namespace TorvoVel.BLL.Monitor
             }
             catch (Exception ex)
             {
-
+                onShowStatus(ex.Message);
             }
-            return true;
+            return false;
         }
         protected void onShowStatus(string strMessage)
         {
