@@ -238,7 +238,8 @@ namespace TorvoVel.BLL.Monitor
         #region Temporary for  50 Datafile
         private bool IsRepeatitive(double cardNo, short time, double date)
         {
-            if (dicDataFile.ContainsKey(Convert.ToInt64(string.Format("{0:00000000}{1:0000}{2:00000}", date, time, cardNo))))
+            long key;
+            if (long.TryParse(string.Format("{0:00000000}{1:0000}{2:00000}", date, time, cardNo), out key) && dicDataFile.ContainsKey(key))
             {
                 counter = 0;
                 return true;
@@ -248,7 +249,7 @@ namespace TorvoVel.BLL.Monitor
                 if (counter < 100)
                 {
                     counter++;
-                    return true;
+                    return false;
                 }
                 else
                 {
@@ -337,9 +338,12 @@ namespace TorvoVel.BLL.Monitor
                 
                 if (axCZKEM1.RegEvent(1, 65535))
                 {
+                    axCZKEM1.OnVerify -= new zkemkeeper._IZKEMEvents_OnVerifyEventHandler(this.axCZKEM1_OnVerify);
                     axCZKEM1.OnVerify += new zkemkeeper._IZKEMEvents_OnVerifyEventHandler(this.axCZKEM1_OnVerify);
+                    axCZKEM1.OnAttTransactionEx -= new zkemkeeper._IZKEMEvents_OnAttTransactionExEventHandler(this.axCZKEM1_OnAttTransactionEx);
                     axCZKEM1.OnAttTransactionEx += new zkemkeeper._IZKEMEvents_OnAttTransactionExEventHandler(this.axCZKEM1_OnAttTransactionEx);
                 }
+                rtTimer.Tick -= new System.EventHandler(this.rtTimer_Tick);
                 rtTimer.Tick += new System.EventHandler(this.rtTimer_Tick);
 
                 onConnect(oiFace202_Class.iConnected);
@@ -385,7 +389,8 @@ namespace TorvoVel.BLL.Monitor
         public void Disconnect()
         {
 
-            IsConnect(Convert.ToString(Password));
+            if (oiFace202_Class.iConnected)
+                IsConnect(Convert.ToString(Password));
             oiFace202_Class.Disconnect();
             isConnect = false;
             oiFace202_Class.iConnected = false;
