@@ -13,7 +13,7 @@ namespace TorvoVel.BLL.Monitor
             float scaledWidth;
             float scaledHeight;
 
-            if (img.Width > img.Height)
+            if ((long)img.Width * thumbRect.Height > (long)img.Height * thumbRect.Width)
             {
                 scaledWidth = thumbRect.Width;
                 float imgRatio = (float)img.Height / img.Width;
