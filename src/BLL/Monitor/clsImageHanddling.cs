@@ -17,7 +17,10 @@ namespace TorvoVel.BLL.Monitor
             try
             {
                 ms = new MemoryStream(binaryData.ToArray());
-                tempPic = Image.FromStream(ms);
+                using (Image srcPic = Image.FromStream(ms))
+                {
+                    tempPic = new Bitmap(srcPic);
+                }
                 ms.Dispose();
 
                 return tempPic;
