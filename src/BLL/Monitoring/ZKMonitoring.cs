@@ -91,6 +91,8 @@ namespace TorvoVel.BLL.Monitoring
             device.DevicePort = deviceSelected.DevicePort;
 
             List<BonesFieldsValues> lstBonesRecords = new List<BonesFieldsValues>();
+            List<string> readEmpIDs = new List<string>();
+            bool allStored = true;
 
             bool isAnyRecords = false;
             try
@@ -101,15 +103,15 @@ namespace TorvoVel.BLL.Monitoring
 
                 if (this.lstEmpolyee != null && this.lstEmpolyee.Count > 0)
                 {
-                    // Every listed employee's records are read and deleted from the device before
-                    // any of them is saved below.
+                    // Every listed employee's records are read from the device here, and they are
+                    // deleted there only after all of them were handled below.
                     for (int i = 0; i < lstEmpolyee.Count; i++)
                     {
                         string strEmpID = lstEmpolyee[i].BadgeNumber.ToString();
                         List<BonesFieldsValues> tmpLstBonesRecords = this.oGeneralOperationBll.GetDeviceBones(strEmpID);
                         if (tmpLstBonesRecords != null && tmpLstBonesRecords.Count > 0)
                         {
-                            this.oGeneralOperationBll.DeleteEmp(strEmpID);
+                            readEmpIDs.Add(strEmpID);
                             lstBonesRecords.AddRange(tmpLstBonesRecords);
                         }
                     }
@@ -141,10 +143,9 @@ namespace TorvoVel.BLL.Monitoring
                             if (emp != null)
                                 if (this.checkIsShowEmp(emp, date, Hour, Minute))
                                 {
-                                    // The repeat check uses digits 4 to 7 of the badge number,
-                                    // e.g. 1234567 gives 4567. A badge with fewer than seven
-                                    // digits throws, and the record is skipped.
-                                    double p = Convert.ToDouble(emp.BadgeNumber.ToString().Substring(3, 4));
+                                    // The repeat check uses the full badge number, as the
+                                    // record is stored under it.
+                                    double p = Convert.ToDouble(emp.BadgeNumber);
                                     // Repeats are judged per half-hour slot, so punches at 9:05
                                     // and 9:14 on the same day count as one.
                                     if (this.IsRepeatitive(p, this.GetRecordTime(Hour, Minute), date))
@@ -172,6 +173,7 @@ namespace TorvoVel.BLL.Monitoring
                         }
                         catch (Exception ex)
                         {
+                            allStored = false;
                         }
                     }
                     else
@@ -207,9 +209,14 @@ namespace TorvoVel.BLL.Monitoring
                         }
                         catch (Exception ex)
                         {
+                            allStored = false;
                         }
                     }
                 }
+                // Device records are removed only when every read record was handled.
+                if (allStored)
+                    foreach (string empID in readEmpIDs)
+                        this.oGeneralOperationBll.DeleteEmp(empID);
             }
             catch (Exception ex)
             {
@@ -250,7 +257,7 @@ namespace TorvoVel.BLL.Monitoring
                         if (emp != null)
                             if (this.checkIsShowEmp(emp, date, Hour, Minute))
                             {
-                                p = Convert.ToDouble(emp.BadgeNumber.ToString().Substring(3, 4));
+                                p = Convert.ToDouble(emp.BadgeNumber);
                                 if (this.IsRepeatitive(p, this.GetRecordTime(Hour, Minute), date))
                                 {
                                     return "";
@@ -331,6 +338,8 @@ namespace TorvoVel.BLL.Monitoring
                 int iDwMachineNumber = Convert.ToInt32(device.DeviceID);
                 this.axCZKEM1.RegEvent(iDwMachineNumber, 65535);
             }
+            else
+                return false;
 
             return true;
         }
