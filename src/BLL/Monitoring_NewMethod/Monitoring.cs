@@ -158,7 +158,15 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
         {
             if (_monitoringGlobalProp.UDP_Client == null) return;
             IPEndPoint endPoint = new IPEndPoint(IPAddress.Any, _monitoringGlobalProp.Port);
-            byte[] datastream = _monitoringGlobalProp.UDP_Client.EndReceive(asyncResult, ref endPoint);
+            byte[] datastream;
+            try
+            {
+                datastream = _monitoringGlobalProp.UDP_Client.EndReceive(asyncResult, ref endPoint);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
 
             // A 4-byte datagram is shown as plain ASCII text, with no header or trailer.
             if (datastream.Length == 4)
@@ -197,7 +205,6 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
                 if (_monitoringGlobalProp.UDP_Client != null)
                 {
                     _monitoringGlobalProp.UDP_Client.Client.SendBufferSize = 0;
-                    _monitoringGlobalProp.UDP_Client.Client.ReceiveBufferSize = 0;
 
                     _monitoringGlobalProp.UDP_Client.BeginReceive(new AsyncCallback(ReceiveData), null);
                 }
