@@ -410,7 +410,7 @@ namespace TorvoVel.BLL.Push
                     //　****** get consuming record
                     totalBytes = _uti.ConvertByte2UInt(header, 0x08, 2); // header's length
 
-                if (recs == 0x07 || (totalBytes >= 52) ||
+                if ((header[4] & 0x07) == 0x07 || (totalBytes >= 52) ||
                    outputType == (byte)PwEnums.ClsEnum.OutputModeSoftware.Software_Controller) { 
 
                     byte recIndex = 0;
@@ -450,7 +450,7 @@ namespace TorvoVel.BLL.Push
                 do
                 {
                     _dll.SaveRecordsToTransaction(iDateTime, out recsCount, iDateTime.ToDateString(), device.DevNumber, recs, iReaderType);
-                } while (recsCount < ushort.MaxValue);
+                } while (false);
                 return;
             }
 
