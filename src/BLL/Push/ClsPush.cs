@@ -261,8 +261,10 @@ namespace TorvoVel.BLL.Push
                     Thread.Sleep(this.Intervals_SendRecs_Push);
                 }
                 // The socket is closed after each acknowledgement, whether or not the send
-                // succeeded.
+                // succeeded, and opened again so the listen loop can keep receiving.
                 this.SocketClient.Close();
+                this.SocketClient = new UdpClient(AddressFamily.InterNetwork);
+                this.SocketClient.Bind(this.epSender = new IPEndPoint(IPAddress.Parse(localIP), _pcPort));
 
                 SendActEvent(device, txBuf, device.IpAddress, (isSent) ? "-----CMD_SEND_RECORDS----->TX ACK: Success" : "-----CMD_SEND_RECORDS----->TX ACK: Fail!");
             }
@@ -531,11 +533,11 @@ namespace TorvoVel.BLL.Push
                     Record.AddRecord(
                         new DateTime(
                             Int32.Parse(data[20 + offset].ToString("X2") + data[21 + offset].ToString("X2")),
-                            Int32.Parse((data[19 + offset] & 0x3c).ToString("X2")),
-                            Int32.Parse(((data[18 + offset] << 1) + (data[19 + offset] >> 7)).ToString("X2")),
-                            Int32.Parse(((data[17 + offset] & 0xf8) >> 3).ToString("X2")),
+                            Int32.Parse(((data[19 + offset] & 0x3c) >> 2).ToString()),
+                            Int32.Parse(((data[18 + offset] << 1) + (data[19 + offset] >> 7)).ToString()),
+                            Int32.Parse(((data[17 + offset] & 0xf8) >> 3).ToString()),
                             Int32.Parse(((data[16 + offset] & 0xe0) >> 5).ToString("x2")),
-                            Int32.Parse((((data[16 + offset] & 0x1f) << 1) + ((data[17 + offset] & 0x80) >> 7)).ToString("x2"))
+                            Int32.Parse((((data[16 + offset] & 0x1f) << 1) + ((data[17 + offset] & 0x80) >> 7)).ToString())
                             ),
                         4, //  触发事件
                         Int32.Parse(data[15 + offset].ToString("X2") + data[14 + offset].ToString("X2"))
@@ -546,11 +548,11 @@ namespace TorvoVel.BLL.Push
                     Record.AddRecord(
                             new DateTime(
                                 Int32.Parse(data[30 + offset].ToString("X2") + data[31 + offset].ToString("X2")),
-                                Int32.Parse((data[29 + offset] & 0x3c).ToString("X2")),
-                                Int32.Parse(((data[28 + offset] << 1) + (data[29 + offset] >> 7)).ToString("X2")),
-                                Int32.Parse(((data[27 + offset] & 0xf8) >> 3).ToString("X2")),
+                                Int32.Parse(((data[29 + offset] & 0x3c) >> 2).ToString()),
+                                Int32.Parse(((data[28 + offset] << 1) + (data[29 + offset] >> 7)).ToString()),
+                                Int32.Parse(((data[27 + offset] & 0xf8) >> 3).ToString()),
                                 Int32.Parse(((data[26 + offset] & 0xe0) >> 5).ToString("x2")),
-                                Int32.Parse((((data[26 + offset] & 0x1f) << 1) + ((data[27 + offset] & 0x80) >> 7)).ToString("x2"))
+                                Int32.Parse((((data[26 + offset] & 0x1f) << 1) + ((data[27 + offset] & 0x80) >> 7)).ToString())
                                 ),
                             4, //  触发事件
                             Int32.Parse(data[25 + offset].ToString("X2") + data[24 + offset].ToString("X2"))
