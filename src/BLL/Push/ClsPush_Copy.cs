@@ -408,7 +408,7 @@ namespace TorvoVel.BLL.Push
                 else
                     //　****** get consuming record
                     totalBytes = _uti.ConvertByte2UInt(header, 0x08, 2); // header's length
-                if (recs == 0x07 || totalBytes >= 52)
+                if ((header[4] & 0x07) == 0x07 || totalBytes >= 52)
                 {
                     byte recIndex = 0;
                     _dll.NET_GetIN_OUT_record(_genearalParam.ComputerNo_Push, 100, ref recIndex);
