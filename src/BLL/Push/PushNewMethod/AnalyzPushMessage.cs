@@ -122,7 +122,7 @@ namespace TorvoVel.BLL.Push.PushNewMethod
         {
             var result = new SaveRecordResult();
             #region Save
-            var deviceNo = this.getDeviceNo(message.header);
+            int deviceNo = this.utilities.ReverseBytes(BitConverter.ToInt16(new byte[] { message.header[0], message.header[1] }, 0));
 
             var device = this.lstDevices.FirstOrDefault(d => d.DeviceNo == deviceNo);
 
@@ -187,7 +187,7 @@ namespace TorvoVel.BLL.Push.PushNewMethod
 
                             p.dt = new DateTime((int)Global.FIRST_YEAR + (p.data[0] >> 1),
                                 (int)Global.DEFAULT_MONTH + ((p.data[0] & 1) << 3) + (p.data[1] >> 5),
-                                p.data[1] & 0x1f, p.data[2] >> 3, (p.data[2] & 7) << 3 + p.data[3] >> 3, p.data[3] & 7);
+                                p.data[1] & 0x1f, p.data[2] >> 3, ((p.data[2] & 7) << 3) + (p.data[3] >> 3), p.data[3] & 7);
                             return p;
                         }
                     case Global.CMD_SEND_RECORDS:
@@ -213,9 +213,8 @@ namespace TorvoVel.BLL.Push.PushNewMethod
                                 {
                                     p.recs[i].time = DateTime.Now;
                                     sameTime = true;
-                                    continue;
                                 }
-                                if (sameTime)
+                                else if (sameTime)
                                 {//Waite for some second
                                     p.recs[i - 1].time = p.recs[i - 1].time.AddSeconds(1);
                                     var currTime = p.recs[i - 1].time;
