@@ -389,7 +389,7 @@ namespace TorvoVel.BLL.Push.PushNewMethod
                 byte[] frmhdr = new byte[Global.FRAME_HDR_SIZE];
                 frmhdr[0] = 0x23;
                 Global.calc_frame_hdr(frmhdr, 0);
-                Global.save_data(frmHdr, 4, frmhdr);
+                Global.save_data(frmHdr, 0, frmhdr);
 
                 byte[] ackFrame = this.Make_records_ack(frmHdr);
 
@@ -425,9 +425,10 @@ namespace TorvoVel.BLL.Push.PushNewMethod
             byte[] ack = new byte[17];
 
             Global.save_data(ack, 8, frmhdr);
-            ushort len = this.make_frame((ushort)13, ack, ref ack);
+            byte[] txBuf = new byte[Global.BUFFER_SIZE];
+            ushort len = this.make_frame((ushort)13, ack, ref txBuf);
 
-            return ack;
+            return txBuf.Take(len).ToArray();
         }
 
         #region Push Mode 
