@@ -57,7 +57,7 @@ namespace TorvoVel.BLL.Push.PushNewMethod
                 }
                 catch (Exception ex)
                 {
-
+                    return;
                 }
             }
         }
