@@ -73,7 +73,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                 VirtualHost = Cfixtur.V_RABBITMQ_VIRTUALHOST,
                 UserName = Cfixtur.V_RABBITMQ_USERNAME,
                 Password = Cfixtur.V_RABBITMQ_PASSWORD,
-                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? 0 : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
+                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? AmqpTcpEndpoint.UseDefaultPort : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
                 UseBackgroundThreadsForIO = true
             };
 
@@ -109,6 +109,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
             {
                 consumer = new EventingBasicConsumer(channel);
                 string ReceivedMsg = null;
+                string consumerQueue = queueName;
 
                 consumer.Received += (model, ea) =>
                 {
@@ -118,7 +119,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
 
                     try
                     {
-                        switch (queueName)
+                        switch (consumerQueue)
                         {
                             case "insert_personnel":
                                 _JalroviaFunctions.Event_Inserted_Person_RabbitMQ(ReceivedMsg);
@@ -193,17 +194,14 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                 {
                     description = "Consumer_" + queueName + "_ConsumerCanceled Dispose",
                 }, null);
-                // Only Receive is run again here, and the exchange and queue declarations and the
-                // event hooks from Start are not repeated.
-                this.connection = GetConnection();
-                this.channel = GetChanel();
+                // Start is run again here, repeating the exchange and queue declarations, the
+                // consume registrations and the event hooks.
                 LogBll.SaveLog(new Log()
                 {
                     description = "Consumer_" + queueName + "_ConsumerCanceled get",
                 },null);
-                // LongRunning hints the scheduler to give Receive a dedicated thread instead of a
-                // pool thread.
-                Task.Factory.StartNew(() => Receive(this.channel), TaskCreationOptions.LongRunning);
+                // Start runs the whole setup on its own task.
+                Start(_token);
 
 
                 LogBll.SaveLog(new Log()
@@ -318,6 +316,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                         channel.QueueDeclare(PublishInfo.INSERT_PERSONNEL_QUEUE, true, false, false, null);
                         channel.QueueBind(PublishInfo.INSERT_PERSONNEL_QUEUE, PublishInfo.EXCHANGE,
                             PublishInfo.ROUTING_KEY_JALROVIA_INSERT_PERSONNEL);
+                        channel.BasicConsume(PublishInfo.INSERT_PERSONNEL_QUEUE, false, consumer);
                         new LogBLL().SaveLog(new Log()
                         {
                             description = "ROUTING_KEY_JALROVIA_UPDATE_CARD_PERSONNEL 0.6",
@@ -332,6 +331,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                         channel.QueueDeclare(PublishInfo.UPDATE_PERSONNEL_QUEUE, true, false, false, null);
                         channel.QueueBind(PublishInfo.UPDATE_PERSONNEL_QUEUE, PublishInfo.EXCHANGE,
                             PublishInfo.ROUTING_KEY_JALROVIA_UPDATE_PERSONNEL);
+                        channel.BasicConsume(PublishInfo.UPDATE_PERSONNEL_QUEUE, false, consumer);
                         new LogBLL().SaveLog(new Log()
                         {
                             description = "ROUTING_KEY_JALROVIA_UPDATE_CARD_PERSONNEL 0.7",
@@ -346,6 +346,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                         channel.QueueDeclare(PublishInfo.UPDATE_CARD_PERSONNEL_QUEUE, true, false, false, null);
                         channel.QueueBind(PublishInfo.UPDATE_CARD_PERSONNEL_QUEUE, PublishInfo.EXCHANGE,
                             PublishInfo.ROUTING_KEY_JALROVIA_UPDATE_CARD_PERSONNEL);
+                        channel.BasicConsume(PublishInfo.UPDATE_CARD_PERSONNEL_QUEUE, false, consumer);
 
                         new LogBLL().SaveLog(new Log()
                         {
@@ -361,6 +362,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                         channel.QueueDeclare(PublishInfo.DELETE_PERSONNEL_QUEUE, true, false, false, null);
                         channel.QueueBind(PublishInfo.DELETE_PERSONNEL_QUEUE, PublishInfo.EXCHANGE,
                             PublishInfo.ROUTING_KEY_JALROVIA_DELETE_PERSONNEL);
+                        channel.BasicConsume(PublishInfo.DELETE_PERSONNEL_QUEUE, false, consumer);
 
                         new LogBLL().SaveLog(new Log()
                         {
