@@ -63,7 +63,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
 
             try
             {
-                var objLINQ = ((DAL.LINQ.School)sender);
+                var objLINQ = new DAL.LINQ.School();
 
 
                 // && short-circuits, so the send flag is updated only after a successful publish,
