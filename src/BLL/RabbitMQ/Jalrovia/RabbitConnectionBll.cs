@@ -24,7 +24,7 @@ namespace TorvoVel.BLL.RabbitMQ.Jalrovia
                 VirtualHost = Cfixtur.V_RABBITMQ_VIRTUALHOST,
                 UserName = Cfixtur.V_RABBITMQ_USERNAME,
                 Password = Cfixtur.V_RABBITMQ_PASSWORD,
-                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? 0 : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
+                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? AmqpTcpEndpoint.UseDefaultPort : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
 
                 UseBackgroundThreadsForIO = true
             };
