@@ -35,7 +35,7 @@ namespace TorvoVel.BLL.RabbitMQ
                 VirtualHost = Cfixtur.V_RABBITMQ_VIRTUALHOST,
                 UserName = Cfixtur.V_RABBITMQ_USERNAME,
                 Password = Cfixtur.V_RABBITMQ_PASSWORD,
-                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? 0 : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
+                Port = string.IsNullOrWhiteSpace(Cfixtur.V_RABBITMQ_PORT) ? AmqpTcpEndpoint.UseDefaultPort : Convert.ToInt32(Cfixtur.V_RABBITMQ_PORT),
 
                 UseBackgroundThreadsForIO = true
             };
@@ -140,10 +140,11 @@ namespace TorvoVel.BLL.RabbitMQ
                     };
 
 
+                    channel.BasicConsume(queueName, false, consumer);
+
                     // Checks for cancellation once per second.
                     while (!bw.CancellationPending)
                     {
-                        BasicGetResult getResult = channel.BasicGet(queueName, false);
                         System.Threading.Thread.Sleep(1000);
                         LogBLL objLogBll = new LogBLL();
                     }
@@ -152,7 +153,7 @@ namespace TorvoVel.BLL.RabbitMQ
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
             }
 
