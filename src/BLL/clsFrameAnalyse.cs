@@ -526,7 +526,7 @@ namespace TorvoVel.BLL
                     }
                     else
                     {
-                        if (this._CMD[0] == 0xFF && this._CMD[1] == 0xFF && this._CMD[2] == 0x36 && this._CMD[3] == 0x00)
+                        if (this._CMD[3] == 0xFF && this._CMD[4] == 0xFF && this._CMD[5] == 0x36 && this._CMD[6] == 0x00)
                         {
                             this._StatusReceivedPacket = ClsEnum.enumStatusReceivedPacket.Nonce;
                             return;
