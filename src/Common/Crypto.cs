@@ -26,6 +26,7 @@ namespace TorvoVel.Common
 
                 // Create a RijndaelManaged object
                 aesAlg = new RijndaelManaged();
+                aesAlg.KeySize = 192;
                 aesAlg.Key = key.GetBytes(aesAlg.KeySize / 8);
 
 
@@ -35,6 +36,7 @@ namespace TorvoVel.Common
                 MemoryStream memStream = new MemoryStream();
                 TripleDESCryptoServiceProvider algo = new TripleDESCryptoServiceProvider();
                 algo.Key = KeyArray;
+                algo.IV = key.GetBytes(algo.BlockSize / 8);
                 algo.Mode = CipherMode.CBC;
                 algo.Padding = PaddingMode.Zeros;
                 CryptoStream crStream = new CryptoStream(memStream, algo.CreateEncryptor(), CryptoStreamMode.Write);
@@ -83,6 +85,7 @@ namespace TorvoVel.Common
 
                 // Create a RijndaelManaged object
                 aesAlg = new RijndaelManaged();
+                aesAlg.KeySize = 192;
                 aesAlg.Key = key.GetBytes(aesAlg.KeySize / 8);
 
                 byte[] KeyArray = aesAlg.Key;
@@ -90,9 +93,11 @@ namespace TorvoVel.Common
                 MemoryStream memStream = new MemoryStream();
                 TripleDESCryptoServiceProvider algo = new TripleDESCryptoServiceProvider();
                 algo.Key = KeyArray;
+                algo.IV = key.GetBytes(algo.BlockSize / 8);
                 algo.Mode = CipherMode.CBC;
                 algo.Padding = PaddingMode.Zeros;
                 CryptoStream crStream = new CryptoStream(memStream, algo.CreateDecryptor(), CryptoStreamMode.Write);
+                crStream.Write(bytes, 0, bytes.Length);
                 crStream.FlushFinalBlock();
                 memStream.Position = 0;
                 byte[] result = new byte[memStream.Length];
@@ -125,7 +130,7 @@ namespace TorvoVel.Common
             {
                 var textBytes = System.Text.Encoding.ASCII.GetBytes(text);
 
-                var symmetricKey = new RijndaelManaged { IV = Encoding.ASCII.GetBytes(rfc2898Derive.Salt.ToString()), Key = rfc2898Derive.GetBytes(32), Mode = CipherMode.CBC, Padding = PaddingMode.Zeros, BlockSize = 128, FeedbackSize = 128 };
+                var symmetricKey = new RijndaelManaged { IV = rfc2898Derive.GetBytes(16), Key = rfc2898Derive.GetBytes(32), Mode = CipherMode.CBC, Padding = PaddingMode.Zeros, BlockSize = 128, FeedbackSize = 128 };
                 var encryptor = symmetricKey.CreateEncryptor();
 
                 var cipherTextBytes = encryptor.TransformFinalBlock(textBytes, 0, textBytes.Length);
