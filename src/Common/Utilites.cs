@@ -401,12 +401,11 @@ namespace TorvoVel.Common
 
         public bool PingHost(Socket workerSocket)
         {
-            TcpClient tcpClient;
             try
             {
-                tcpClient = new TcpClient();
-                tcpClient.Client = workerSocket;
-                return true;
+                if (workerSocket == null || !workerSocket.Connected)
+                    return false;
+                return !(workerSocket.Poll(0, SelectMode.SelectRead) && workerSocket.Available == 0);
             }
             catch
             {
