@@ -173,6 +173,7 @@ namespace Controls
 
         protected override void OnClick(EventArgs e)
         {            
+            base.OnClick(e);
             // When the value is today's date, it is replaced by the first 10 characters of its
             // default DateTime string.
             if (this.IsDate && this.FormatMask != Janus.Windows.GridEX.EditControls.FormatMask.Date)
