@@ -284,7 +284,7 @@ namespace TorvoVel.DAL
             PWComLinqDataContext db = new PWComLinqDataContext();
             Device tblDevice = db.Devices.Where(d => d.DeviceNo == device.DeviceNo).FirstOrDefault();
 
-            tblDevice.COM_Password = setDeviceComPasswordByType(device.GetType().Name);
+            tblDevice.COM_Password = setDeviceComPasswordByType(((ClsEnum.TSDeviceType)Convert.ToInt32(device.DeviceType)).ToString());
 
             // LINQ to SQL saves only entities tracked by the context that receives SubmitChanges,
             // so the context that loaded tblDevice saves it.
