@@ -82,10 +82,11 @@ namespace TorvoVel.DAL.ExcelFng
         {
 
             this._CountRecived = fingerprintTemplates.Count;
+            this._FingerprintTemplates = Select_Repeated_FngFromDb_Than_fngList(fingerprintTemplates);
 
             this._CountSaved = this._CountRecived - _CountRepeated;
 
-            if (this.BulkInsert(fingerprintTemplates))
+            if (this.BulkInsert(this._FingerprintTemplates))
             {
                 this._SaveStatus = true;
             }
