@@ -58,7 +58,7 @@ namespace TorvoVel.DAL
         public static void GetNoneAssignedPers(int deviceNr, ref List<GetNoneAssignedPersResult> lstPers)
         {
 
-            DB.myPersistent.ExequteStrOnTorvoVel(@"PersonnelsLackingDevice "+ deviceNr +"");
+            lstPers = XML.Xml.myXml.getDataFromTorvoVel<GetNoneAssignedPersResult>(DB.myPersistent.ExequteStrOnTorvoVel(@"PersonnelsLackingDevice "+ deviceNr +""));
         }
         //========================================================================
         public void GetGeneralCommParameters(ref TorvoVel.BLL.Communications.GeneralCommParameters_Fetch sGeneralParameters)
