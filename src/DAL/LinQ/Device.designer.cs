@@ -84,7 +84,7 @@ namespace TorvoVel.DAL.LinQ
 		
 		private System.Nullable<bool> _FaceTaker;
 
-		private System.Nullable<bool> _ViewInAutomatic;
+		private System.Nullable<bool> _ViewInAutomatic = false;
 
 		private System.Nullable<bool> _UsedService;
 
