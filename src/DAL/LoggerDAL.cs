@@ -19,20 +19,22 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
+				bool detailsOk = true;
 				{
 					// The master goes in first because each detail needs the master's generated ID
 					// as its foreign key.
 					long masterID;
-					insertIntoMaster(message, out masterID);
+					if (!insertIntoMaster(message, out masterID))
+						return false;
 					// A null detail list is allowed. Only the master is written then.
 					if (message.LogMsgDetails != null)
 						foreach (var messageDetails in message.LogMsgDetails)
 						{
 							messageDetails.LogMsgMaster_ID = masterID;
-							insertIntoDetail(messageDetails);
+							detailsOk &= insertIntoDetail(messageDetails);
 						}
 				}
-				return true;
+				return detailsOk;
 			}
 			catch (Exception ex)
 			{
@@ -46,18 +48,20 @@ namespace TorvoVel.DAL
 		{
 			try
 			{
+				bool detailsOk = true;
 				{
 					long masterID;
-					insertIntoMaster(msgMaster, out masterID);
+					if (!insertIntoMaster(msgMaster, out masterID))
+						return false;
 					// Unlike the other overload, this one needs a non-null list. A null list
 					// throws here and the method returns false.
 					foreach (var item in msgDetail)
 					{
 						item.LogMsgMaster_ID = masterID;
-						insertIntoDetail(item);
+						detailsOk &= insertIntoDetail(item);
 					}
 				}
-				return true;
+				return detailsOk;
 			}
 			catch (Exception ex)
 			{
