@@ -41,7 +41,7 @@ namespace TorvoVel.DAL
 		}
 
 		/// <summary>
-		/// Matches on exact type and status. Mapping runs inside the using block, because a LINQ to
+		/// Matches on exact type, and on status equal or not equal per EqualEventStatus. Mapping runs inside the using block, because a LINQ to
 		/// SQL query cannot run after its context is disposed.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +49,9 @@ namespace TorvoVel.DAL
 		{
 			using (TorvoVelDBDataContext db = new TorvoVelDBDataContext(DataBase.ConnectionStr))
 			{
-				var lEvents = db.Events.Where(l =>l.EventStatus==(short)eventStatus && l.EventType == (short)eventType);
+				var lEvents = EqualEventStatus
+					? db.Events.Where(l =>l.EventStatus==(short)eventStatus && l.EventType == (short)eventType)
+					: db.Events.Where(l =>l.EventStatus!=(short)eventStatus && l.EventType == (short)eventType);
 				return lEvents.Map();
 			}
 		}
