@@ -2,6 +2,7 @@ using System;
 
 /********************************************/
 using System.Data.OleDb;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -59,11 +60,15 @@ namespace Depo.Functions
             string range_Col;
 
             Excel.Application xlApp1 = new Excel.Application();
-            Excel.Workbook xlWorkbook1 = xlApp1.Workbooks.Open(openFileDialog1_FileName, 0, true, 1, IgnoreReadOnlyRecommended: true);
+            Excel.Workbook xlWorkbook1 = null;
+            try
+            {
+            xlWorkbook1 = xlApp1.Workbooks.Open(openFileDialog1_FileName, 0, true, 1, IgnoreReadOnlyRecommended: true);
             Excel.Worksheet xlWorkSheet1 = (Excel.Worksheet)xlWorkbook1.Worksheets[1];
 
-            // Example: column 3 gives "C2:C999999".
-            range_Col = ConvertAsciiCodeToChar(Count_ColumnsExcel1).ToString() + "2" + ":" + ConvertAsciiCodeToChar(Count_ColumnsExcel1).ToString() + "999999";
+            // Example: column 3 gives "C2:C" followed by the row after the last used row (at least row 3, so Value2 stays an array).
+            int lastRow1 = Math.Max(xlWorkSheet1.UsedRange.Row + xlWorkSheet1.UsedRange.Rows.Count, 3);
+            range_Col = ConvertAsciiCodeToChar(Count_ColumnsExcel1).ToString() + "2" + ":" + ConvertAsciiCodeToChar(Count_ColumnsExcel1).ToString() + lastRow1.ToString();
 
             System.Array myArray = (System.Array)xlWorkSheet1.get_Range(range_Col).Value2;
             string [] _MyArray = ConvertToStringArray(myArray);
@@ -93,10 +98,17 @@ namespace Depo.Functions
                 }
                 pbStatus_Var.Value = i_c-1;
             }
-            // Closes the workbook without saving.
-            xlWorkbook1.Close(false);
             pbStatus_Var.Value = 0;
             return (openFileDialog1_FileName);
+            }
+            finally
+            {
+                // Closes the workbook without saving.
+                if (xlWorkbook1 != null)
+                    xlWorkbook1.Close(false);
+                xlApp1.Quit();
+                Marshal.ReleaseComObject(xlApp1);
+            }
         }
     }
 }
