@@ -39,6 +39,7 @@ namespace PWComunications.Common.Filter
             // ut must be set before FillSectionsTitle runs, since that method queries through it.
             ut = TorvoVel.DAL.LinQ.Utilities.Instance;
             FillSectionsTitle();
+            rdbAllPersonnels_CheckedChanged(this, EventArgs.Empty);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdbAllPersonnels_CheckedChanged(object sender, EventArgs e)
