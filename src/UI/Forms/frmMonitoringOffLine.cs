@@ -532,18 +532,19 @@ namespace TorvoVel.UI.Forms
         }
 
         /// <summary>
-        /// A value already held in localIP takes precedence over the DNS lookup. The host must
-        /// resolve to at least two addresses because the second entry is read.
+        /// A value already held in localIP takes precedence over the DNS lookup. The second
+        /// address is read when the host resolves to several, otherwise the first.
         /// </summary>
         private void btnGetLocalIP_Click(object sender, EventArgs e)
         {
             string hn = System.Net.Dns.GetHostName();
             System.Net.IPHostEntry ipe = System.Net.Dns.GetHostEntry(hn);
+            int ipIndex = ipe.AddressList.Length > 1 ? 1 : 0;
             if (localIP == null)
-                localIP = ipe.AddressList[1].ToString().Trim();
+                localIP = ipe.AddressList[ipIndex].ToString().Trim();
 
             if (!CheckIPValid(localIP))
-                mtxtIlocalIP.Text = ipe.AddressList[1].ToString().Trim();
+                mtxtIlocalIP.Text = ipe.AddressList[ipIndex].ToString().Trim();
             else
                 mtxtIlocalIP.Text = localIP;
         }
