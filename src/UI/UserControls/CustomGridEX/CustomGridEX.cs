@@ -389,8 +389,9 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
                 SetColumnsCaptions(this.RootTable);
                 LoadLayout(dataSource);
             }
-            catch
+            catch (Exception ex)
             {
+                DialogBox.ErrorHandling(ex);
             }
             #endregion Variables And TryCatch
             // This is outside the try, so columns are auto-sized even when loading failed. After a
@@ -404,8 +405,8 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
         {
             // The cast follows whichever source field is set first, not the runtime type of
             // dataSource. With tableSource set it must be a DataTable, else with viewSource set a
-            // DataView, otherwise a BindingSource. A mismatch throws, and the caller's empty catch
-            // ends the load.
+            // DataView, otherwise a BindingSource. A mismatch throws, and the caller's catch
+            // reports it and ends the load.
             if (this.tableSource != null)
                 this.SetDataBinding((DataTable)dataSource, frmName);
             else if (this.viewSource != null)
@@ -534,8 +535,9 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
                 SetColumnsCaptions(this.RootTable);
                 LoadLayout(dataSource, Hirer);
             }
-            catch
+            catch (Exception ex)
             {
+                DialogBox.ErrorHandling(ex);
             }
             #endregion Variables And TryCatch
         }
@@ -930,8 +932,8 @@ namespace TorvoVel.UI.UserControls.CustomGridEX
                 val.SortOrder = SortOrder.Ascending;
 
             // An existing key matches when its column's DataMember equals the clicked column's
-            // Caption. A match flips its order instead of adding a new key.
-            col.SortKey = LSortKeyColumns.Find(delegate(GridEXSortKey o) { return o.Column.DataMember == ((Janus.Windows.GridEX.GridEXColumn)(((ToolStripMenuItem)sender).Tag)).Caption; });
+            // DataMember. A match flips its order instead of adding a new key.
+            col.SortKey = LSortKeyColumns.Find(delegate(GridEXSortKey o) { return o.Column.DataMember == ((Janus.Windows.GridEX.GridEXColumn)(((ToolStripMenuItem)sender).Tag)).DataMember; });
             if (col.SortKey != null && col.SortKey.SortOrder == SortOrder.Ascending)
                 col.SortKey.SortOrder = SortOrder.Descending;
             else if (col.SortKey != null && col.SortKey.SortOrder == SortOrder.Descending)
