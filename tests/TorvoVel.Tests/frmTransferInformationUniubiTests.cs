@@ -24,9 +24,13 @@ namespace TorvoVel.Tests
             Uniubi.DeviceListener.Start(Port);
         }
 
-        private static string Run(params ClsEnum.Comannds[] ops)
+        private static string Run(params ClsEnum.Comannds[] ops) => Run(DateTime.Today, DateTime.Today, ops);
+
+        private static string Run(DateTime fromDate, DateTime toDate, params ClsEnum.Comannds[] ops)
         {
             var form = new frmTransferInformation();
+            typeof(frmTransferInformation).GetField("fromDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, fromDate);
+            typeof(frmTransferInformation).GetField("toDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, toDate);
             vwDevice device;
             using (var db = new PWComLinqDataContext()) device = db.vwDevices.Single(d => d.DeviceID == 4);
             var operations = ops.Select(o => new DeviceOperation { Name = o.ToString(), CMD_Code = o }).ToList();
@@ -54,6 +58,20 @@ namespace TorvoVel.Tests
                 Assert.Equal((short)(9 * 60), rows[0].TIME_);
                 Assert.All(rows, r => Assert.Equal(1004, r.Clock_No));
             }
+        }
+
+        [Fact]
+        public void RecordsOfATwoDayRangeArriveOnceEach()
+        {
+            DateTime day = DateTime.Today.AddDays(-6);
+            Uniubi.DeviceListener.AddRecord(Port, "102", day.AddHours(9));
+            Uniubi.DeviceListener.AddRecord(Port, "103", day.AddDays(1).AddHours(9));
+
+            string text = Run(day, day.AddDays(1), ClsEnum.Comannds.GetRecords);
+
+            Assert.Contains("2 records received", text);
+            using (var db = new ZaltaVelLinqDataContext())
+                Assert.Equal(new[] { 102.0, 103.0 }, db.DataFiles.OrderBy(d => d.EMP_NO).Select(d => d.EMP_NO).ToArray());
         }
     }
 }

@@ -537,7 +537,7 @@ namespace TorvoVel.UI.Forms
                     case ClsEnum.Comannds.GetRecords:
                         var got = Run(() => api.GetRecordXlinkFormat(new TorvoVel.BLL.API.APIModels.GetRecordsDto { uniubiBaseParamDto = dto, fromDate = fromDate.Date, toDate = toDate.Date.AddDays(1) }, device.DeviceNo));
                         if (got == null) { r.message = "Records not received"; break; }
-                        var recs = got.AttendanceLogs.GroupBy(x => new { x.cardNo, x.y, x.m, x.d, x.hh, x.mn, x.ss }).Select(g => g.First()).ToArray();
+                        var recs = got.AttendanceLogs;
                         r = SaveRecords(device, op, recs, EnumClass.deviceFactoryType.Uniubi);
                         if (r.RunStatus >= FRAME_ACCEPT && (device.ClearDataInGetIOs ?? false))
                             Run(() => api.DeleteRecord(new TorvoVel.BLL.API.APIModels.DeleteRecordsModels.DeleteRecordsDto { uniubiBaseParamDto = dto, identifiedTime = toDate.Date.AddDays(1) }));
