@@ -43,7 +43,7 @@ namespace TorvoVel.Bll.StaticClass
 
         public static Int16 RepeatCardTime = 1; // ثانیه
 
-        public static string SharedSecret = "Hozoro_DBInventory_7512";
+        public static string SharedSecret = System.Configuration.ConfigurationManager.AppSettings["SharedSecret"];
         public static string TryToConnect = "درحال بررسی اتصال دستگاه";
 
 
