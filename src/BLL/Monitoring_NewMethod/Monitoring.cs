@@ -44,6 +44,7 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
         {
             _monitoringGlobalProp = new MonitoringGlobalProp();
             _monitoringGlobalProp.UseDataGridView = false;
+            _GeneralCommParameters = new GeneralCommParameter();
             if (message == null)
             {
                 message = new TextBox();
