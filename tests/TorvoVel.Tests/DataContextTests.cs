@@ -46,5 +46,15 @@ namespace TorvoVel.Tests
                 Assert.Equal("Main gate", device.GateName);
             }
         }
+
+        [Fact]
+        public void AFaceTemplateWithoutItsTypeLoads()
+        {
+            using (PWComLinqDataContext db = new PWComLinqDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO FaceTemplates (EmpNo, FaceIndex, FaceId) VALUES ({0}, {1}, {2})", 101, 1, "f1");
+                Assert.Null(db.FaceTemplates.Single(f => f.FaceId == "f1").FaceType);
+            }
+        }
     }
 }

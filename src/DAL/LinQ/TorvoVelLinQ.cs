@@ -485,7 +485,7 @@ namespace TorvoVel.DAL.LinQ
 		
 		private string _FileName;
 		
-		private byte _FaceType;
+		private System.Nullable<byte> _FaceType;
 		
 		private EntityRef<Personnel> _Personnel;
 
@@ -588,7 +588,7 @@ namespace TorvoVel.DAL.LinQ
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FaceType", DbType="TinyInt")]
-		public byte FaceType
+		public System.Nullable<byte> FaceType
 		{
 			get
 			{

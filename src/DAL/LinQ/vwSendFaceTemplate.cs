@@ -16,7 +16,7 @@ namespace TorvoVel.DAL.LinQ
 		
 		private string _Family;
 		
-		private byte _FaceType;
+		private System.Nullable<byte> _FaceType;
 		
 		private string _Name;
 		
@@ -73,12 +73,8 @@ namespace TorvoVel.DAL.LinQ
 			}
 		}
 		
-		/// <summary>
-		/// The column type allows NULL, but the property is a non-nullable byte. The view must
-		/// never return NULL here, or materializing the row fails.
-		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FaceType", DbType="tinyint")]
-		public byte FaceType
+		public System.Nullable<byte> FaceType
 		{
 			get
 			{
