@@ -63,14 +63,19 @@ namespace PWComunications.Common.Filter
         public string OnFilterPersonnel_Method(UCFilterPersonelEventArgs args)
         {
             // Returns an empty string whether or not the query gave a list. "ErrorFalse" means To
-            // is below From, and "ErrorNone" means no usable option was chosen. The All option
-            // leaves LstPersonel null. int.Parse throws on non-numeric text.
+            // is below From or a bound is not a whole number, and "ErrorNone" means no usable
+            // option was chosen. The All option leaves LstPersonel null.
             if (rdbAllPersonnels.Checked)
                 return (args.LstPersonel = null) == null ? string.Empty : string.Empty;            
             if (rdbSectors.Checked && cmbSectors.SelectedIndex != -1)
                 return (args.LstPersonel = ut.GetDataByPercode<PERSONEL, string>(listZaltavelSECTIONS[cmbSectors.SelectedIndex].CODE)) == null ? string.Empty : string.Empty;
             if (rdbFromToNo.Checked && txtFromNo.Text != "")
             {
+                if (!int.TryParse(txtFromNo.Text, out int from) || (txtToNo.Text != "" && !int.TryParse(txtToNo.Text, out int to)))
+                {
+                    MessageBox.Show("بازه وارد شده نادرست می باشد", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return "ErrorFalse";
+                }
                 // With To empty, From is used as both bounds, so 120 gives the range 120..120.
                 if (txtToNo.Text != "")
                 {
