@@ -562,6 +562,7 @@ namespace TorvoVel.UI.Forms
                         else
                         {
                             lstAlarmTime = null;
+                            result = false;
                             break;
                         }
                     }
