@@ -120,14 +120,14 @@ namespace TorvoVel.BLL.Cntrls
 
                     #endregion
                     #region Time Related
-                    // Same call as GetDateTime. Both append the string returned by
-                    // GetDeviceTimeAndTimeString.
+                    // Sets the device clock, then appends the time it reads back, as GetDateTime
+                    // appends it.
                     case "SendDateTime":
                         {
                             // Unlike the clear-log paths, no CanOpenDevice/connect check is made
                             // before using the device.
                             oZK = new ZK(device.DeviceNo, device.ConnectTypeID == (int)ClsEnum.ConnectType.IP, device.tcpIpAddress, 0, 0, 0, 0);
-                            msg += oZK.GetDeviceTimeAndTimeString();
+                            msg += oZK.SetDeviceTimeAndTimeString();
 
                         }
                         break;

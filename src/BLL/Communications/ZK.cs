@@ -7,7 +7,7 @@ namespace TorvoVel.BLL.Communications
     /// <summary>
     /// The project's own wrapper of one ZK device over zkemkeeper's CZKEMClass: built with the
     /// device number and its address, it connects over TCP (port 4370 unless given) and reads the
-    /// device clock and its attendance log as text.
+    /// device clock (and sets it) and its attendance log as text.
     /// </summary>
     public class ZK
     {
@@ -64,6 +64,17 @@ namespace TorvoVel.BLL.Communications
             if (!axCZKEM1.GetDeviceTime(deviceNo, out y, out m, out d, out h, out min, out s))
                 return "Device " + deviceNo + ": cannot read the time" + Environment.NewLine;
             return "Device " + deviceNo + ": " + new DateTime(y, m, d, h, min, s).ToString("yyyy/MM/dd HH:mm:ss") + Environment.NewLine;
+        }
+
+        /// <summary>Sets the device clock to this computer's time, then reads it back as text.</summary>
+        public string SetDeviceTimeAndTimeString()
+        {
+            if (!connected && !connect(""))
+                return "Device " + deviceNo + ": cannot connect to " + ReturnConnectName() + Environment.NewLine;
+            DateTime now = DateTime.Now;
+            if (!axCZKEM1.SetDeviceTime2(deviceNo, now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second))
+                return "Device " + deviceNo + ": cannot set the time" + Environment.NewLine;
+            return GetDeviceTimeAndTimeString();
         }
 
         /// <summary>The device's attendance log, one "enroll number, time, in/out, verify mode" line each.</summary>
