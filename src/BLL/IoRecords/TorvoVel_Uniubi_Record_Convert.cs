@@ -136,14 +136,13 @@ namespace TorvoVel.BLL.IoRecords
                     if (item.onlyRecord.combinKey1 != "")
                     {
                         // A non-numeric key throws FormatException. An unmatched card is listed
-                        // with item.cardNo, and then continue leaves the whole item, so neither
-                        // service block runs for it.
+                        // with item.cardNo and gives no record here; the service blocks still run
+                        // for the item.
                         io.EmpNo = GetEmpNo(Convert.ToInt64(item.onlyRecord.combinKey1));
                         // در صورت پیدا نشدن کارت ناشناس لاگ نمیشود
                         if (io.EmpNo == 0)
                         {
                             IoRecordsNotConvert.Add((item.cardNo, logTime));
-                            continue;
                         }
                         io.Id_TimePeriod = id_timpPeriod;
                         io.IO_Bit = false;
@@ -154,7 +153,8 @@ namespace TorvoVel.BLL.IoRecords
                             , item.logtime.Hour, item.logtime.Minute
                             , item.logtime.Second);
                         io.CardNumber = item.cardNo;
-                        resFinal.Add(io);
+                        if (io.EmpNo != 0)
+                            resFinal.Add(io);
                     }
                     else
                     {

@@ -141,13 +141,10 @@ namespace TorvoVel.BLL.IoRecords
                     // next block of the same item.
                     if (item.onlyRecord.combinKey1 != "")
                     {
-                        // A non-numeric key throws FormatException. When no employee matches,
-                        // continue leaves the whole item, so neither service block runs for it and
-                        // nothing goes to IoRecordsNotConvert.
+                        // A non-numeric key throws FormatException. When no employee matches, this
+                        // block gives no record and nothing goes to IoRecordsNotConvert; the service
+                        // blocks still run for the item.
                         io.EmpNo = GetEmpNo(Convert.ToInt64(item.onlyRecord.combinKey1));
-                        // در صورت پیدا نشدن کارت حاضر به هیچ عنوان کارت ناشناس لاگ نمیشود
-                        if (io.EmpNo == 0)
-                            continue;
                         io.Id_TimePeriod = id_timpPeriod;
                         io.IO_Bit = false;
                         io.DevicCodeHardWare = ioRecordConvertParameter.ZaltaVelDeviceDAL.HardWareKey;
@@ -159,7 +156,9 @@ namespace TorvoVel.BLL.IoRecords
                         // The card number stored is item.cardNo, not the key that was used for the
                         // lookup.
                         io.CardNumber = item.cardNo;
-                        resFinal.Add(io);
+                        // در صورت پیدا نشدن کارت حاضر به هیچ عنوان کارت ناشناس لاگ نمیشود
+                        if (io.EmpNo != 0)
+                            resFinal.Add(io);
                     }
                     else
                     {
