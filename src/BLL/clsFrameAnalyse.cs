@@ -412,9 +412,9 @@ namespace TorvoVel.BLL
             this._CMD[16 - 2] = 0x10;
             this._CMD[16 - 1] = 0x03;
 
-            // Example: a 14-byte frame gives 14 - 7 = 7, which is below 8, so it is rejected; 15
-            // bytes is the least that passes.
-            if (this._Len - 7 < 8)
+            // The header fields below run to byte 42, so a frame of 42 bytes or less is rejected;
+            // 43 bytes is the least that passes.
+            if (this._Len - 7 < 36)
             {
                 flagOK = false;
                 return;
@@ -427,8 +427,7 @@ namespace TorvoVel.BLL
                 this._CMD[i + 3] = buffer[i];
             }
 
-            // Header fields are read from buffer offsets 7 to 42, so the constructor completes
-            // only for a frame of at least 43 bytes.
+            // Header fields are read from buffer offsets 7 to 42.
             this.StartHeaderIndex = 7;
             this.EndHeaderIndex = 33;
 
