@@ -478,9 +478,9 @@ namespace TorvoVel.BLL.Cntrls
 
                 // Each file name must carry the person number as 19 zero-padded digits starting at
                 // index 10. For example, a 10-character prefix followed by 0000000000000001234
-                // yields 1234. A name shorter than 29 characters makes Substring throw
-                // ArgumentOutOfRangeException.
-                var persNo = Convert.ToInt64(item.Name.Substring(10, 19).TrimStart('0'));
+                // yields 1234. A file whose name is shorter or holds no such number is skipped.
+                if (item.Name.Length < 29 || !long.TryParse(item.Name.Substring(10, 19).TrimStart('0'), out long persNo))
+                    continue;
 
                 // Every file's person must be in lstPers. Find returns null otherwise, and the
                 // next lines dereference p.
