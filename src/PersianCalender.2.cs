@@ -158,29 +158,35 @@ namespace TorvoVel
         /// <remarks>کاربر نمی بایست این متد را فراخوانی کند</remarks>
         private void ComputeSHMD2(ref int CristDays)
         {
-            // CristDays is the Gregorian day of the year. Day 100 gives 100 % 30 = 10 and 100 / 30
-            // + 1 = 4, which is day 10 of month 4. Day 90 leaves remainder 0, so it becomes day 30
-            // of month 3.
-            if (CristDays <= (12 * 30))
+            // CristDays is the Gregorian day of the year from the common-year table. CYearToSHYear
+            // gives the solar year that ends at the new year, so it is raised by one. The new year
+            // starts on March 21, day 80, or in a leap year on March 20, when the table day from
+            // March on is one short. So April 15, 2024, day 105, becomes day 27 of the new year.
+            // Its first 186 days are six 31-day months: day 27 gives 27 % 31 = 27 and 27 / 31 + 1
+            // = 1, which is day 27 of month 1, and day 62 leaves remainder 0, so it becomes day 31
+            // of month 2.
+            SolHej_Year += 1;
+            CristDays -= 79 - Leap;
+            if (CristDays <= (6 * 31))
             {
-                SolHej_Day = (int)((CristDays % 30));
-                SolHej_Month = (int)(((CristDays / 30) + 1));
+                SolHej_Day = (int)((CristDays % 31));
+                SolHej_Month = (int)(((CristDays / 31) + 1));
                 if (SolHej_Day == 0)
                 {
-                    SolHej_Day = 30; 
+                    SolHej_Day = 31; 
                     SolHej_Month -=1; 
                 }
             }
             else
             {
-                // Days past 360 count in 31-day steps from month 7, so day 365 gives day 5 of
-                // month 7.
-                CristDays -= 12 * 30;
-                SolHej_Day = (int)((CristDays % 31)); 
-                SolHej_Month = (int)(((CristDays / 31) + 7)); 
+                // Days past 186 count in 30-day steps from month 7, so day 286, December 31 of a
+                // common year, gives day 10 of month 10.
+                CristDays -= 6 * 31;
+                SolHej_Day = (int)((CristDays % 30)); 
+                SolHej_Month = (int)(((CristDays / 30) + 7)); 
                 if (SolHej_Day == 0)
                 {
-                    SolHej_Day = 31; 
+                    SolHej_Day = 30; 
                     SolHej_Month -=1;
                 }
             }
