@@ -363,8 +363,8 @@ namespace TorvoVel.BLL
         #region Constructors
 
         /// <summary>
-        /// flagOK is set true for a parsed frame and false for one shorter than 15 bytes. A buffer
-        /// too short for the reads below throws instead of setting it.
+        /// flagOK is set true for a parsed frame and false for one shorter than 43 bytes that is no
+        /// short reply. A buffer too short for the status and short-reply reads throws instead.
         /// </summary>
         public clsFrameAnalyse(byte[] buffer, ref bool flagOK)
         {
