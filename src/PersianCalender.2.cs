@@ -65,7 +65,7 @@ namespace TorvoVel
                 SolHej_DaysOfArkrist = 366;
 
             //محاسبه ماه و روز شمسی
-			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286))
+			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286 - Leap))
 				ComputeSHMD(ref SolHej_DayOfYear);
 			else
                 ComputeSHMD2(ref SolHej_DayOfYear); //آرک ماه که در سال جدید شمسی محاسبه می شود
@@ -146,9 +146,9 @@ namespace TorvoVel
         /// <returns>تعداد روز های گذشته از سال میلادی</returns>
         private int NOArkristDay(int CMonth, int CDay)
         {
-			// Day of the year from the common-year table. March 1 gives 59 + 1 = 60 whether or not
-			// the year is leap. CMonth must be 1 to 12.
-			return Crist_Months[CMonth - 1] + CDay;
+			// Day of the year from the common-year table, one more from March on in a leap year,
+			// so February 29 is 60 and March 1 is 61. CMonth must be 1 to 12.
+			return Crist_Months[CMonth - 1] + CDay + (CMonth > 2 ? Leap : 0);
         }
 
         /// <summary>
@@ -158,15 +158,14 @@ namespace TorvoVel
         /// <remarks>کاربر نمی بایست این متد را فراخوانی کند</remarks>
         private void ComputeSHMD2(ref int CristDays)
         {
-            // CristDays is the Gregorian day of the year from the common-year table. CYearToSHYear
-            // gives the solar year that ends at the new year, so it is raised by one. The new year
-            // starts on March 21, day 80, or in a leap year on March 20, when the table day from
-            // March on is one short. So April 15, 2024, day 105, becomes day 27 of the new year.
-            // Its first 186 days are six 31-day months: day 27 gives 27 % 31 = 27 and 27 / 31 + 1
-            // = 1, which is day 27 of month 1, and day 62 leaves remainder 0, so it becomes day 31
-            // of month 2.
+            // CristDays is the Gregorian day of the year. CYearToSHYear gives the solar year that
+            // ends at the new year, so it is raised by one. The new year starts on day 80: March
+            // 21, or in a leap year March 20. So April 15, 2024, day 106, becomes day 27 of the new
+            // year. Its first 186 days are six 31-day months: day 27 gives 27 % 31 = 27 and 27 / 31
+            // + 1 = 1, which is day 27 of month 1, and day 62 leaves remainder 0, so it becomes day
+            // 31 of month 2.
             SolHej_Year += 1;
-            CristDays -= 79 - Leap;
+            CristDays -= 79;
             if (CristDays <= (6 * 31))
             {
                 SolHej_Day = (int)((CristDays % 31));
@@ -198,31 +197,20 @@ namespace TorvoVel
         /// <remarks>کاربر نمی بایست این متد را فراخوانی کند</remarks>
         private void ComputeSHMD(ref int CristDays)
         {
-            // Day 59 of a common year, February 28, maps straight to day 29 of month 12.
-            if (Leap == 0 && CristDays == 59)
+            // Jan 1 is day 11 of month 10, or day 12 when the year before was leap and its solar
+            // year began on March 20. Months 10 to 12 count 30 days: day 40 of 2023, February 9,
+            // gives day 50, which is day 20 of month 11, and day 50 of 2024 gives day 60, which
+            // leaves remainder 0 and becomes day 30 of month 11.
+            CristDays += 10 + IsCristLeap(Crist_Year - 1);
+            if ((CristDays % 30) > 0)
             {
-                SolHej_Day = 29; 
-                SolHej_Month = 12;
+                SolHej_Day = (int)(CristDays % 30); 
+                SolHej_Month = (int)((CristDays / 30) + 10);
             }
             else
             {
-                // In common years, days after 59 are lowered by one before the 31-day split.
-                if (Leap == 0 && CristDays > 59) 
-                    CristDays -= 1;
-                if (CristDays == 366) 
-                    Leap = 1;
-                // Counts 31-day steps from month 10. Day 40 gives day 9 of month 11, and day 62
-                // leaves remainder 0, so it becomes day 31 of month 11.
-                if ((CristDays % 31) > 0)
-                {
-                    SolHej_Day = (int)(CristDays % 31); 
-                    SolHej_Month = (int)((CristDays / 31) + 10);
-                }
-                else
-                {
-                    SolHej_Day = 31;
-                    SolHej_Month = (int)((CristDays / 31) + 10 - 1);
-                }
+                SolHej_Day = 30;
+                SolHej_Month = (int)((CristDays / 30) + 10 - 1);
             }
         }
 
@@ -262,7 +250,7 @@ namespace TorvoVel
                 SolHej_DaysOfArkrist = 366;
 
             //Ó®¸ ãÇåÓ áÏÇ ?È?
-			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286))
+			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286 - Leap))
 				ComputeSHMD(ref SolHej_DayOfYear);
 			else
                 ComputeSHMD2(ref SolHej_DayOfYear);
@@ -304,7 +292,7 @@ namespace TorvoVel
                 SolHej_DaysOfArkrist = 366;
 
             //محاسبه ماه و روز شمسی
-			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286))
+			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286 - Leap))
 				ComputeSHMD(ref SolHej_DayOfYear);
 			else
                 ComputeSHMD2(ref SolHej_DayOfYear);
@@ -342,7 +330,7 @@ namespace TorvoVel
                 SolHej_DaysOfArkrist = 366;
 
             //Ó®¸ ãÇåÓ áÏÇ ?È?
-			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286))
+			if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286 - Leap))
 				ComputeSHMD(ref SolHej_DayOfYear);
 			else
                 ComputeSHMD2(ref SolHej_DayOfYear);
@@ -381,9 +369,9 @@ namespace TorvoVel
 			else
                 SolHej_DaysOfArkrist = 366;
 
-            // Days up to the year length minus 286 (79 in a common year, 80 in a leap year) go to
+            // Days up to 79, the last before the new year in either kind of year, go to
             // ComputeSHMD, and later days go to ComputeSHMD2.
-            if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286))
+            if (SolHej_DayOfYear <= (SolHej_DaysOfArkrist - 286 - Leap))
 				ComputeSHMD(ref SolHej_DayOfYear);
 			else 
                 ComputeSHMD2(ref SolHej_DayOfYear);
@@ -478,10 +466,10 @@ namespace TorvoVel
             }
 
 
-            // Each yyyyMMdd number is rearranged as ddMMyyyy text for Convert.ToDateTime, which
+            // Each yyyyMMdd number is rearranged as yyyy/MM/dd text for Convert.ToDateTime, which
             // reads it with the current culture.
-            string sF1 = tPFromDate.ToString().Substring(6, 2) + tPFromDate.ToString().Substring(4, 2) + tPFromDate.ToString().Substring(0, 4);
-            string sT1 = tPToDate.ToString().Substring(6, 2) + tPToDate.ToString().Substring(4, 2) + tPToDate.ToString().Substring(0, 4);
+            string sF1 = tPFromDate.ToString().Substring(0, 4) + "/" + tPFromDate.ToString().Substring(4, 2) + "/" + tPFromDate.ToString().Substring(6, 2);
+            string sT1 = tPToDate.ToString().Substring(0, 4) + "/" + tPToDate.ToString().Substring(4, 2) + "/" + tPToDate.ToString().Substring(6, 2);
 
             // The year, month and day differences are weighted 60000, 4000 and 200. The +500 and
             // +256 terms add 244 to each of F1 to F3, so 732 to F4.
@@ -493,13 +481,14 @@ namespace TorvoVel
             //محاسبه سال
             double intFractionYear = ((F4 / 60000.0) < 0 ? Math.Ceiling((F4 / 60000.0)) : Math.Floor((F4 / 60000.0)));
 
-            // Fewer than one whole year leaves PYear at 0, so the result is 0.
+            // PYear holds the whole years between the dates, 0 when there are fewer than one.
             if (intFractionYear >= 1)
             {
                 PYear = (int)intFractionYear;
             }
 
-            return PYear * 365;
+            // The result is every day between the two dates, not the whole years alone.
+            return (Convert.ToDateTime(sT1) - Convert.ToDateTime(sF1)).Days;
         }
         public static string getStringMDate(double mDate)
         {
