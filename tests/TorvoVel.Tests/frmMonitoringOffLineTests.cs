@@ -104,11 +104,12 @@ namespace TorvoVel.Tests
             Assert.True(zk.Connect());
             Assert.Equal(1, zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "101", new DateTime(2026, 1, 2, 9, 0, 0), port: 4370));
             zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "102", new DateTime(2026, 1, 2, 9, 1, 0), isInvalid: 1, port: 4370);
-            Assert.Equal(new[] { (2, 101) }, Log());
+            zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "40001", new DateTime(2026, 1, 2, 9, 2, 0), port: 4370);
+            Assert.Equal(new[] { (2, 101), (2, 40001) }, Log());
 
             zk.Disconnect();
             Assert.Equal(0, zkemkeeper.CZKEMClass.RaiseAttTransaction("127.0.0.1", "103", DateTime.Now, port: 4370));
-            Assert.Single(Log());
+            Assert.Equal(2, Log().Count);
         }
 
         [Fact]

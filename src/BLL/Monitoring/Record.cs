@@ -20,7 +20,7 @@ namespace TorvoVel.BLL.Monitoring
             Save(time, verifyType, pin, workCode, 0, deviceID, null);
         }
 
-        public static void AddRecord(DateTime time, int verifyType, short pin, short isInvalid, short attState, int deviceID, string status)
+        public static void AddRecord(DateTime time, int verifyType, int pin, short isInvalid, short attState, int deviceID, string status)
         {
             Save(time, verifyType, pin, 0, attState, deviceID, status);
         }

@@ -84,8 +84,8 @@ namespace TorvoVel.BLL.Monitoring
             if ((IsInValid == 1) || (AttState == 255)) // invalid
                 return;
 
-            // Convert.ToInt16 throws for an enroll number that is not numeric or is above 32767,
-            // and that event is then not stored.
+            // Convert.ToInt32 throws for an enroll number that is not numeric, and that event is
+            // then not stored.
             Record.AddRecord(
                 new DateTime(
                     Year,
@@ -96,7 +96,7 @@ namespace TorvoVel.BLL.Monitoring
                     Second
                     ),
                 VerifyMethod, //  触发事件
-                Convert.ToInt16(EnrollNumber),
+                Convert.ToInt32(EnrollNumber),
                 (short)IsInValid,
                 (short)AttState,
                 this.device.DeviceID,
