@@ -103,6 +103,22 @@ namespace TorvoVel.Tests
         }
 
         [Fact]
+        public void DeleteHomeAndEndInATimeBoxEditItsTextAndKeepTheScreenOpen()
+        {
+            var form = Open(1);
+            var shown = Dialogs.Run(() => Dialogs.OnUiThread(() =>
+            {
+                form.ActiveControl = Field<MaskedTextBox>(form, "txtStartTime");
+                foreach (Keys key in new[] { Keys.End, Keys.Home, Keys.Delete })
+                    form.Window_KeyDown(form, new KeyEventArgs(key));
+            }), form);
+            Assert.Empty(shown);
+            Assert.False(form.IsDisposed);
+            Assert.Equal(3, Rows(1).Count);
+            form.Close();
+        }
+
+        [Fact]
         public void SaveWritesTheEditedSlotsToTheDatabase()
         {
             var form = Open(1);

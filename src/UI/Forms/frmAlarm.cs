@@ -1134,12 +1134,14 @@ namespace TorvoVel.UI.Forms
 
         #region Key Down
         /// <summary>
-        /// With KeyPreview, keys reach this handler before the focused control, so these shortcuts
-        /// fire even while typing in a grid cell or a time box. Delete closes the form through
-        /// btnCancel.
+        /// With KeyPreview, keys reach this handler before the focused control. Delete closes the
+        /// form through btnCancel, except while typing in a grid cell or a time box.
         /// </summary>
         public void Window_KeyDown(object sender, KeyEventArgs e)
         {
+            // End, Delete and Home edit the text while a time box or a grid cell is typed in.
+            if (ActiveControl is TextBoxBase && (e.KeyCode == Keys.End || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Home))
+                return;
             switch (e.KeyCode)
             {
                 case Keys.End:

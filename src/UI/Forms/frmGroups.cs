@@ -293,10 +293,13 @@ namespace TorvoVel.UI.Forms
         }
 
         /// <summary>
-        /// End saves, Delete closes, Home sends to the device.
+        /// End saves, Delete closes, Home sends to the device, except while typing in a grid cell.
         /// </summary>
         private void Window_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            // End, Delete and Home edit the text while a grid cell is typed in.
+            if (ActiveControl is TextBoxBase && (e.KeyCode == Keys.End || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Home))
+                return;
             switch (e.KeyCode)
             {
                 case Keys.End:
