@@ -81,8 +81,8 @@ namespace TorvoVel.BLL.IoRecords
         }
 
         /// <summary>
-        /// Any exception is logged and swallowed. The records built before the failure are still
-        /// returned, so a bad row cuts the batch short instead of failing it.
+        /// Any exception is logged and thrown on, so a bad row fails the batch instead of cutting
+        /// it short.
         /// </summary>
         private List<IoRecordModel> ConvertRecords(IoRecordConvertParameter ioRecordConvertParameter)
         {
@@ -136,6 +136,7 @@ namespace TorvoVel.BLL.IoRecords
             catch (Exception ex)
             {
                 _utilities.LogError(ex);
+                throw;
             }
 
             return records;

@@ -76,7 +76,7 @@ namespace TorvoVel.BLL.IoRecords
         }
 
         /// <summary>
-        /// Exceptions are logged and the rows built so far are returned.
+        /// Exceptions are logged and thrown on, so a batch that fails is not taken as converted.
         /// </summary>
         private List<IoRecordModel> ConvertMiladi(IoRecordConvertParameter ioRecordConvertParameter)
         {
@@ -90,17 +90,17 @@ namespace TorvoVel.BLL.IoRecords
                 {
                     var dateShamsi = rec.RecordDate;
 
-                    var recordDate = Convert.ToDateTime(rec.RecordDate);
-                    var cardNoRecivedFromDevice = UtilityLogic.ConvertUlong(rec.NOEmp1);
-
                     var recLenght = dateShamsi.Length;
 
                     // Record date strings shorter than 9 characters are skipped without producing
-                    // a record.
+                    // a record, before they are parsed.
                     if (recLenght < 9)
                     {
                         continue;
                     }
+
+                    var recordDate = Convert.ToDateTime(rec.RecordDate);
+                    var cardNoRecivedFromDevice = UtilityLogic.ConvertUlong(rec.NOEmp1);
 
                     var IoRecord = new IoRecordModel
                     {
@@ -142,6 +142,7 @@ namespace TorvoVel.BLL.IoRecords
             catch (Exception ex)
             {
                 this._utilities.LogError(ex);
+                throw;
             }
 
             return records;
