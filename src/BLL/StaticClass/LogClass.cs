@@ -78,7 +78,7 @@ namespace TorvoVel.Bll.StaticClass
             // Each branch takes a range of shifted days and subtracts the previous bound. For
             // example, 40 lies in 32..62, giving day 40 - 31 = 9 and month 11. Months go 10, 11,
             // 12, then 1 to 7.
-            if (DayOfYear < MonthsArr[1] && DayOfYear <= 31) { day = DayOfYear; month = 10; }
+            if (DayOfYear <= MonthsArr[1] && DayOfYear <= 31) { day = DayOfYear; month = 10; }
             else if (DayOfYear <= MonthsArr[2] && DayOfYear >= 32) { day = DayOfYear - 31; month = 11; }
             else if (DayOfYear <= MonthsArr[3] && DayOfYear >= 63) { day = DayOfYear - 62; month = 12; }
             else if (DayOfYear <= MonthsArr[4] && DayOfYear >= 94) { day = DayOfYear - 93; month = 01; }
@@ -94,10 +94,11 @@ namespace TorvoVel.Bll.StaticClass
                 int SolarDays = DayOfYear - 307;
                 if (month == 12 && day == 1) { SolarDays += 1; }
 
-                // Maps SolarDays to a day of month 9, except 30 and 62, which give day 1 of month
-                // 8. A value with no case, such as 0, leaves day and month unchanged.
+                // Maps SolarDays and SolarDays + 31 to a day of month 9, except 30 and 61, which
+                // give day 1 of month 8.
                 switch (SolarDays)
                 {
+                    case 0:
                     case 31:
                         day = 1; month = 9;
                         break;
@@ -187,43 +188,40 @@ namespace TorvoVel.Bll.StaticClass
                     case 52:
                         day = 22; month = 9;
                         break;
+                    case 22:
                     case 53:
                         day = 23; month = 9;
                         break;
-                    case 22:
-                    case 54:
-                        day = 23; month = 9;
-                        break;
                     case 23:
-                    case 55:
+                    case 54:
                         day = 24; month = 9;
                         break;
                     case 24:
-                    case 56:
+                    case 55:
                         day = 25; month = 9;
                         break;
                     case 25:
-                    case 57:
+                    case 56:
                         day = 26; month = 9;
                         break;
                     case 26:
-                    case 58:
+                    case 57:
                         day = 27; month = 9;
                         break;
                     case 27:
-                    case 59:
+                    case 58:
                         day = 28; month = 9;
                         break;
                     case 28:
-                    case 60:
+                    case 59:
                         day = 29; month = 9;
                         break;
                     case 29:
-                    case 61:
+                    case 60:
                         day = 30; month = 9;
                         break;
                     case 30:
-                    case 62:
+                    case 61:
                         day = 1; month = 8;
                         break;
                 }
