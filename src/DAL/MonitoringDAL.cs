@@ -85,7 +85,8 @@ namespace TorvoVel.DAL
 				while (sqldr.Read())
 				{
 					// Value columns are cast directly and must not be DBNull. EventTime,
-					// InsertDate, Longitude and Latitude become null on DBNull through 'as'.
+					// InsertDate, FingerIndex, Longitude and Latitude become null on DBNull through
+					// 'as'.
 					lst.Add(new LinQ.spGetRecsInMonitoringResult()
 					{
 						AttState = (int)sqldr["AttState"],
@@ -99,7 +100,7 @@ namespace TorvoVel.DAL
 						PIN = (int)sqldr["PIN"],
 						VerifyType = (int)sqldr["VerifyType"],
 						WorkCode = (int)sqldr["WorkCode"],
-						FingerIndex = (int)(sqldr["FingerIndex"] as int?),
+						FingerIndex = (int?)(sqldr["FingerIndex"] as int?),
 						Longitude = (string)(sqldr["Longitude"] as string),
 						Latitude = (string)(sqldr["Latitude"] as string)
 

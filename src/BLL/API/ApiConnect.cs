@@ -1529,9 +1529,9 @@ namespace TorvoVel.BLL.API
             }
             catch (Exception ex)
             {
-                // Execution falls through to Success = true below, so the caller must check
-                // Exception.
+                // Returns without Success, like the FTP failure above.
                 result.Exception = ex;
+                return result;
 
             }
 

@@ -540,26 +540,34 @@ namespace TorvoVel.BLL.Cntrls
 
             var objectsDone = new StringBuilder();
 
-            // Only the first person in lstPers is used for the delete, and any further entries are
-            // ignored.
-            var cardNumber = changeCardNrToEmployeeNr ? lstPers.Select(p => p.PersNo).FirstOrDefault().ToString().PadLeft(19, '0') : lstPers.Select(p => p.ACUP_Code).FirstOrDefault().ToString().PadLeft(19, '0');
-
-            var uniubiBaseParamDto = new UniubiBaseParamDto
+            // Each person in lstPers is deleted in turn.
+            foreach (var pers in lstPers)
             {
-                cardNumber = cardNumber,
-                areaCode = TorvoVel.Common.GlobalVars.CompanySettings.AreaCode,
-                deviceType = TorvoVel.Common.GlobalVars.CompanySettings.DeviceTypeCode,
-                employeeNumber = lstPers.Select(p => p.PersNo).FirstOrDefault().ToString().PadLeft(19, '0'),
-                terminalId = TorvoVel.Common.GlobalVars.CompanySettings.TerminalId.ToString().PadLeft(6, '0'),
-                userType = TorvoVel.Common.GlobalVars.CompanySettings.UserType
-            };
+                var cardNumber = changeCardNrToEmployeeNr ? pers.PersNo.ToString().PadLeft(19, '0') : pers.ACUP_Code.ToString().PadLeft(19, '0');
 
-            Task<OperationResult<DeletePersonFaceOutputDto>> deleteOperation = ApiConnect.DeleteAsync<DeletePersonFaceOutputDto, UniubiBaseParamDto>(uniubiBaseParamDto, Constants.DeletePersonFaceMethod, api);
+                var uniubiBaseParamDto = new UniubiBaseParamDto
+                {
+                    cardNumber = cardNumber,
+                    areaCode = TorvoVel.Common.GlobalVars.CompanySettings.AreaCode,
+                    deviceType = TorvoVel.Common.GlobalVars.CompanySettings.DeviceTypeCode,
+                    employeeNumber = pers.PersNo.ToString().PadLeft(19, '0'),
+                    terminalId = TorvoVel.Common.GlobalVars.CompanySettings.TerminalId.ToString().PadLeft(6, '0'),
+                    userType = TorvoVel.Common.GlobalVars.CompanySettings.UserType
+                };
 
-            // Blocks on the task and takes the payload without checking the operation status.
-            DeletePersonFaceOutputDto faceFrom = deleteOperation.Result.Result;
+                Task<OperationResult<DeletePersonFaceOutputDto>> deleteOperation = ApiConnect.DeleteAsync<DeletePersonFaceOutputDto, UniubiBaseParamDto>(uniubiBaseParamDto, Constants.DeletePersonFaceMethod, api);
 
-            LogBll.InsertLog($"Face Dlete from Uniubi_FlashMemory", new { faceFrom, cardNumber });
+                // Blocks on the task; a delete that the server does not answer with errorCode 1 ends
+                // the run with its message.
+                DeletePersonFaceOutputDto faceFrom = deleteOperation.Result.Result;
+
+                LogBll.InsertLog($"Face Dlete from Uniubi_FlashMemory", new { faceFrom, cardNumber });
+                if (faceFrom == null || faceFrom.errorCode != 1)
+                {
+                    msg = faceFrom?.errorMessage;
+                    return TorvoVel.Common.PwEnums.ClsEnum.Result.Failed;
+                }
+            }
 
             msg = PwMessages.NT_completei;
             return TorvoVel.Common.PwEnums.ClsEnum.Result.SuccessStoredTorvoVelDatabase;

@@ -462,9 +462,9 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
 
 
         /// <summary>
-        /// An already offline device, with deviceState false, is returned unchanged with success
-        /// and no command is sent. An online device is first taken offline. That sets deviceState
-        /// false, so the recursive call returns at once, and recursion goes at most one level deep.
+        /// An offline device, with deviceState false, is sent the online command. An online device
+        /// is first taken offline. That sets deviceState false, so the recursive call sends the
+        /// command, and recursion goes at most one level deep.
         /// </summary>
         private async Task<ResultDto<vwDevice>> PutInOnline(vwDevice device)
         {
@@ -479,17 +479,19 @@ namespace TorvoVel.BLL.Monitoring_NewMethod
                 return new ResultDto<vwDevice>
                 {
                     Value = onlined.Value,
-                    Message = "",
-                    ResultType = Result.success
+                    Message = onlined.Message,
+                    ResultType = onlined.ResultType
                 };
             }
 
 
+            var failed = await AF220OnlineAndOffline<vwDevice>.PutinAF220onlineApi(new List<vwDevice> { device }, null, _GeneralCommParameters);
+            device.deviceState = failed.Count == 0;
             return new ResultDto<vwDevice>
             {
                 Value = device,
-                Message = "",
-                ResultType = Result.success
+                Message = failed.Count == 0 ? "" : failed[0].MessageShow,
+                ResultType = failed.Count == 0 ? Result.success : Result.error
             };
         }
 

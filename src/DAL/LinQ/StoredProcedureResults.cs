@@ -37,7 +37,7 @@ namespace TorvoVel.DAL.LinQ
         public int GardCode { get; set; }
         public int IOTYpe { get; set; }
         public int IsRead { get; set; }
-        public int FingerIndex { get; set; }
+        public int? FingerIndex { get; set; }
         public DateTime? EventTime { get; set; }
         public DateTime? InsertDate { get; set; }
         public string Longitude { get; set; }

@@ -1993,13 +1993,15 @@ namespace TorvoVel.UI.Forms
             try
             {
                 string UserName1 = comboBoxUserName.SelectedValue.ToString();
+                int entityType = rbGroup.Checked ? (int)EnumEntityTypes.Groups : (int)EnumEntityTypes.Users;
+                if (rbGroup.Checked) UserName1 = groupCustomGridEX.GetValue("GroupName").ToString();
                 string S = string.Empty;
 
                 foreach (String S1 in lstRestaurant.SelectedItems)
                 {
 
                     S = S1;
-                    fwUserManager.SubmitAccessRestaurant(UserName1, (int)EnumEntityTypes.Users, Convert.ToInt32(S), "System.Int32");
+                    fwUserManager.SubmitAccessRestaurant(UserName1, entityType, Convert.ToInt32(S), "System.Int32");
 
                 }
 

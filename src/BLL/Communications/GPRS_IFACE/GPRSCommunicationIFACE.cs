@@ -595,7 +595,15 @@ namespace TorvoVel.BLL.Communications.GPRS_IFACE
             log("Device visited.");
 
             Task t = Task.Run(() => Analysis(context));
-            Task.WaitAll(t);
+            try
+            {
+                Task.WaitAll(t);
+            }
+            catch (AggregateException ex)
+            {
+                // A request that fails is logged, and the listen loop goes on serving the devices.
+                log(ex.InnerException.Message);
+            }
 
         }
         #endregion

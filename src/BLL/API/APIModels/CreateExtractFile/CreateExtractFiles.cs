@@ -222,11 +222,10 @@ namespace TorvoVel.BLL.API.APIModels.CreateExtractFile
                 if (devicedto.serialNo!=null)
                 {
                     byte[] serialBytes = Encoding.ASCII.GetBytes(devicedto.serialNo);
-                    // The checksum sees at most 32 ASCII bytes, while the file receives the whole
-                    // serial as UTF-16.
+                    // The file and the checksum both get the first 32 ASCII bytes, zero-padded.
                     Array.Copy(serialBytes, NameBuffer, Math.Min(serialBytes.Length, NameBuffer.Length));
-                    Write_string_ToFile(devicedto.serialNo);
                 }
+                _FileStream.Write(NameBuffer, 0, 32);
 
                 Data2Zip_Var = (byte)(Data2Zip_Var ^ NameBuffer[0]);
                 Data2Zip_Var = (byte)(Data2Zip_Var ^ NameBuffer[1]);
