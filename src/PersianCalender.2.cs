@@ -9,7 +9,8 @@ namespace TorvoVel
     public class PersianCalender 
     {
         /// <summary>
-        /// 1 while the Gregorian year being converted is leap, else 0. NOArkristDay and the new-year test read it.
+        /// 1 while the Gregorian year being converted is leap, else 0. NOArkristDay and the
+        /// new-year test read it.
         /// </summary>
         private byte Leap;
 
